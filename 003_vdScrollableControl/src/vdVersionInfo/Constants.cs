@@ -1,0 +1,48 @@
+namespace vdVersionInfo
+{
+    internal static class Constants
+    {
+        private const string Major = "7";
+        private const string Minor = "7011";
+        private const string RevisionMajor = "0";
+        private const string RevisionBuild = "2";
+        /// <summary>
+        /// With the values here this yields "7.7011.0.2"; all four parts are strings, so the whole
+        /// expression stays a compile-time constant.
+        /// </summary>
+        internal const string Standard = Major + "." + Minor + "." + RevisionMajor + "." + RevisionBuild;
+        /// <summary>
+        /// Keeps Minor and both revision parts of Standard but fixes the major part at 4, e.g.
+        /// "4.7011.0.2".
+        /// </summary>
+        internal const string Converter4 = "4" + "." + Minor + "." + RevisionMajor + "." + RevisionBuild;
+        /// <summary>
+        /// The build number is the Minor string alone, e.g. "7011", not the full four-part version.
+        /// </summary>
+        internal const string build = Minor;
+
+        //COM WRAPPERS - COMPONENTS
+        internal const string VDFRAMECONTROL_WRAPPER = "_vdFrameComWrapper" + " (" + Major + ".x)";
+        /// <summary>
+        /// Display names append only the major part, e.g. " (7.x)", so they stay the same when
+        /// Minor or a revision changes.
+        /// </summary>
+        internal const string VDGRIDCONTROL_WRAPPER = "_vdGripComWrapper" + " (" + Major + ".x)";
+        internal const string VDPROCONTROL_WRAPPER = "_vdProComWrapper" + " (" + Major + ".x)";
+        internal const string VDCOMMANDLINECONTROL_WRAPPER = "VectorDraw CommandLine Control" + " (" + Major + ".x)";
+        internal const string VDRAWCOMPONENTS = "VectorDraw Components" + " (" + Major + ".x)";
+
+        //GUIDS - COMPONENTS
+        internal const string GUID_VECTRODRAW_ACTIONS_LIB = "963BC29C-6F91-433a-88ED-59F08D1C7141";
+        internal const string GUID_VECTRODRAW_GEOMETRY_LIB = "97F70494-3355-4d25-8A9B-26E5CD846E50";
+        internal const string GUID_VECTRODRAW_RENDER_LIB = "977F5B5D-8198-4f41-B2CB-25B742DF61ED";
+        internal const string GUID_VECTRODRAW_SERIALIZE_LIB = "729F1920-2308-4618-BB59-AA1B14342BE3";
+        internal const string GUID_VECTRODRAW_PROFESSIONAL_LIB = "CFF8A530-61BE-4416-8EB3-047160921536";
+        internal const string GUID_VECTRODRAW_VDRAWPRO5_LIB = "A30F13D7-6CF3-4a55-B871-C5450A3EB5AE";
+        internal const string GUID_VECTRODRAW_VDPROCONTROL_LIB = "9999A075-5AF6-4E1C-8942-FBF0FFFEC282";
+        internal const string GUID_VECTRODRAW_VDCOMMANDLINE_LIB = "bc0af5af-4600-4e90-910c-adda88e55613";
+        internal const string GUID_VECTRODRAW_VDSCROLLABLE_LIB = "146d8567-ab40-4a82-8fbb-ac2e92448ff5";
+        internal const string GUID_VECTRODRAW_VDROPERTYGRID_LIB = "3aeb0489-57c7-44ca-8728-1b0e590a7cad";
+        internal const string GUID_VECTRODRAW_VDRAY_LIB = "88f8ac51-c77d-43f0-a815-df89f35962fb";
+    }
+}

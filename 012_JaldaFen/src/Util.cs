@@ -1,0 +1,33 @@
+using System;
+using System.Windows.Forms;
+
+namespace JaldaFen
+{
+    /// <summary>
+    /// Delegate for Nmea message processing routines. 
+    /// </summary>
+    public delegate bool ResultProcess_delegate(byte[] buffer, int buflen);
+    
+    /// <summary>
+    /// Stellt nützliche Funktionen zur verfügung
+    /// </summary>
+    public static class Util
+    {
+        /// <summary>
+        /// Rundet ein Double auf die gewünschte Anzahl an Nachkommastellen
+        /// </summary>
+        public static double RoundDouble(int nFractDigits, double numToConvert)
+        {
+
+            // Rounds to significant digits, not decimal places: 1234.5 with 2 digits gives order
+            // 1000, round(1.2345, 2) = 1.23, and the result is 1230. Zero or negative input makes
+            // Log10 undefined, and the result is then NaN.
+            double _order = Math.Pow(10.0, (int)Math.Floor(Math.Log10(numToConvert)));
+
+            double tempd = Math.Round(numToConvert / _order, nFractDigits);
+            return tempd * _order;
+        }
+
+
+    }
+}
