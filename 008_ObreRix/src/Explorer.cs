@@ -19,6 +19,9 @@ namespace ObreRix
                 "SVG|*.svg|PDF|*.pdf|HP-GL|*.HPG";
         }
 
+        // The system drive's root: C:\ on Windows, SystemDrive's folder (or /) elsewhere.
+        private static readonly string Root = Environment.GetEnvironmentVariable("SystemDrive") + Path.DirectorySeparatorChar;
+
         public Explorer()
         {
             Language = "de-DE";
@@ -87,11 +90,11 @@ namespace ObreRix
             FileDialog fd = new SaveFileDialog();
             FolderBrowserDialog fdb = new FolderBrowserDialog();
 
-            // Both dialogs need a start folder, so a missing one falls back to the root of drive
-            // C.
+            // Both dialogs need a start folder, so a missing one falls back to the root of the
+            // system drive.
             if (string.IsNullOrEmpty(InitialDirectory))
             {
-                InitialDirectory = "C:\\";
+                InitialDirectory = Root;
             }
 
             if (WindowsExplorer)
