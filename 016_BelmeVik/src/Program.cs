@@ -268,12 +268,13 @@ namespace BelmeVik
          }
 
          // This fallback runs after all arguments are parsed, so even argument errors get logged.
-         // The fixed path requires drive C:.
+         // The folder is Temp\Convlog on the system drive.
          if (Global.ConvLogger == null)
          {
-            if (!Directory.Exists(@"C:\Temp\Convlog"))
-               Directory.CreateDirectory(@"C:\Temp\Convlog");
-            Global.ConvLogger = new Logger(@"C:\Temp\Convlog");
+            string convLogDir = Path.Combine(Global.SystemRoot, "Temp", "Convlog");
+            if (!Directory.Exists(convLogDir))
+               Directory.CreateDirectory(convLogDir);
+            Global.ConvLogger = new Logger(convLogDir);
          }
 
          if (bExitNow)
