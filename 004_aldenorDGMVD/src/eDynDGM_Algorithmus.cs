@@ -1,4 +1,3 @@
-using VectorDraw.Generics;
 using VectorDraw.Geometry;
 using VectorDraw.Render;
 

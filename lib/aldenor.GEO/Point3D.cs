@@ -10,7 +10,7 @@ namespace aldenor.GEO
     public class Point3D
     {
         /// <summary>The tolerance under which two coordinates count as the same.</summary>
-        public const double IDENT_3D = 0.0005;
+        private const double IDENT_TOLERANZ = 0.0005;
 
         public double X { get; set; }
         public double Y { get; set; }
@@ -35,6 +35,17 @@ namespace aldenor.GEO
             X = x;
             Y = y;
             Z = z;
+        }
+
+        public void Set(Point3D other)
+        {
+            Set(other.X, other.Y, other.Z);
+        }
+
+        /// <summary>True when the other point lies within the tolerance in X, Y and Z.</summary>
+        public bool IDENT_3D(Point3D other)
+        {
+            return Math.Abs(X - other.X) < IDENT_TOLERANZ && Math.Abs(Y - other.Y) < IDENT_TOLERANZ && Math.Abs(Z - other.Z) < IDENT_TOLERANZ;
         }
 
         public override string ToString()
