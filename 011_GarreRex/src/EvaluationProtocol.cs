@@ -2,9 +2,9 @@ namespace GarreRex
 {
     using System;
     using System.Collections.Generic;
-    using MigraDoc.DocumentObjectModel;
-    using MigraDoc.DocumentObjectModel.Shapes;
-    using MigraDoc.DocumentObjectModel.Tables;
+    using MigraDocCore.DocumentObjectModel;
+    using MigraDocCore.DocumentObjectModel.Shapes;
+    using MigraDocCore.DocumentObjectModel.Tables;
 
     public static class EvaluationProtocol
     {

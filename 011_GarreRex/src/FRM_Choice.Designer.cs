@@ -35,13 +35,13 @@ namespace GarreRex
         {
             this.LBL_SimpleList = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.BUT1 = new GarreRex.CustomButton();
-            this.BUT2 = new GarreRex.CustomButton();
-            this.BUT3 = new GarreRex.CustomButton();
+            this.BUT1 = new TelsaNex.CustomButton();
+            this.BUT2 = new TelsaNex.CustomButton();
+            this.BUT3 = new TelsaNex.CustomButton();
             this.label1 = new System.Windows.Forms.Label();
-            this.customButton1 = new GarreRex.CustomButton();
-            this.BUT4 = new GarreRex.CustomButton();
-            this.BUT5 = new GarreRex.CustomButton();
+            this.customButton1 = new TelsaNex.CustomButton();
+            this.BUT4 = new TelsaNex.CustomButton();
+            this.BUT5 = new TelsaNex.CustomButton();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -81,7 +81,7 @@ namespace GarreRex
             this.BUT1.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BUT1.Location = new System.Drawing.Point(44, 68);
             this.BUT1.Name = "BUT1";
-            this.BUT1.RoundCorners = GarreRex.Corners.All;
+            this.BUT1.RoundCorners = TelsaNex.Corners.All;
             this.BUT1.Size = new System.Drawing.Size(270, 42);
             this.BUT1.TabIndex = 28;
             this.BUT1.Text = "Button1";
@@ -95,7 +95,7 @@ namespace GarreRex
             this.BUT2.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BUT2.Location = new System.Drawing.Point(44, 134);
             this.BUT2.Name = "BUT2";
-            this.BUT2.RoundCorners = GarreRex.Corners.All;
+            this.BUT2.RoundCorners = TelsaNex.Corners.All;
             this.BUT2.Size = new System.Drawing.Size(270, 42);
             this.BUT2.TabIndex = 29;
             this.BUT2.Text = "Button2";
@@ -109,7 +109,7 @@ namespace GarreRex
             this.BUT3.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BUT3.Location = new System.Drawing.Point(44, 202);
             this.BUT3.Name = "BUT3";
-            this.BUT3.RoundCorners = GarreRex.Corners.All;
+            this.BUT3.RoundCorners = TelsaNex.Corners.All;
             this.BUT3.Size = new System.Drawing.Size(270, 42);
             this.BUT3.TabIndex = 30;
             this.BUT3.Text = "Button3";
@@ -132,7 +132,7 @@ namespace GarreRex
             this.customButton1.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.customButton1.Location = new System.Drawing.Point(123, 410);
             this.customButton1.Name = "customButton1";
-            this.customButton1.RoundCorners = GarreRex.Corners.All;
+            this.customButton1.RoundCorners = TelsaNex.Corners.All;
             this.customButton1.Size = new System.Drawing.Size(102, 48);
             this.customButton1.TabIndex = 32;
             this.customButton1.Text = "Ok";
@@ -146,7 +146,7 @@ namespace GarreRex
             this.BUT4.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BUT4.Location = new System.Drawing.Point(44, 267);
             this.BUT4.Name = "BUT4";
-            this.BUT4.RoundCorners = GarreRex.Corners.All;
+            this.BUT4.RoundCorners = TelsaNex.Corners.All;
             this.BUT4.Size = new System.Drawing.Size(270, 42);
             this.BUT4.TabIndex = 33;
             this.BUT4.Text = "Button4";
@@ -160,7 +160,7 @@ namespace GarreRex
             this.BUT5.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BUT5.Location = new System.Drawing.Point(44, 332);
             this.BUT5.Name = "BUT5";
-            this.BUT5.RoundCorners = GarreRex.Corners.All;
+            this.BUT5.RoundCorners = TelsaNex.Corners.All;
             this.BUT5.Size = new System.Drawing.Size(270, 42);
             this.BUT5.TabIndex = 34;
             this.BUT5.Text = "Button5";
@@ -194,12 +194,12 @@ namespace GarreRex
 
         private System.Windows.Forms.Label LBL_SimpleList;
         private System.Windows.Forms.PictureBox pictureBox1;
-        private CustomButton BUT1;
-        private CustomButton BUT2;
-        private CustomButton BUT3;
+        private TelsaNex.CustomButton BUT1;
+        private TelsaNex.CustomButton BUT2;
+        private TelsaNex.CustomButton BUT3;
         private System.Windows.Forms.Label label1;
-        private CustomButton customButton1;
-        private CustomButton BUT4;
-        private CustomButton BUT5;
+        private TelsaNex.CustomButton customButton1;
+        private TelsaNex.CustomButton BUT4;
+        private TelsaNex.CustomButton BUT5;
     }
 }

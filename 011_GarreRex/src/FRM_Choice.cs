@@ -99,7 +99,7 @@ namespace GarreRex
         {
             // Reads the number after the "BUT" prefix of the button name, so "BUT3" gives 3. Any
             // button wired to this handler must keep that naming, or int.Parse throws.
-            switch (int.Parse((sender as CustomButton).Name.Substring(3)))
+            switch (int.Parse((sender as TelsaNex.CustomButton).Name.Substring(3)))
             {
                 case 1: ChoosenResult = eResult.BTN_1; break;
                 case 2: ChoosenResult = eResult.BTN_2; break;

@@ -10,7 +10,6 @@ using System.Text;
 using System.Collections.Generic;
 
 using VectorDraw.Geometry;
-using VectorDraw.Extensions.HelperStructures;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
@@ -20,10 +19,8 @@ using System.Linq;
 using obmeno.Util;
 
 using GarreRex;
-using GarreRex.Main;
 using VectorDraw.Render;
 
-using ArgsService;
 
 namespace GarreRex
 {
@@ -183,11 +180,11 @@ namespace GarreRex
                     // into the report.
                     ueberdeckung.CheckEnoughFixpointsMeasured(listPunkte, true, out precision);
 
-                    MigraDoc.DocumentObjectModel.Document doc =
+                    MigraDocCore.DocumentObjectModel.Document doc =
                         EvaluationProtocol.CreateDocument(ltTextDict, ListPoints, ListMeasuredPoints, stddevs, PointsFromWhom, precision);
 
-                    MigraDoc.Rendering.PdfDocumentRenderer pdfRenderer =
-                    new MigraDoc.Rendering.PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Default);
+                    MigraDocCore.Rendering.PdfDocumentRenderer pdfRenderer =
+                    new MigraDocCore.Rendering.PdfDocumentRenderer(true, PdfSharpCore.Pdf.PdfFontEmbedding.Default);
 
                     pdfRenderer.Document = doc;
 

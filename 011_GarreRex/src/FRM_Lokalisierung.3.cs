@@ -13,14 +13,8 @@ using MathNet.Numerics.LinearAlgebra;
 using OBMENO_Explorer_WPF;
 using System.Linq;
 using DorraNix;
-using obmeno.Lizenz;
 using obmeno.PaL;
-using OBMENO_MessageBoxen;
-using aldenor.clsObject;
-using aldenor.validate;
 using OBMENO_Sprache;
-using obmenoTools;
-using OBMENO_Einstellungen;
 #endregion
 
 namespace GarreRex{

@@ -7,9 +7,6 @@ using VectorDraw.Professional.vdFigures;
 using VectorDraw.Actions;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.Components;
-using VectorDraw.Professional.dSelect;
-using VectorDraw.Professional.ActionUtilities;
 using VectorDraw.Professional.Control;
 using MathNet.Numerics.LinearAlgebra;
 using System.Threading;
@@ -19,31 +16,20 @@ using OxyPlot;
 using OxyPlot.Axes;
 using OxyPlot.Series;
 using obmeno.Util;
-using obmeno.Transformations;
 using aldenor.VDRAW;
 using tab = System.Windows.Forms.TabControl;
-using OBMENO_Tastatur;
-using obmeno.Hardware;
-using obmeno.LizenzServer.Model;
 using System;
 using System.Threading;
-using DotNetBarcode;
 using System.Linq;
 
-using merTabTable = obmeno.Table.MerTable;
 using System.Drawing;
 using OBMENO_COM;
-using VectorDraw.Professional.vdPrimaryCollection;
-using Column = MigraDoc.DocumentObjectModel.Tables.Column;
-using DataSource;
-using PdfSharp.Drawing;
-using obmeno.Report;
-using Document = MigraDoc.DocumentObjectModel.Document;
-using obmeno.Sprache;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using Column = MigraDocCore.DocumentObjectModel.Tables.Column;
+using PdfSharpCore.Drawing;
+using Document = MigraDocCore.DocumentObjectModel.Document;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using aldenor.GEO;
-using OBMENO_Messageboxen;
 
 namespace GarreRex
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 
-using gc;
 using aldenor;
 using VectorDraw;
 using VectorDraw.Geometry;
@@ -15,7 +14,6 @@ using VectorDraw.Professional.vdPrimaries;
 using VectorDraw.Professional.Constants;
 using aldenor.GEO;
 using aldenor.VDRAW;
-using aldenorTools;
 
 
 

@@ -1,9 +1,4 @@
-using obmeno.GUI.TabsLogic;
-using obmeno.GUI.Trasse.ExplorerLogic;
-using OBMENO_VD_UserInterface.UI_Functions;
 using obmeno.Util;
-using GarreRex.Core;
-using GarreRex.Data;
 using OxyPlot;
 using OxyPlot.WindowsForms;
 using System;
@@ -13,20 +8,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.ActionCollection;
-using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.Actions;
-using VectorDraw.Professional.Command;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.Control;
-using VectorDraw.Professional.dLayers;
-using VectorDraw.Professional.dSelection;
-using VectorDraw.Professional.dPlot;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
-using Utilities = OBMENO_VD_UserInterface.UI_Functions.Utilities;
-using vdMessageBox = OBMENO_VD_UserInterface.UI_Functions.vdMessageBox;
 namespace GarreRex
 {
     public partial class FRM_Lokalisierung : Form
@@ -806,9 +792,9 @@ namespace GarreRex
             Ueberdeckung neuDeckung = new Ueberdeckung();
             // usableLimit is filled by the overlap check and passed to the report.
             neuDeckung.CheckEnoughFixpointsMeasured(listPunkte, true, out usableLimit);
-            MigraDoc.DocumentObjectModel.Document Document = EvaluationProtocol.CreateDocument(ltTextDict, ListPoints, ListMeasuredPoints, stddevs, PointsFromWhom, usableLimit);
+            MigraDocCore.DocumentObjectModel.Document Document = EvaluationProtocol.CreateDocument(ltTextDict, ListPoints, ListMeasuredPoints, stddevs, PointsFromWhom, usableLimit);
 
-            MigraDoc.Rendering.PdfDocumentRenderer renderer = new MigraDoc.Rendering.PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Default);
+            MigraDocCore.Rendering.PdfDocumentRenderer renderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true, PdfSharpCore.Pdf.PdfFontEmbedding.Default);
             renderer.Document = Document;
             renderer.RenderDocument();
             // The file name comes from place and site, so a second report for the same site

@@ -13,17 +13,6 @@ namespace GarreRex {
 	/// Hauptprogramm für die Lokalisierung
 	/// </summary>
 	public partial class FRM_Lokalisierung : System.Windows.Forms.Form {
-		/// <summary>
-		/// Verwendete Ressourcen bereinigen.
-		/// </summary>
-		/// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
-		protected override void Dispose(bool disposing) {
-			if (disposing && (components != null)) {
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
 		#region Korrekturdaten-Steuerung
 		private void ChBox_Korrekturdaten_CheckedChanged_1(object sender, EventArgs e) {
 			// Statuswechsel ordentlich einlesen

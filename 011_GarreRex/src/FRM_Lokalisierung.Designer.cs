@@ -137,7 +137,7 @@ namespace GarreRex
             this.PNL_Punkt_Aendern = new System.Windows.Forms.Panel();
             this.BTN_Punkt_Abbruch = new TelsaNex.CustomButton();
             this.BTN_Punkt_OK = new TelsaNex.CustomButton();
-            this.BUT_ConnectionRetry = new GarreRex.CustomButton();
+            this.BUT_ConnectionRetry = new TelsaNex.CustomButton();
             this.TAB_Karte = new System.Windows.Forms.TabPage();
             this.PNL_Karte = new System.Windows.Forms.Panel();
             this.PNL_RoverTemp = new System.Windows.Forms.Panel();
@@ -188,9 +188,9 @@ namespace GarreRex
             this.BTN_Hilfe = new TelsaNex.CustomButton();
             this.PIC_Sprache = new System.Windows.Forms.PictureBox();
             this.PNL_Korrekturdaten_Signal = new System.Windows.Forms.Panel();
-            this.BTN_Punkt_Messen_Oben = new GarreRex.CustomButton();
+            this.BTN_Punkt_Messen_Oben = new TelsaNex.CustomButton();
             this.PIC_OBMENO = new System.Windows.Forms.PictureBox();
-            this.BUT_Test = new GarreRex.CustomButton();
+            this.BUT_Test = new TelsaNex.CustomButton();
             this.BTN_Korrekturdaten_Setup = new TelsaNex.CustomButton();
             this.BTN_RoverTempLoeschen_Cancel = new TelsaNex.CustomButton();
             this.BTN_RoverTempLoeschen_Loeschen = new TelsaNex.CustomButton();
@@ -1663,7 +1663,7 @@ namespace GarreRex
             this.BUT_ConnectionRetry.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.BUT_ConnectionRetry.Location = new System.Drawing.Point(37, 125);
             this.BUT_ConnectionRetry.Name = "BUT_ConnectionRetry";
-            this.BUT_ConnectionRetry.RoundCorners = GarreRex.Corners.All;
+            this.BUT_ConnectionRetry.RoundCorners = TelsaNex.Corners.All;
             this.BUT_ConnectionRetry.Size = new System.Drawing.Size(350, 76);
             this.BUT_ConnectionRetry.TabIndex = 84;
             this.BUT_ConnectionRetry.Text = "Verbindungsversuch\n neu";
@@ -2345,7 +2345,7 @@ namespace GarreRex
             this.BTN_Punkt_Messen_Oben.ImageList = this.Icons50_50;
             this.BTN_Punkt_Messen_Oben.Location = new System.Drawing.Point(1329, 1);
             this.BTN_Punkt_Messen_Oben.Name = "BTN_Punkt_Messen_Oben";
-            this.BTN_Punkt_Messen_Oben.RoundCorners = GarreRex.Corners.All;
+            this.BTN_Punkt_Messen_Oben.RoundCorners = TelsaNex.Corners.All;
             this.BTN_Punkt_Messen_Oben.Size = new System.Drawing.Size(104, 97);
             this.BTN_Punkt_Messen_Oben.TabIndex = 41;
             this.BTN_Punkt_Messen_Oben.Text = "Punkt\r\nmessen";
@@ -2371,7 +2371,7 @@ namespace GarreRex
             this.BUT_Test.ImageList = this.imageList1;
             this.BUT_Test.Location = new System.Drawing.Point(669, 205);
             this.BUT_Test.Name = "BUT_Test";
-            this.BUT_Test.RoundCorners = GarreRex.Corners.All;
+            this.BUT_Test.RoundCorners = TelsaNex.Corners.All;
             this.BUT_Test.Size = new System.Drawing.Size(40, 40);
             this.BUT_Test.TabIndex = 94;
             this.BUT_Test.UseVisualStyleBackColor = true;
@@ -2946,7 +2946,7 @@ namespace GarreRex
         private TelsaNex.CustomButton BUT_Neu;
         private TelsaNex.CustomButton BUT_Export;
         private TelsaNex.CustomButton BUT_Import;
-        private CustomButton BUT_Test;
+        private TelsaNex.CustomButton BUT_Test;
         public System.Windows.Forms.GroupBox GRPBox_Connection;
         public TelsaNex.CustomButton BUT_Connect;
         private System.Windows.Forms.Label LBL_SelectedRover;
@@ -3026,7 +3026,7 @@ namespace GarreRex
         private TelsaNex.CustomButton BTN_RoverTempLoeschen_Loeschen;
         private System.Windows.Forms.ListBox LST_RoverTemp;
         private TelsaNex.CustomButton BUT_SelectRover;
-        private CustomButton BTN_Punkt_Messen_Oben;
+        private TelsaNex.CustomButton BTN_Punkt_Messen_Oben;
         private System.Windows.Forms.Panel PNL_Unten;
         private TelsaNex.CustomButton BTN_Lokalisierung_speichern;
         private TelsaNex.CustomButton BUT_Protocol;
@@ -3060,7 +3060,7 @@ namespace GarreRex
         private System.Windows.Forms.Label LBL_Observer;
         private System.Windows.Forms.Label label19;
         private System.Windows.Forms.ComboBox CBO_Messzeit;
-        private CustomButton BUT_ConnectionRetry;
+        private TelsaNex.CustomButton BUT_ConnectionRetry;
         
         private System.Windows.Forms.Panel PNL_Rover_Positionieren;
         private System.Windows.Forms.Label LBL_Punkt_Ueberschrift;

@@ -7,11 +7,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Interop;
-using priteZa;
 using VectorDraw.Geometry;
-using aldenorTools_VD;
 using VectorDraw.Render;
-using VectorDraw.Serialize;
 using static GarreRex.GlobalLocal;
 
 namespace GarreRex

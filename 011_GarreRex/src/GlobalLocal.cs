@@ -1,5 +1,3 @@
-using aldenor.GEO.Charts;
-using aldenorTools.Maths.CoordinateSystems;
 using System;
 using MathNet.Numerics.LinearAlgebra;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using aldenor.GEO.Charts;
 using MathNet.Numerics.LinearAlgebra;
 using System;
 using System.Linq;

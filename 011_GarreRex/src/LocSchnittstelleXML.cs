@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using obmeno.Util;
-using OBMENO_CorrData;
 using GarreRex;
 using System.Xml.Serialization;
 using System.IO;
