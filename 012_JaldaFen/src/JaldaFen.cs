@@ -9,8 +9,6 @@ using System.Globalization;
 using OBMENO_LocTabu;
 using System.IO;
 
-using aldenorGEO_XLS;
-
 namespace JaldaFen
 {
   /// <summary>

@@ -20,9 +20,9 @@ namespace JaldaFen
         static Logger()
         {
             string filepath;
-            filepath = "C:\\obmeno-pilot-data\\JaldaFenLogStrDaten";
+            filepath = Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "JaldaFenLogStrDaten");
             sw = new StreamWriter(filepath);          
-            BinFS = new FileStream("C:\\obmeno-pilot-data\\RovLokalLogStrEmpfang", FileMode.Create);
+            BinFS = new FileStream(Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "RovLokalLogStrEmpfang"), FileMode.Create);
             BinBW = new BinaryWriter(BinFS);
         }
 

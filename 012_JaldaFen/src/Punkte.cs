@@ -32,7 +32,7 @@ namespace JaldaFen
         private double m_Genauigkeit_H = 99.9;
         private double m_PDOP = 99.9;
         private int m_Satelliten = 0;
-        private eLösung m_Loesung = eLösung.No_Position;
+        private JaldaFen.eLösung m_Loesung = JaldaFen.eLösung.No_Position;
         /// <summary>
         /// This is local time from DateTime.Now, not UTC, until a received time is written into it.
         /// </summary>
@@ -75,7 +75,7 @@ namespace JaldaFen
         #endregion
         #region Rover
         public int Satelliten { get { return m_Satelliten; } set { m_Satelliten = value; } }
-        public eLösung Loesung { get { return m_Loesung; } set { m_Loesung = value; } }
+        public JaldaFen.eLösung Loesung { get { return m_Loesung; } set { m_Loesung = value; } }
         public DateTime UTCTime { get { return m_UTCTime; } set { m_UTCTime = value; } }
         public bool Verbindung { get { return m_Verbindung; } set { m_Verbindung = value; } }
         public bool OutLimit { get { return m_OutLimit; } set { m_OutLimit = value; } }

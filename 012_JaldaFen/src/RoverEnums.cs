@@ -50,7 +50,8 @@ namespace JaldaFen
         PM_700,
         APS_3L,
         APS_3G,
-        OBMENO_ReceiverBox
+        OBMENO_ReceiverBox,
+        Unbekannt
     }
 
     public enum eSatelliteTyp

@@ -17,6 +17,7 @@ namespace JaldaFen
 
         #region Parameter
 
+        private const string CRLF = "\r\n";
         // interne Variablehn
         private string m_PWR = "AUT"; //  M für Manuell 
         private string m_PTC = "1"; //  Kanalsuche 1=aktiviert/0=deaktiviert 

@@ -14,6 +14,11 @@ namespace JaldaFen
     public static class Util
     {
         /// <summary>
+        /// The system drive's root ("C:\" on Windows), under which the obmeno-pilot-data folder lies.
+        /// </summary>
+        internal static readonly string SystemRoot = Environment.GetEnvironmentVariable("SystemDrive") + System.IO.Path.DirectorySeparatorChar;
+
+        /// <summary>
         /// Rundet ein Double auf die gewünschte Anzahl an Nachkommastellen
         /// </summary>
         public static double RoundDouble(int nFractDigits, double numToConvert)

@@ -6,7 +6,7 @@ namespace Transformations
     /// Transverse Mercator on the WGS84 ellipsoid using sixth-order series in the third flattening
     /// n. Utm.ToLatLon and LatLon.ToUtm are the inverse and forward directions.
     /// </summary>
-    class KarneyVeness
+    public class KarneyVeness
     {
         public Utm UTM { get; set; }
         internal LatLon LATLON { get; set; }
