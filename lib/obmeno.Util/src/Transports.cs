@@ -34,8 +34,8 @@ namespace obmeno.Util
         private readonly int port;
         private readonly object writeLock = new object();
         private readonly ManualResetEvent attemptDone = new ManualResetEvent(false);
-        private TcpClient client;
-        private NetworkStream stream;
+        private volatile TcpClient client;
+        private volatile NetworkStream stream;
         private volatile bool connected;
 
         public AsyncTcpClient(IPAddress address, int port) { this.address = address; this.port = port; }
