@@ -1,5 +1,6 @@
 using LanraVex;
 using System;
+using JaldaFen;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;

@@ -1,4 +1,5 @@
 using System;
+using JaldaFen;
 using MathNet.Numerics.LinearAlgebra;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,5 @@
 using System;
+using JaldaFen;
 using System.Collections.Generic;
 using obmeno.Util;
 using GarreRex;

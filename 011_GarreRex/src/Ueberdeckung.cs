@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
+using JaldaFen;
 
 namespace GarreRex
 {
