@@ -54,7 +54,7 @@ namespace GarreRex
             paragraph.Format.SpaceAfter = "1cm";
             // The logo is loaded from the program's start-up folder, so the file has to be
             // deployed next to the executable.
-            Image image = section.AddImage(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "OBMENO-logo-klein.jpg"));
+            Image image = section.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "OBMENO-logo-klein.jpg")));
             image.Width = "6cm";
             paragraph = section.AddParagraph("Feldbuch Lokalisierung");
             paragraph.Format.Font.Size = 20;
@@ -854,7 +854,7 @@ namespace GarreRex
             paragraph.Format.Alignment = ParagraphAlignment.Left;
             // The coverage image is read from a fixed path and must exist before the document is
             // built. A missing file makes the File.Copy below throw.
-            Image image = document.LastSection.AddImage(@"C:\obmeno-pilot-data\OBMENO-Lokalisierung\ueberdeckung.png");
+            Image image = document.LastSection.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(@"C:\obmeno-pilot-data\OBMENO-Lokalisierung\ueberdeckung.png"));
             // A copy is saved in the site's Lokalisierung folder, overwriting any earlier one. The
             // target folder has to exist already, because File.Copy does not create it.
             System.IO.File.Copy(@"C:\obmeno-pilot-data\OBMENO-Lokalisierung\ueberdeckung.png",

@@ -184,7 +184,7 @@ namespace GarreRex
                         EvaluationProtocol.CreateDocument(ltTextDict, ListPoints, ListMeasuredPoints, stddevs, PointsFromWhom, precision);
 
                     MigraDocCore.Rendering.PdfDocumentRenderer pdfRenderer =
-                    new MigraDocCore.Rendering.PdfDocumentRenderer(true, PdfSharpCore.Pdf.PdfFontEmbedding.Default);
+                    new MigraDocCore.Rendering.PdfDocumentRenderer(true);
 
                     pdfRenderer.Document = doc;
 

@@ -1,4 +1,6 @@
 using obmeno.Util;
+using PointDouble = JaldaFen.PointDouble;
+using ePointAttributes = JaldaFen.ePointAttributes;
 using OxyPlot;
 using OxyPlot.WindowsForms;
 using System;
@@ -794,7 +796,7 @@ namespace GarreRex
             neuDeckung.CheckEnoughFixpointsMeasured(listPunkte, true, out usableLimit);
             MigraDocCore.DocumentObjectModel.Document Document = EvaluationProtocol.CreateDocument(ltTextDict, ListPoints, ListMeasuredPoints, stddevs, PointsFromWhom, usableLimit);
 
-            MigraDocCore.Rendering.PdfDocumentRenderer renderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true, PdfSharpCore.Pdf.PdfFontEmbedding.Default);
+            MigraDocCore.Rendering.PdfDocumentRenderer renderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true);
             renderer.Document = Document;
             renderer.RenderDocument();
             // The file name comes from place and site, so a second report for the same site

@@ -76,7 +76,7 @@ namespace GarreRex
         /// <summary>
         /// Parameter.xml is expected directly in this folder unless StandardPfad is reassigned.
         /// </summary>
-        private string m_StandardPfad = @"C:\obmeno-pilot-data\Lokalisierung";
+        private string m_StandardPfad = Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "Lokalisierung");
         
         public string StandardPfad
         {

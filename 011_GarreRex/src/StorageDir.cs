@@ -37,7 +37,7 @@ namespace GarreRex
         {
             // All site folders live under this fixed root; the trailing backslash does not matter
             // to Path.Combine.
-            rootDir = @"C:\obmeno-pilot-data\current\Baustelle\";
+            rootDir = Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "current", "Baustelle");
             // The day folder name follows the current culture's short date format, so the same day
             // yields a different folder name under another culture, and a format containing
             // slashes produces nested folders.

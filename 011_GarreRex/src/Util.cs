@@ -1,5 +1,5 @@
 using System;
-using JaldaFen;
+using PointDouble = JaldaFen.PointDouble;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -17,6 +17,11 @@ namespace GarreRex
 
     public static class Util
     {
+        /// <summary>
+        /// The system drive's root that holds obmeno-pilot-data: "C:\" on Windows; runs elsewhere
+        /// set SystemDrive to a folder of their own.
+        /// </summary>
+        public static readonly string SystemRoot = Environment.GetEnvironmentVariable("SystemDrive") + Path.DirectorySeparatorChar;
 
         [DllImport("kernel32.dll")]
         public static extern Boolean Beep(Int32 Frequenz, Int32 Dauer);

@@ -1,3 +1,5 @@
+using VectorDraw.Professional.vdCollections;
+using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 
@@ -15,14 +17,18 @@ namespace obmeno.VD_Tools
         public static void SetVisibilityOfAllHatches(vdDocument doc, bool visible)
         {
             if (doc == null) return;
-            foreach (vdFigure fig in doc.Model.Entities)
-                if (fig.HatchProperties != null) fig.HatchProperties.Visible = visible;
-            foreach (vdLayout layout in doc.LayOuts)
-                foreach (vdFigure fig in layout.Entities)
-                    if (fig.HatchProperties != null) fig.HatchProperties.Visible = visible;
-            foreach (vdBlock block in doc.Blocks)
-                foreach (vdFigure fig in block.Entities)
-                    if (fig.HatchProperties != null) fig.HatchProperties.Visible = visible;
+            HatchesSetzen(doc.Model.Entities, visible);
+            foreach (vdLayout layout in doc.LayOuts) HatchesSetzen(layout.Entities, visible);
+            foreach (vdBlock block in doc.Blocks) HatchesSetzen(block.Entities, visible);
+        }
+
+        private static void HatchesSetzen(vdEntities entities, bool visible)
+        {
+            foreach (vdFigure fig in entities)
+            {
+                vdPolyline pl = fig as vdPolyline;
+                if (pl != null && pl.HatchProperties != null) pl.HatchProperties.Visible = visible;
+            }
         }
     }
 }

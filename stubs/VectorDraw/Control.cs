@@ -12,7 +12,7 @@ namespace VectorDraw.Professional.Control
 
     public delegate void MouseDownEventHandler(MouseEventArgs e, ref bool cancel);
 
-    public class VectorDrawBaseControl : UserControl
+    public partial class VectorDrawBaseControl : UserControl
     {
         public VectorDrawBaseControl()
         {

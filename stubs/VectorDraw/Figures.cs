@@ -7,7 +7,7 @@ using VectorDraw.Render;
 
 namespace VectorDraw.Professional.vdFigures
 {
-    public class vdLine : vdFigure
+    public partial class vdLine : vdFigure
     {
         public gPoint StartPoint { get; set; } = new gPoint();
         public gPoint EndPoint { get; set; } = new gPoint();

@@ -71,7 +71,7 @@ namespace VectorDraw.Geometry
     /// append a transformation: it applies after the one the matrix already holds (this = T * this).
     /// </summary>
     [Serializable]
-    public class Matrix
+    public partial class Matrix
     {
         private double[,] m = new double[4, 4];
 

@@ -102,7 +102,7 @@ namespace VectorDraw.Professional.vdObjects
         public double Height { get; set; }
     }
 
-    public class vdDocument
+    public partial class vdDocument
     {
         private readonly Dictionary<ulong, vdPrimary> m_Handles = new Dictionary<ulong, vdPrimary>();
         private ulong m_NextHandle = 1;
@@ -210,7 +210,7 @@ namespace VectorDraw.Professional.vdObjects
     }
 
     /// <summary>Interactive input of the document's user.</summary>
-    public class vdActionUtility
+    public partial class vdActionUtility
     {
         private readonly vdDocument m_Doc;
 
@@ -243,7 +243,7 @@ namespace VectorDraw.Professional.vdObjects
     }
 
     /// <summary>The document's commands that the project runs.</summary>
-    public class vdCommandAction
+    public partial class vdCommandAction
     {
         private readonly vdDocument m_Doc;
 

@@ -46,7 +46,7 @@ namespace VectorDraw.Professional.vdPrimaries
         }
     }
 
-    public class vdLayer : vdPrimary
+    public partial class vdLayer : vdPrimary
     {
         public string Name { get; set; }
     }
