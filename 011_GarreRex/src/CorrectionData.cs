@@ -128,7 +128,7 @@ namespace GarreRex
             {
                 // The sentence goes to comsvc only while processing is active; otherwise it is
                 // neither trimmed nor forwarded.
-                if (DorraNix.Util.ProcessingState == DorraNix.Kommunikation.eProcessingState.Activ)
+                if (DorraNix.Util.ProcessingState != DorraNix.Kommunikation.eProcessingState.None)
                 {
                     try
                     {

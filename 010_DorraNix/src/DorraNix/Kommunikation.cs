@@ -13,6 +13,7 @@ using System.Globalization;
 using System.Net.NetworkInformation;
 using LanraVex;
 using obmeno.Util;
+using obmeno.Korrekturdatendienst;
 using System.IO;
 
 namespace DorraNix
@@ -197,6 +198,8 @@ namespace DorraNix
             Connector.Daten.RestartStop = false;
 
             Connector.Daten.RoverType = RoverType;
+            // The rover's GGA goes to the caster through the GGA timer, as in Navi mode.
+            caller = eCaller.Navi;
 
             bool Ergebnis = false;
 

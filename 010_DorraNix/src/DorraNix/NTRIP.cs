@@ -20,6 +20,14 @@ namespace DorraNix
         /// TCPTestPort setter overwrite it, and only the TCP/IP connection test reads it.
         /// </summary>
         private static int TCPPortTest = 2011;
+        /// <summary>
+        /// The subnet of a rover on TCP/IP, to which the test appends TXT_IP: 169.254.1., or what
+        /// the environment variable DORRANIX_ROVER_SUBNET sets (e.g. "127.0.0." for this machine).
+        /// </summary>
+        private static string RoverSubnetz
+        {
+            get { return Environment.GetEnvironmentVariable("DORRANIX_ROVER_SUBNET") ?? "169.254.1."; }
+        }
         private Point MausPosition;
         private bool FensterBewegen = false;
         private Kommunikation.Verbindungsart TestVerbindungArt = Kommunikation.Verbindungsart.Seriell;
@@ -45,6 +53,7 @@ namespace DorraNix
         public NTRIP()
         {
             InitializeComponent();
+            label3.Text = RoverSubnetz;
 
             // The resource stream is assigned before SpracheUmstellen, so the texts are taken from
             // this module's resources.
@@ -194,7 +203,7 @@ namespace DorraNix
                 case Kommunikation.Verbindungsart.TcpIp:
                     Paramter1.RDB_Seriell.Checked = false;
                     Paramter1.RDB_TCP.Checked = true;
-                    // Only the last octet is kept; the test prepends "169.254.1." again.
+                    // Only the last octet is kept; the test prepends RoverSubnetz again.
                     Paramter1.TXT_IP.Text = IP_Com.Substring(IP_Com.LastIndexOf('.') + 1);
                     break;
             }
@@ -467,6 +476,7 @@ namespace DorraNix
                 Uri LokaleAdresse = new Uri("http://" + TXT_Adresse.Text + ":" + TXT_Port.Text);
                 // Ein Request wird eingerichtet (Richtung HTTP-Server)
                 WebRequest HTTPAnfrage = WebRequest.Create(LokaleAdresse);
+                ((HttpWebRequest)HTTPAnfrage).UserAgent = "DorraNix/1.0";
                 HTTPAnfrage.Credentials = CredentialCache.DefaultCredentials;
                 HTTPAnfrage.Method = "GET";
                 WebResponse webResponse = null;
@@ -497,9 +507,9 @@ namespace DorraNix
             {
                 string TestVerbindungKanal;
                 // The test log of the previous run is removed before each start.
-                if (File.Exists(@"C:\obmeno-pilot-data\OBMENO-Korrekturdaten\Log\" + "TestLog.txt"))
+                if (File.Exists(Path.Combine(Util.LogVerzeichnis, "TestLog.txt")))
                 {
-                    File.Delete(@"C:\obmeno-pilot-data\OBMENO-Korrekturdaten\Log\" + "TestLog.txt");
+                    File.Delete(Path.Combine(Util.LogVerzeichnis, "TestLog.txt"));
                 }
 
                 Connector.Daten.VerbindungsTest = true;
@@ -530,8 +540,8 @@ namespace DorraNix
                         ComThread.Start();
                         break;
                     case Kommunikation.Verbindungsart.TcpIp:
-                        // Ist immer vom 169.254.1.X-Netz
-                        TestVerbindungKanal = "169.254.1." + TXT_IP.Text;
+                        // Aus dem Netz RoverSubnetz (169.254.1.X)
+                        TestVerbindungKanal = RoverSubnetz + TXT_IP.Text;
                         ComThread = new Thread(() => TestVerbindung.RoverUebertragen(TestVerbindungKanal, TCPPortTest, Kommunikation.Verbindungsart.TcpIp));
                         ComThread.Start();
                         break;

@@ -625,6 +625,10 @@ namespace obmeno.Korrekturdatendienst
             /// <param name="_clKDD">KDD</param>
             public GGA_Timer(int mSecs, clKDD _clKDD) { milliSeconds = mSecs; m_clKDD = _clKDD; }
 
+            /// <summary>Senden der GGA-Sätze über Gga_SendDelegate (ohne KDD).</summary>
+            /// <param name="mSecs">Zeitinitervall in Millisekunden</param>
+            public GGA_Timer(int mSecs) { milliSeconds = mSecs; }
+
             /// <summary>Timer hinzufögen</summary>
             public void AddTimer()
             {
@@ -680,7 +684,7 @@ namespace obmeno.Korrekturdatendienst
             {
                 // Only in Navi mode does a lost connection (Status 0) trigger a restart before the
                 // GGA is sent.
-                switch (m_clKDD.caller)
+                switch (m_clKDD == null ? clKDD.eCaller.None : m_clKDD.caller)
                 {
                     case clKDD.eCaller.Navi:
                         if (m_clKDD.Status == 0)
@@ -689,7 +693,8 @@ namespace obmeno.Korrekturdatendienst
                         }
                         break;
                 }
-                m_clKDD.GGA_Send();
+                if (m_clKDD != null) m_clKDD.GGA_Send();
+                if (m_Gga_Send_delegate != null) m_Gga_Send_delegate();
                 // Exceptions are swallowed here, for example when RemoveTimer has already set
                 // aTimer to null.
                 ResetTimer();
