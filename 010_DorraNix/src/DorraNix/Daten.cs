@@ -28,20 +28,23 @@ namespace DorraNix
 
         private static bool gelesen = false;
 
-        /// <summary>Reads the profile list and takes the last chosen profile into use.</summary>
+        /// <summary>Reads the profile list.</summary>
         public static void DatenLesen()
         {
             DatenListe.Lesen();
             gelesen = true;
-            string name = Connector.Daten.ParameterListe.LetzteAuswahl;
-            if (!string.IsNullOrEmpty(name) && Connector.Daten.ParameterListe.Liste.ContainsKey(name))
-                Connector.Daten.Parameter = Connector.Daten.ParameterListe.Liste[name];
         }
 
-        /// <summary>Checks the profile in use (reading the list first if nothing was read yet).</summary>
+        /// <summary>
+        /// Takes the last chosen profile into use and checks it (reading the list first if nothing
+        /// was read yet).
+        /// </summary>
         public static void DatenPruefen()
         {
             if (!gelesen) DatenLesen();
+            string name = Connector.Daten.ParameterListe.LetzteAuswahl;
+            if (!string.IsNullOrEmpty(name) && Connector.Daten.ParameterListe.Liste.ContainsKey(name))
+                Connector.Daten.Parameter = Connector.Daten.ParameterListe.Liste[name];
             Daten p = Connector.Daten.Parameter;
             Ok = p != null && p.Aktiv && !string.IsNullOrEmpty(p.Adresse) && p.Port > 0 && p.Port < 65536
                  && !string.IsNullOrEmpty(p.Mountpoint);

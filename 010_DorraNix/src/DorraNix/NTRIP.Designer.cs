@@ -1,3 +1,5 @@
+using TelsaNex;
+
 namespace DorraNix
 {
     partial class NTRIP
