@@ -25,6 +25,7 @@ namespace ScientificComputing.Tests.DorraNix
     [Collection("Forms")]
     public class DorraNixTests
     {
+        /// <summary>An RTCM 3 frame (message 1005) with its CRC.</summary>
         private static readonly byte[] Korrektur = { 0xD3, 0x00, 0x13, 0x3E, 0xD7, 0xD3, 0x02, 0x02, 0x98, 0x0E, 0xDE, 0xEF, 0x34, 0xB4, 0xBD, 0x62, 0xAC, 0x09, 0x41, 0x98, 0x6F, 0x33, 0x36, 0x0B, 0x98 };
         private static readonly string RoverLog = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "DorraNix", "rover.nmea");
         private const string GanzeSekunde = "$GPGGA,120000.00,5222.0000,N,00943.0000,E,1,08,0.9,55.0,M,46.0,M,,*";
@@ -37,6 +38,7 @@ namespace ScientificComputing.Tests.DorraNix
             global::DorraNix.Connector.Daten.GGAvonRover = string.Empty;
             global::DorraNix.Connector.Daten.ParameterListe = new ParameterListe();
             global::DorraNix.Connector.Daten.Parameter = new Daten();
+            global::DorraNix.Connector.Daten.RoverType = obmeno.Util.eRoverType.None;
         }
 
         // ---- jobs ----
@@ -236,6 +238,16 @@ namespace ScientificComputing.Tests.DorraNix
             }
             using (FRM_Mountpoint auswahl = new FRM_Mountpoint(null, "ALT"))
                 Assert.Equal("ALT", auswahl.GetMountpoint);
+        }
+
+        [Fact]
+        public void HemisphereRoverGetsOnlyWholeRtcmFramesWithAValidCrc()
+        {
+            Assert.Null(HemisphereMessage.ProcessData(new byte[] { 0x41, 0x42 }.Concat(Korrektur.Take(10)).ToArray()));
+            Assert.Equal(Korrektur, HemisphereMessage.ProcessData(Korrektur.Skip(10).ToArray()));
+            byte[] verfaelscht = (byte[])Korrektur.Clone();
+            verfaelscht[5] = 0x00;   // CRC no longer fits
+            Assert.Equal(Korrektur, HemisphereMessage.ProcessData(verfaelscht.Concat(Korrektur).ToArray()));
         }
 
         [Fact]
