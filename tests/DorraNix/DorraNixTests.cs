@@ -251,6 +251,17 @@ namespace ScientificComputing.Tests.DorraNix
         }
 
         [Fact]
+        public void HiTargetGgaReachesTheCasterAsAPlainGpsFix()
+        {
+            global::DorraNix.Connector.Daten.RoverType = obmeno.Util.eRoverType.Special_HiTarget;
+            clKDD kdd = new clKDD();
+            kdd.GGA = "$GPGGA,120000.00,5222.0000,N,00943.0000,E,4,08,0.9,55.0,M,46.0,M,1.0,0001*7E";
+            Assert.Equal("$GPGGA,120000.00,5222.0000,N,00943.0000,E,1,08,0.9,55.0,M,46.0,M,1.0,0001*7B", global::DorraNix.Connector.Daten.GGAvonRover);
+            kdd.GGA = "$GPGGA,120000.00,,,,,0,00,,,M,,M,,*4B";
+            Assert.Equal("$GPGGA,120000.00,,,,,0,00,,,M,,M,,*4B", global::DorraNix.Connector.Daten.GGAvonRover);
+        }
+
+        [Fact]
         public void KommunikationKeepsOnlyWholeSecondGgaWithFifteenFields()
         {
             using (Rover rover = new Rover(RoverLog))
