@@ -799,9 +799,6 @@ namespace aldenor.Achse
 						if (clText.X != BasePoint.X) m_liGrid.Add(clText.X);
 					}
 				}
-				// Minor ticks are filled in from the previous labelled date up to the current one,
-				// so on the first pass, with equal dates, none are drawn.
-				DrawDatumTickMarks(clVdDocument, dLast, dAnfang, dAbstandMark);
 				dLast = dAnfang;
 				switch(m_eDoStep) {							// wird nach Monat, Jahr oder Tage angezeigt
 					case eTicksEvery.Day:
@@ -816,6 +813,9 @@ namespace aldenor.Achse
 						dLast = dLast.AddYears(m_nStepTxt);		// +Jahr
 						break;
 				}
+				// Minor ticks are filled in from this labelled date up to the next one, or up to
+				// the maximum where the axis ends first.
+				DrawDatumTickMarks(clVdDocument, dAnfang, dLast < m_dtMaxDate ? dLast : m_dtMaxDate, dAbstandMark);
 				dAbstandTick = (dLast - m_dtMinDate).TotalDays * m_dMasstab;
 				if(m_eRichtung == eAchsRichtung.Vertikal)		// ist eine VERTIKALE ACHSE rechts/links  Was angezeigt wird nun horizontal
 				{
