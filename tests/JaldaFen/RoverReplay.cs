@@ -62,7 +62,8 @@ namespace ScientificComputing.Tests.JaldaFen
             probe.Stop();
             var replay = new RoverReplay(log, "TCP-LISTEN:" + port + ",reuseaddr,bind=127.0.0.1");
             replay.Port = port;
-            replay.WaitUntil(() => replay.m_Listening);
+            // listening: a line of /proc/net/tcp with local port :PPPP in state 0A
+            replay.WaitUntil(() => File.ReadLines("/proc/net/tcp").Any(l => l.Contains(":" + port.ToString("X4") + " 00000000:0000 0A")));
             return replay;
         }
 
@@ -75,8 +76,6 @@ namespace ScientificComputing.Tests.JaldaFen
             return replay;
         }
 
-        volatile bool m_Listening;
-
         RoverReplay(string log, string address)
         {
             SentPath = Path.Combine(Dir, "sent" + Interlocked.Increment(ref s_count));
@@ -84,20 +83,16 @@ namespace ScientificComputing.Tests.JaldaFen
             string feed = "SYSTEM:while cat '" + log + "'; do sleep 0.2; done & cat > '" + SentPath + "'";
             m_Socat = new Process
             {
-                StartInfo = new ProcessStartInfo("socat", "-d -d " + address + " \"" + feed + "\"")
-                {
-                    UseShellExecute = false,
-                    RedirectStandardError = true,
-                }
+                StartInfo = new ProcessStartInfo("socat", address + " \"" + feed + "\"") { UseShellExecute = false }
             };
-            m_Socat.ErrorDataReceived += (s, e) => { if (e.Data != null && e.Data.Contains("listening on")) m_Listening = true; };
             m_Socat.Start();
-            m_Socat.BeginErrorReadLine();
         }
 
         void WaitUntil(Func<bool> ready)
         {
-            if (!Wait.Until(ready, 5000)) throw new InvalidOperationException("socat did not start");
+            if (Wait.Until(ready, 20000)) return;
+            Dispose();
+            throw new InvalidOperationException("socat did not start");
         }
 
         public void Dispose()
