@@ -845,7 +845,7 @@ namespace GarreRex
                 rover = GetRoverFromFile(selectRover.Rover, out ok);
                 if (ok == false)
                 {
-                    string msg = "Datei " + System.IO.Path.Combine(@"C:\obmeno-pilot-data\current\Maschine\Rover\", selectRover.Rover, "Rover.xml") + " nicht vorhanden oder nicht lesbar!\r\n";
+                    string msg = "Datei " + System.IO.Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "current", "Maschine", "Rover", selectRover.Rover, "Rover.xml") + " nicht vorhanden oder nicht lesbar!\r\n";
                     using (LanraVex.ObmenoMessageBox msgBox = new LanraVex.ObmenoMessageBox(LanraVex.MsgTitle.WARNUNG, LanraVex.ButLayout.OK, msg, new Point(0, 0), new Size(720, 560)))
                     {
                         if (msgBox.ShowDialog() == DialogResult.OK)
@@ -921,7 +921,7 @@ namespace GarreRex
             ok = true;
             // A missing file gives null and ok = false. Errors during deserialisation are not
             // caught here.
-            string xmlFile = System.IO.Path.Combine(@"C:\obmeno-pilot-data\current\Maschine\Rover\", name, "Rover.xml");
+            string xmlFile = System.IO.Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "current", "Maschine", "Rover", name, "Rover.xml");
             if (!System.IO.File.Exists(xmlFile))
             {
                 ok = false;

@@ -17,7 +17,13 @@ namespace GarreRex
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            using (FRM_Lokalisierung hauptfenster = Hauptfenster(Environment.GetCommandLineArgs()))
+            Start(Environment.GetCommandLineArgs());
+        }
+
+        /// <summary>Runs the main window for the command line and writes the parameters when it closes.</summary>
+        public static void Start(string[] kommandozeile)
+        {
+            using (FRM_Lokalisierung hauptfenster = Hauptfenster(kommandozeile))
             {
                 Application.Run(hauptfenster);
             }
