@@ -114,6 +114,7 @@ namespace aldenor.DataBase
                 case aldenorDbProvider.Access:      m_clDB = new CL_MsOle_DB(eDbTyp);       break;
                 case aldenorDbProvider.MySQL:       m_clDB = new CL_MySQL_DB();             break;
                 case aldenorDbProvider.SqlServer:   m_clDB = new CL_MsSqlSvr_DB();          break;
+                case aldenorDbProvider.ODBC:        m_clDB = new CL_ODBC_DB();              break;
                 default:                        m_clDB = new CL_aldenorDB();                break;
             }
 

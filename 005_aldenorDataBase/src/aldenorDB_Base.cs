@@ -523,6 +523,7 @@ namespace aldenor.DataBase
 					case aldenorDbProvider.SqlServer:
 						clDB = new CL_MsSqlSvr_DB();
 						break;
+					case aldenorDbProvider.ODBC: clDB = new CL_ODBC_DB(); break;
 					default:
 						clDB = new CL_aldenorDB();
 						break;
@@ -581,6 +582,7 @@ namespace aldenor.DataBase
 					case aldenorDbProvider.SqlServer:
 						clDB = new CL_MsSqlSvr_DB();
 						break;
+					case aldenorDbProvider.ODBC: clDB = new CL_ODBC_DB(); break;
 					default:
 						clDB = new CL_aldenorDB();
 						break;

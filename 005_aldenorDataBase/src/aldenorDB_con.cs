@@ -439,7 +439,7 @@ namespace aldenor.DataBase
 		}
         public override int ExecuteNonQuery()
 		{
-			return m_clSqlCmd.ExecuteNonQuery();
+			return Positional().ExecuteNonQuery();
         }
         /// <summary>
         /// Maps the common type to an ODBC parameter type. As in the MySQL command, a type not
@@ -462,7 +462,7 @@ namespace aldenor.DataBase
                     m_clSqlCmd.Parameters.Add(new System.Data.Odbc.OdbcParameter(strName,  System.Data.Odbc.OdbcType.Decimal));
                     break;
                 case aldenorDbType.Datetime:
-                    m_clSqlCmd.Parameters.Add(new System.Data.Odbc.OdbcParameter(strName,  System.Data.Odbc.OdbcType.Date));
+                    m_clSqlCmd.Parameters.Add(new System.Data.Odbc.OdbcParameter(strName,  System.Data.Odbc.OdbcType.DateTime));
                     break;
                 case aldenorDbType.VarChar:
                     m_clSqlCmd.Parameters.Add(new System.Data.Odbc.OdbcParameter(strName,  System.Data.Odbc.OdbcType.VarChar));
@@ -482,10 +482,44 @@ namespace aldenor.DataBase
         /// </summary>
         public override CL_aldenorDB_SqlReader ExecuteReader()
         {
-            CL_ODBC_SqlReader clSqlReder = new CL_ODBC_SqlReader(m_clSqlCmd.ExecuteReader());
+            CL_ODBC_SqlReader clSqlReder = new CL_ODBC_SqlReader(Positional().ExecuteReader());
             return clSqlReder;
         }
+        /// <summary>
+        /// ODBC binds '?' markers by position and ignores names: each parameter's name in the text
+        /// becomes '?', so the parameters are added in the order their names stand there.
+        /// </summary>
+        private System.Data.Odbc.OdbcCommand Positional()
+        {
+            foreach (System.Data.Odbc.OdbcParameter clPar in m_clSqlCmd.Parameters)
+                m_clSqlCmd.CommandText = System.Text.RegularExpressions.Regex.Replace(m_clSqlCmd.CommandText,
+                    System.Text.RegularExpressions.Regex.Escape(clPar.ParameterName) + @"(?!\w)", "?");
+            return m_clSqlCmd;
+        }
     }
+	/// <summary>
+	/// Thin wrapper around OdbcDataAdapter, as CL_MySql_DataAdapter is for MySQL.
+	/// </summary>
+	public class CL_ODBC_DataAdapter : CL_aldenorDB_DataAdapter
+	{
+		private System.Data.Odbc.OdbcDataAdapter m_clSqlDataAdapter = null;
+		public CL_ODBC_DataAdapter(string strSqlCmd, System.Data.Odbc.OdbcConnection clDbCon)
+		{
+            m_clSqlDataAdapter = new System.Data.Odbc.OdbcDataAdapter(strSqlCmd, clDbCon);
+		}
+        public CL_ODBC_DataAdapter(System.Data.Odbc.OdbcCommand clSqlCmd)
+        {
+            m_clSqlDataAdapter = new System.Data.Odbc.OdbcDataAdapter(clSqlCmd);
+        }
+        public override System.Data.DataTable[] FillSchema(System.Data.DataSet clDataSet, System.Data.SchemaType eSchemaType, string strScrTable)
+        {
+            return m_clSqlDataAdapter.FillSchema(clDataSet, eSchemaType, strScrTable);
+        }
+        public override int Fill(System.Data.DataSet clDataSet, string strScrTable)
+		{
+			return m_clSqlDataAdapter.Fill(clDataSet, strScrTable);
+        }
+	}
     // http://technet.microsoft.com/en-us/library/ms131687.aspx
 	public class CL_ODBC_DB : CL_aldenorDB
 	{
@@ -511,8 +545,9 @@ namespace aldenor.DataBase
 			m_strConnection  = m_clDBI.PCS.Replace("%#DSN#%", m_clDBI.DSN );
 			if (m_clDBI.UseUserAndPw) 
 			{
-				m_strConnection  += ";Password= ";
-				m_strConnection  += ";User ID=" + m_clDBI.User;
+				// UID and PWD are the keywords that ODBC defines for every driver.
+				m_strConnection  += ";PWD=" + m_clDBI.Password;
+				m_strConnection  += ";UID=" + m_clDBI.User;
 			}
 		}
 
@@ -533,7 +568,7 @@ namespace aldenor.DataBase
 			{
 				if (dr.Read()) 
 				{
-					if (!dr.IsDBNull(0)) nRetVal = dr.GetInt32(0);
+					if (!dr.IsDBNull(0)) nRetVal = System.Convert.ToInt32(dr.GetValue(0));  // COUNT(*) comes as Int64
 				}
 			}
 			catch (System.Exception e) 
@@ -629,6 +664,15 @@ namespace aldenor.DataBase
 			CL_ODBC_Command clAldenorDbCmd = new CL_ODBC_Command(strSqlStmt, (System.Data.Odbc.OdbcConnection)m_clConnection);
 			return clAldenorDbCmd;
 		}
+
+		public override CL_aldenorDB_DataAdapter NewDataAdapter (string strSqlCmd)
+		{
+            return new CL_ODBC_DataAdapter(strSqlCmd, (System.Data.Odbc.OdbcConnection)m_clConnection);
+        }
+		public override CL_aldenorDB_DataAdapter NewDataAdapter (CL_aldenorDB_Command clSqlCmd)
+		{
+            return new CL_ODBC_DataAdapter((System.Data.Odbc.OdbcCommand)clSqlCmd.Command);
+        }
 
 		/// <summary>
 		/// Call this after a transaction has been started, so the command joins it. The command

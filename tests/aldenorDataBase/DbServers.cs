@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using aldenor.DataBase;
+using Xunit;
+
+namespace ScientificComputing.Tests.aldenorDataBase
+{
+    /// <summary>
+    /// The servers that .ci/databases starts: MariaDB for MySQL, PostgreSQL behind the ODBC DSN
+    /// aldenor_test; database aldenor_test, user aldenor.
+    /// </summary>
+    static class DbServers
+    {
+        public const string Database = "aldenor_test", User = "aldenor", Password = "aldenor_pw";
+
+        public static IEnumerable<object[]> Providers =>
+            new[] { new object[] { aldenorDbProvider.MySQL }, new object[] { aldenorDbProvider.ODBC } };
+
+        public static CL_aldenorDBI Settings(aldenorDbProvider eProvider, string strPassword = Password, string strPcs = null)
+        {
+            return new CL_aldenorDBI
+            {
+                Provider = eProvider, DSN = Database, PCS = strPcs ?? CL_aldenorDB.Default_PCS(eProvider),
+                UseUserAndPw = true, User = User, Password = strPassword,
+            };
+        }
+
+        /// <summary>Connects through DefineDataBase with logging into the list, so no message box opens.</summary>
+        public static CL_aldenorDB Connect(CL_aldenorDBI clDBI, List<string> log, bool bThrow = true)
+        {
+            return CL_aldenorDB.DefineDataBase(clDBI, bThrow, true, false,
+                (m, s) => log.Add(m), (m1, m2, s) => log.Add(m1 + " " + m2));
+        }
+
+        /// <summary>A fresh table aldenor_job with rows 1 and 2.</summary>
+        public static CL_aldenorDB FreshTable(aldenorDbProvider eProvider, List<string> log)
+        {
+            CL_aldenorDB clDB = Connect(Settings(eProvider), log);
+            string strTime = eProvider == aldenorDbProvider.MySQL ? "DATETIME" : "TIMESTAMP";
+            Assert.True(clDB.ExecuteNonQuery("DROP TABLE IF EXISTS aldenor_job"));
+            Assert.True(clDB.ExecuteNonQuery("CREATE TABLE aldenor_job (id INT PRIMARY KEY, name VARCHAR(40) NOT NULL, created " + strTime + ")"));
+            Assert.True(clDB.ExecuteNonQuery("INSERT INTO aldenor_job VALUES (1, 'Festpunkt', '2024-03-05 10:20:30'), (2, 'Passpunkt', NULL)"));
+            return clDB;
+        }
+    }
+}
