@@ -498,15 +498,12 @@ namespace aldenor.DataBase
         }
     }
 	/// <summary>
-	/// Thin wrapper around OdbcDataAdapter, as CL_MySql_DataAdapter is for MySQL.
+	/// Thin wrapper around OdbcDataAdapter, as CL_MySql_DataAdapter is for MySQL; CreateDataSet
+	/// fills through it.
 	/// </summary>
 	public class CL_ODBC_DataAdapter : CL_aldenorDB_DataAdapter
 	{
 		private System.Data.Odbc.OdbcDataAdapter m_clSqlDataAdapter = null;
-		public CL_ODBC_DataAdapter(string strSqlCmd, System.Data.Odbc.OdbcConnection clDbCon)
-		{
-            m_clSqlDataAdapter = new System.Data.Odbc.OdbcDataAdapter(strSqlCmd, clDbCon);
-		}
         public CL_ODBC_DataAdapter(System.Data.Odbc.OdbcCommand clSqlCmd)
         {
             m_clSqlDataAdapter = new System.Data.Odbc.OdbcDataAdapter(clSqlCmd);
@@ -665,10 +662,6 @@ namespace aldenor.DataBase
 			return clAldenorDbCmd;
 		}
 
-		public override CL_aldenorDB_DataAdapter NewDataAdapter (string strSqlCmd)
-		{
-            return new CL_ODBC_DataAdapter(strSqlCmd, (System.Data.Odbc.OdbcConnection)m_clConnection);
-        }
 		public override CL_aldenorDB_DataAdapter NewDataAdapter (CL_aldenorDB_Command clSqlCmd)
 		{
             return new CL_ODBC_DataAdapter((System.Data.Odbc.OdbcCommand)clSqlCmd.Command);
