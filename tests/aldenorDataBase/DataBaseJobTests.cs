@@ -39,27 +39,12 @@ namespace ScientificComputing.Tests.aldenorDataBase
             Assert.Empty(m_log);
         }
 
-        static void InsertJob(CL_aldenorDB clDb, int nId, string strName, DateTime datCreated)
-        {
-            string strSql = "INSERT INTO aldenor_job (id, name, created) VALUES (?p1?, ?p2?, ?p3?)";
-            string[] strPar = clDb.NewParameterArray(1, 3, ref strSql);
-            CL_aldenorDB_Command clCmd = clDb.NewCommand(strSql);
-            clDb.SetTransaction(clCmd);
-            clCmd.Parameters_Add(strPar[0], aldenorDbType.Int32);
-            clCmd.Parameters_Add(strPar[1], aldenorDbType.VarChar);
-            clCmd.Parameters_Add(strPar[2], aldenorDbType.Datetime);
-            clCmd.Parameters_Value(strPar[0], nId);
-            clCmd.Parameters_Value(strPar[1], strName);
-            clCmd.Parameters_Value(strPar[2], datCreated);
-            clCmd.ExecuteNonQuery();
-        }
-
         [Theory, MemberData(nameof(DbServers.Providers), MemberType = typeof(DbServers))]
         public void SaveWritesParametersInATransaction(aldenorDbProvider eProvider)
         {
             CL_aldenorDB clDB = DbServers.FreshTable(eProvider, m_log);
             DateTime datNow = new DateTime(2025, 11, 30, 23, 59, 58);
-            Assert.True(clDB.Save((c, nId) => InsertJob(c, nId, "O'Brien; DROP TABLE x", datNow), "SELECT MAX(id) FROM aldenor_job"));
+            Assert.True(clDB.Save((c, nId) => DbServers.InsertJob(c, nId, "O'Brien; DROP TABLE x", datNow), "SELECT MAX(id) FROM aldenor_job"));
             Assert.True(clDB.IsClosed);
             Assert.Equal("O'Brien; DROP TABLE x", clDB.GetString("SELECT name FROM aldenor_job WHERE id = 3"));
             Assert.Equal(datNow, clDB.GetDate("SELECT created FROM aldenor_job WHERE id = 3"));
@@ -72,8 +57,8 @@ namespace ScientificComputing.Tests.aldenorDataBase
             CL_aldenorDB clDB = DbServers.FreshTable(eProvider, m_log);
             bool bOk = clDB.Save(c =>
             {
-                InsertJob(c, 7, "kommt nicht an", DateTime.Now);
-                InsertJob(c, 1, "doppelte Id", DateTime.Now);
+                DbServers.InsertJob(c, 7, "kommt nicht an", DateTime.Now);
+                DbServers.InsertJob(c, 1, "doppelte Id", DateTime.Now);
             });
             Assert.False(bOk);
             Assert.Single(m_log);

@@ -39,8 +39,28 @@ namespace ScientificComputing.Tests.aldenorDataBase
             string strTime = eProvider == aldenorDbProvider.MySQL ? "DATETIME" : "TIMESTAMP";
             Assert.True(clDB.ExecuteNonQuery("DROP TABLE IF EXISTS aldenor_job"));
             Assert.True(clDB.ExecuteNonQuery("CREATE TABLE aldenor_job (id INT PRIMARY KEY, name VARCHAR(40) NOT NULL, created " + strTime + ")"));
-            Assert.True(clDB.ExecuteNonQuery("INSERT INTO aldenor_job VALUES (1, 'Festpunkt', '2024-03-05 10:20:30'), (2, 'Passpunkt', NULL)"));
+            Assert.True(clDB.Save(c =>
+            {
+                InsertJob(c, 1, "Festpunkt", new DateTime(2024, 3, 5, 10, 20, 30));
+                InsertJob(c, 2, "Passpunkt", DBNull.Value);
+            }));
             return clDB;
+        }
+
+        /// <summary>Inserts one row through named parameters, inside the caller's transaction.</summary>
+        public static void InsertJob(CL_aldenorDB clDb, int nId, string strName, object oCreated)
+        {
+            string strSql = "INSERT INTO aldenor_job (id, name, created) VALUES (?p1?, ?p2?, ?p3?)";
+            string[] strPar = clDb.NewParameterArray(1, 3, ref strSql);
+            CL_aldenorDB_Command clCmd = clDb.NewCommand(strSql);
+            clDb.SetTransaction(clCmd);
+            clCmd.Parameters_Add(strPar[0], aldenorDbType.Int32);
+            clCmd.Parameters_Add(strPar[1], aldenorDbType.VarChar);
+            clCmd.Parameters_Add(strPar[2], aldenorDbType.Datetime);
+            clCmd.Parameters_Value(strPar[0], nId);
+            clCmd.Parameters_Value(strPar[1], strName);
+            clCmd.Parameters_Value(strPar[2], oCreated);
+            clCmd.ExecuteNonQuery();
         }
     }
 }
