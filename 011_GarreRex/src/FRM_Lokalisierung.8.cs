@@ -645,6 +645,13 @@ namespace GarreRex
         private void TabelleFuellen2(ValStruct valStruct)
         {
             if (valStruct == null) return;
+            // After a measurement this runs on the rover's reader thread: the rows are made and
+            // filled on the window's thread, before the caller goes on.
+            if (panel7.InvokeRequired)
+            {
+                Invoke(new Action<ValStruct>(TabelleFuellen2), valStruct);
+                return;
+            }
 
             for (int i = nrPointItemControl; i > 0; i--)
                 DeletePointItemControl(i);
