@@ -20,7 +20,7 @@ namespace MitaVel
 
             
             string Zeile;
-            System.IO.StreamReader Datei = new System.IO.StreamReader("C:\\Users\\Public\\prstm32.acm");
+            System.IO.StreamReader Datei = new System.IO.StreamReader(Konstante.SicherheitsDatei);
             while ((Zeile = Datei.ReadLine()) != null)
             {
                 LST_Protokoll.Items.Add(Zeile);
@@ -44,8 +44,8 @@ namespace MitaVel
 
 
 
-             DateTime acm_created = System.IO.File.GetCreationTime("C:\\Users\\Public\\prstm32.acm");
-             DateTime lizenz_created = System.IO.File.GetCreationTime("C:\\obmeno-pilot-data\\Lizenz.lic");
+             DateTime acm_created = System.IO.File.GetCreationTime(Konstante.SicherheitsDatei);
+             DateTime lizenz_created = System.IO.File.GetCreationTime(Konstante.LizenzDatei);
 
              LST_Protokoll.Items.Add(acm_created.ToString());
              LST_Protokoll.Items.Add(lizenz_created.ToString());

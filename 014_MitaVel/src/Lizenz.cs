@@ -14,7 +14,7 @@ namespace MitaVel
         private static LizenzStatus LizenzCheck(LizenzProdukte einProdukt, string Version, bool NurAnzeigen, bool LizenzArt)
         {
             List<string> lizenzen = Util.LizenzLesen();
-            if (lizenzen.Count == 0)
+            if (lizenzen.Count <= (int)einProdukt)
                 return LizenzStatus.Ungueltig;
 
             string lizenz = lizenzen[(int)einProdukt];

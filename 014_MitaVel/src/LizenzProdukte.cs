@@ -11,5 +11,6 @@ namespace MitaVel
         Schuettlage = 6,
         Transdienst = 7,
         None = 99,
+        OBMENO_GbS_Flex,
     }
 }

@@ -1,0 +1,47 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace SplashScreenClientLib
+{
+    /// <summary>
+    /// A small "please wait" window: Start shows it at a screen point while the caller works on the
+    /// UI thread, Stop closes it.
+    /// </summary>
+    public static class SplashScreenClient
+    {
+        private static Form m_Fenster;
+
+        public static void Start(Point Position)
+        {
+            Stop();
+            m_Fenster = new Form
+            {
+                FormBorderStyle = FormBorderStyle.None,
+                StartPosition = FormStartPosition.Manual,
+                Location = Position,
+                Size = new Size(122, 110),
+                ShowInTaskbar = false,
+                TopMost = true,
+                BackColor = Color.White,
+            };
+            m_Fenster.Controls.Add(new Label
+            {
+                Dock = DockStyle.Fill,
+                Text = "Bitte warten ...",
+                TextAlign = ContentAlignment.MiddleCenter,
+                BorderStyle = BorderStyle.FixedSingle,
+            });
+            m_Fenster.Show();
+            m_Fenster.Refresh();
+        }
+
+        public static void Stop()
+        {
+            if (m_Fenster == null)
+                return;
+            m_Fenster.Close();
+            m_Fenster.Dispose();
+            m_Fenster = null;
+        }
+    }
+}
