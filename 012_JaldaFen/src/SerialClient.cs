@@ -8,8 +8,6 @@ namespace JaldaFen
     /// <summary>
     /// Serial connection to the rover. A reader thread raises OnReceiving with every chunk read, and
     /// with an empty chunk whenever ReadTimeOut passes without data.
-    /// A pseudo-terminal has no modem lines, which SerialPort sets when it opens under Mono: such a
-    /// port is read and written as the device file it is.
     /// </summary>
     internal class SerialClient : IDisposable
     {
@@ -34,10 +32,6 @@ namespace JaldaFen
                 m_Port.ReadTimeout = ReadTimeOut;
                 m_Port.Open();
                 m_Stream = m_Port.BaseStream;
-            }
-            catch (IOException) when (File.Exists(m_Port.PortName))
-            {
-                m_Stream = new FileStream(m_Port.PortName, FileMode.Open, FileAccess.ReadWrite);
             }
             catch
             {
