@@ -1,7 +1,7 @@
 using System;
-using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Reflection;
-using System.Windows.Forms;
 using Xunit;
 
 namespace ScientificComputing.Tests.MitaVel
@@ -11,17 +11,21 @@ namespace ScientificComputing.Tests.MitaVel
         [Fact]
         public void TheChangeLogShowsVersionAndHistoryAndItsLicenceButtonOpensTheLicenceView()
         {
-            using (var log = new ZenlaTo.FRM_ChangeLog("de-DE", true))
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" changelog")
             {
-                log.Show();
-                Application.DoEvents();
-                Assert.Equal(Assembly.LoadFrom(Environment.GetCommandLineArgs()[0]).GetName().Version.ToString(),
-                    log.Controls.Find("LBL_Version", true)[0].Text);
-                Assert.Contains("Version 1.0.0.0", log.Controls.Find("RTB_ChangeLog", true)[0].Text);
-
-                Answer(new Dictionary<string, Action<Form>>());
-                Press(log, "BTN_Lizenz");
-                Assert.Contains("FRM_LizenzAnzeigen", m_Shown);
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            start.EnvironmentVariables["SystemDrive"] = Root;
+            start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
+            using (Process driver = Process.Start(start))
+            {
+                string shown = driver.StandardOutput.ReadToEnd().Replace("\r\n", "\n");
+                Assert.True(driver.WaitForExit(60000));
+                Assert.StartsWith(AssemblyName.GetAssemblyName(exe).Version + "\n", shown);
+                Assert.Contains(File.ReadAllText(Path.Combine(Path.GetDirectoryName(exe), "Changelog.txt")).Trim(), shown);
+                Assert.EndsWith("shown: FRM_LizenzAnzeigen\n", shown);
             }
         }
     }
