@@ -5,13 +5,13 @@ namespace SplashScreenClientLib
 {
     /// <summary>
     /// A small "please wait" window: Start shows it at a screen point while the caller works on the
-    /// UI thread, Stop closes it.
+    /// UI thread, Stop closes it. Both say whether the window could be served.
     /// </summary>
     public static class SplashScreenClient
     {
         private static Form m_Fenster;
 
-        public static void Start(Point Position)
+        public static bool Start(Point Position)
         {
             Stop();
             m_Fenster = new Form
@@ -33,15 +33,18 @@ namespace SplashScreenClientLib
             });
             m_Fenster.Show();
             m_Fenster.Refresh();
+            return m_Fenster.Visible;
         }
 
-        public static void Stop()
+        public static bool Stop()
         {
-            if (m_Fenster == null)
-                return;
-            m_Fenster.Close();
-            m_Fenster.Dispose();
-            m_Fenster = null;
+            if (m_Fenster != null)
+            {
+                m_Fenster.Close();
+                m_Fenster.Dispose();
+                m_Fenster = null;
+            }
+            return true;
         }
     }
 }
