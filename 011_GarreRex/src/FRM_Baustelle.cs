@@ -25,7 +25,7 @@ namespace GarreRex
         public string Baustelle { get; set; }
 
         private bool moveWindow = false;
-        string rootDir = "C:\\obmeno-pilot-data\\current\\Baustelle";
+        string rootDir = Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "current", "Baustelle");
 
         private IContainer components = null;
 

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarreRex;
+using Xunit;
+
+namespace ScientificComputing.Tests.GarreRexTests
+{
+    /// <summary>
+    /// GarreRex's site and point jobs, run as the start runs them, by pressing the window's
+    /// buttons: new site, open a site (.loc or measured data), a point by hand, the control point
+    /// imports, loading measured data. Sites and point files: data/GarreRex/sites.
+    /// </summary>
+    [Collection("Forms")]
+    public class SiteAndPointsTests
+    {
+        private static string Baustellen => Path.Combine(GarreRexStartTests.Root, "obmeno-pilot-data", "current", "Baustelle");
+        private static string Daten(params string[] teile) => Path.Combine(new[] { AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "sites" }.Concat(teile).ToArray());
+
+        private static T Feld<T>(Form f, string name) => (T)typeof(FRM_Lokalisierung).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        private static T Control<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+
+        private static void SiteKopieren(string site)
+        {
+            foreach (string datei in Directory.GetFiles(Daten(site), "*", SearchOption.AllDirectories))
+            {
+                string ziel = Path.Combine(Baustellen, site, datei.Substring(Daten(site).Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(ziel));
+                File.Copy(datei, ziel, true);
+            }
+        }
+
+        /// <summary>
+        /// The launcher's options for a site and the rover Rover1 (the tab Messung, with the
+        /// point buttons, opens once a rover is chosen).
+        /// </summary>
+        private static string[] MitRover(string site)
+        {
+            string roverDir = Path.Combine(GarreRexStartTests.Root, "obmeno-pilot-data", "current", "Maschine", "Rover", "Rover1");
+            Directory.CreateDirectory(roverDir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"), Path.Combine(roverDir, "Rover.xml"), true);
+            return site == null ? new[] { "-R:Rover1" } : new[] { "-V:\"/daten/" + site + "\"", "-R:Rover1" };
+        }
+
+        /// <summary>Shows the button's tab, then presses it.</summary>
+        private static void Druecken(Form f, string name)
+        {
+            Button b = Control<Button>(f, name);
+            for (Control c = b.Parent; c != null; c = c.Parent)
+                if (c is TabPage seite) ((TabControl)seite.Parent).SelectedTab = seite;
+            Application.DoEvents();
+            b.PerformClick();
+        }
+
+        /// <summary>The on-screen keyboard: types the text key by key, then OK.</summary>
+        private static Action<Form> Tippen(string text) => k =>
+        {
+            Button[] tasten = k.Controls.OfType<Button>().ToArray();
+            foreach (char c in text) tasten.First(t => t.Text == c.ToString()).PerformClick();
+            tasten.First(t => t.Text == "OK").PerformClick();
+        };
+
+        /// <summary>Mono's file dialog: the file's full path in its name box, then Open.</summary>
+        private static Action<Form> Datei(string pfad) => d =>
+        {
+            object dialog = d.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d);
+            FieldInfo feld(string n) => typeof(FileDialog).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic);
+            ((ComboBox)feld("fileNameComboBox").GetValue(dialog)).Text = pfad;
+            ((Button)feld("openSaveButton").GetValue(dialog)).PerformClick();
+        };
+
+        /// <summary>
+        /// Runs the program as Main does (Parameter.xml of earlier runs removed); aktion gets the
+        /// main window once the start hint is closed. Each modal window that opens meanwhile gets
+        /// the next of antworten; one more, or an exception in the window, fails the test.
+        /// </summary>
+        private static void Starten(Action<FRM_Lokalisierung> aktion, params Action<Form>[] antworten) => Starten(new string[0], aktion, antworten);
+
+        private static void Starten(string[] optionen, Action<FRM_Lokalisierung> aktion, params Action<Form>[] antworten)
+        {
+            File.Delete(Path.Combine(GarreRexStartTests.Root, "obmeno-pilot-data", "Lokalisierung", "Parameter.xml"));
+            List<string> fehler = new List<string>();
+            System.Threading.ThreadExceptionEventHandler melden = (s, e) => fehler.Add(e.Exception.ToString());
+            Application.ThreadException += melden;
+            Queue<Action<Form>> offen = new Queue<Action<Form>>(antworten);
+            HashSet<Form> beantwortet = new HashSet<Form>();
+            bool erledigt = false;
+            int ticks = 0;
+            using (Timer t = new Timer { Interval = 100 })
+            using (Timer dialoge = new Timer { Interval = 300 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    Form[] alle = Application.OpenForms.Cast<Form>().ToArray();
+                    FRM_Lokalisierung haupt = alle.OfType<FRM_Lokalisierung>().FirstOrDefault();
+                    Form[] andere = alle.Where(o => !(o is FRM_Lokalisierung)).ToArray();
+                    foreach (Form o in andere) o.Close();
+                    if (andere.Length > 0 || haupt == null || !haupt.Visible || ++ticks < 5) return;
+                    t.Stop();
+                    erledigt = true;
+                    dialoge.Start();
+                    try { aktion(haupt); }
+                    catch (Exception ex) { fehler.Add(ex.ToString()); }
+                    haupt.Close();
+                };
+                dialoge.Tick += (s, e) =>
+                {
+                    Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && !(o is FRM_Lokalisierung) && !beantwortet.Contains(o));
+                    if (dlg == null) return;
+                    beantwortet.Add(dlg);
+                    if (offen.Count > 0) offen.Dequeue()(dlg);
+                    else
+                    {
+                        fehler.Add("unexpected window " + dlg.GetType().Name + ": " + Texte(dlg));
+                        dlg.Close();
+                    }
+                };
+                t.Start();
+                try { Program.Start(new[] { "GarreRex.exe" }.Concat(optionen).ToArray()); }
+                finally { Application.ThreadException -= melden; }
+            }
+            Assert.True(erledigt, "the main window was not shown");
+            Assert.True(fehler.Count == 0, string.Join("\n", fehler));
+            Assert.Empty(offen);
+        }
+
+        private static string Texte(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
+
+        private static string[] Liste(Form f) => Control<ListBox>(f, "LST_Punkte").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+
+        [Fact]
+        public void NewSiteMakesItsFolderAndClearsTheGeneralEntries()
+        {
+            Starten(f =>
+            {
+                Druecken(f, "BUT_Neu");
+                Assert.Equal("west7", Control<TextBox>(f, "TXT_Box_Baustelle").Text);
+                Assert.Equal(DateTime.Now.ToShortDateString(), Control<TextBox>(f, "TXT_Box_Datum").Text);
+                Assert.Empty(Liste(f));
+            }, Tippen("west7"));
+            Assert.True(Directory.Exists(Path.Combine(Baustellen, "west7", "Lokalisierung")));
+        }
+
+        /// <summary>Nord holds a .loc beside its folder Lokalisierung, Sued a measured-data file in it.</summary>
+        [Theory]
+        [InlineData("Nord", "Stuttgart")]
+        [InlineData("Sued", "Esslingen")]
+        public void OpenSiteReadsGeneralInfoAndItsPoints(string site, string ort)
+        {
+            SiteKopieren(site);
+            Starten(f =>
+            {
+                Druecken(f, "BUT_Laden");
+                Assert.Equal(site, Control<TextBox>(f, "TXT_Box_Baustelle").Text);
+                Assert.Equal(ort, Control<TextBox>(f, "TXT_Box_Ort").Text);
+                Assert.Equal("Maier", Control<TextBox>(f, "TXT_Box_Observer").Text);
+                Assert.Equal(new[] { "* FP1", "* FP2", "* FP3", "* FP4" }, Liste(f));
+                Assert.Equal(4, Control<Panel>(f, "panel7").Controls.OfType<PointItemControl>().Count());
+                Assert.Equal(32, Feld<OBMENO_xml>(f, "m_table").Zone);
+            }, b =>
+            {
+                Control<ListBox>(b, "LBX_Baustellen").SelectedItem = site;
+                Control<Button>(b, "BUT_Ok").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void PointAddedByHandAndEdited()
+        {
+            Starten(MitRover("hand1"), f =>
+            {
+                Druecken(f, "BTN_Punkt_manuell");
+                Control<TextBox>(f, "TXT_Manuell_Name").Text = "MP1";
+                Control<TextBox>(f, "TXT_Manuell_Rechts").Text = "513300.5";
+                Control<TextBox>(f, "TXT_Manuell_Hoch").Text = "5403100.25";
+                Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "250.5";
+                Druecken(f, "BTN_Punkt_OK");
+                Assert.Equal(new[] { "  MP1" }, Liste(f));
+                Punkte p = Feld<List<Punkte>>(f, "listPunkte").Single();
+                Assert.True(p.Manuell);
+                Assert.Equal(5403100.25, p.KoGelesen.Y, 3);
+
+                Druecken(f, "BTN_Punkt_Aendern");
+                Assert.Equal("250.500", Control<TextBox>(f, "TXT_Manuell_Hoehe").Text);
+                Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "251.75";
+                Druecken(f, "BTN_Punkt_OK");
+                Assert.Equal(251.75, p.KoGelesen.Z, 3);
+                Assert.True(p.KoGeaendert);
+                Assert.False(Control<Panel>(f, "PNL_Punkt_Aendern").Visible);
+            });
+        }
+
+        /// <summary>Trimble DC/CAL and Leica CSV through the localization import, CARD/1 and PointsAndLines through the point import.</summary>
+        [Theory]
+        [InlineData("punkte.dc", "BTN_Carlson", true)]
+        [InlineData("punkte.cal", "BTN_Carlson", true)]
+        [InlineData("punkte.csv", "BTN_Carlson", true)]
+        [InlineData("punkte.asc", "BTN_CSV", false)]
+        [InlineData("punkte.xml", "BTN_CSV", false)]
+        public void ControlPointsImported(string datei, string knopf, bool mitWgs84)
+        {
+            Starten(MitRover("import-" + Path.GetExtension(datei).Substring(1)), f =>
+            {
+                Druecken(f, knopf);
+                List<Punkte> punkte = Feld<List<Punkte>>(f, "listPunkte");
+                Assert.Equal(new[] { "FP1", "FP2", "FP3", "FP4" }, punkte.Select(p => p.Bezeichnung.Trim()));
+                Punkte fp3 = punkte[2];
+                Assert.Equal(513554.397, fp3.KoGelesen.X, 3);
+                Assert.Equal(5402905.149, fp3.KoGelesen.Y, 3);
+                Assert.Equal(253.2, fp3.KoGelesen.Z, 3);
+                if (mitWgs84)
+                {
+                    Assert.Equal(48.779, fp3.KoGemessen.X, 6);
+                    Assert.Equal(9.1845, fp3.KoGemessen.Y, 6);
+                }
+            }, Datei(Daten("import", datei)));
+        }
+
+        [Fact]
+        public void MeasuredDataLoadedIntoTheSite()
+        {
+            Starten(MitRover(null), f =>
+            {
+                Druecken(f, "BUT_Neu");
+                File.Copy(Daten("Sued", "Lokalisierung", "Lokalisierung-2026-12-01-101010.txt"), Path.Combine(Baustellen, "ost3", "Lokalisierung", "Lokalisierung-2026-12-01-101010.txt"));
+                Control<TabControl>(f, "TAB_Daten").SelectedTab = Control<TabPage>(f, "TAB_Rover");
+                Druecken(f, "BTN_Messdaten_Laden");
+                Assert.Equal(new[] { "* FP1", "* FP2", "* FP3", "* FP4" }, Liste(f));
+                Assert.Equal("2.000", Control<TextBox>(f, "TXT_Stab").Text);
+                Assert.Equal(48.7822, Feld<List<Punkte>>(f, "listPunkte")[3].KoGemessen.X, 6);
+                Assert.Equal(4, Control<Panel>(f, "panel7").Controls.OfType<PointItemControl>().Count());
+            }, Tippen("ost3"));
+        }
+    }
+}
