@@ -193,18 +193,24 @@ namespace ScientificComputing.Tests.GarreRexTests
             });
         }
 
-        /// <summary>Trimble DC/CAL and Leica CSV through the localization import, CARD/1 and PointsAndLines through the point import.</summary>
+        /// <summary>
+        /// Trimble DC/CAL and Leica CSV through the localization import, CARD/1 and PointsAndLines
+        /// through the point import; without a button, the file is the launcher's -K option.
+        /// </summary>
         [Theory]
         [InlineData("punkte.dc", "BTN_Carlson", true)]
         [InlineData("punkte.cal", "BTN_Carlson", true)]
         [InlineData("punkte.csv", "BTN_Carlson", true)]
         [InlineData("punkte.asc", "BTN_CSV", false)]
         [InlineData("punkte.xml", "BTN_CSV", false)]
+        [InlineData("punkte.xml", null, false)]
         public void ControlPointsImported(string datei, string knopf, bool mitWgs84)
         {
-            Starten(MitRover("import-" + Path.GetExtension(datei).Substring(1)), f =>
+            string[] optionen = MitRover("import-" + Path.GetExtension(datei).Substring(1) + knopf);
+            if (knopf == null) optionen = optionen.Concat(new[] { "-K:\"" + Daten("import", datei) + "\"" }).ToArray();
+            Starten(optionen, f =>
             {
-                Druecken(f, knopf);
+                if (knopf != null) Druecken(f, knopf);
                 List<Punkte> punkte = Feld<List<Punkte>>(f, "listPunkte");
                 Assert.Equal(new[] { "FP1", "FP2", "FP3", "FP4" }, punkte.Select(p => p.Bezeichnung.Trim()));
                 Punkte fp3 = punkte[2];
@@ -216,7 +222,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                     Assert.Equal(48.779, fp3.KoGemessen.X, 6);
                     Assert.Equal(9.1845, fp3.KoGemessen.Y, 6);
                 }
-            }, Datei(Daten("import", datei)));
+            }, knopf == null ? new Action<Form>[0] : new[] { Datei(Daten("import", datei)) });
         }
 
         [Fact]
