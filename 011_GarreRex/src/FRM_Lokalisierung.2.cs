@@ -241,6 +241,7 @@ namespace GarreRex
 
 			if (connectionState == eConnectionState.disconnected)
 			{
+                Maincontroller.getInstance.ProgrammParameter.Verbindungsart = rover.Connection.ConnectionData.connMode == Connection.ConnectionMode.ConnSerial ? eVerbindungsart.bluetooth : eVerbindungsart.tcp;
                 if (rover.Connection.ConnectionData.connMode == Connection.ConnectionMode.ConnSerial)
                 {
                     // The rover type is detected before the port is opened here. The pause that

@@ -111,7 +111,7 @@ namespace GarreRex
         bool moveWindow = false;
         System.Drawing.Point mousePosition;
 
-        string rootDir = @"C:\obmeno-pilot-data\current\Maschine\Rover";
+        string rootDir = System.IO.Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "current", "Maschine", "Rover");
 
         #endregion
     }

@@ -17,7 +17,7 @@ namespace ScientificComputing.Tests.GarreRexTests
     public class GarreRexStartTests
     {
         /// <summary>GarreRex keeps its root for the whole process: one SystemDrive for all its tests.</summary>
-        private static readonly string Root = Path.Combine(Path.GetTempPath(), "GarreRex_" + Guid.NewGuid().ToString("N"));
+        internal static readonly string Root = Path.Combine(Path.GetTempPath(), "GarreRex_" + Guid.NewGuid().ToString("N"));
 
         static GarreRexStartTests()
         {

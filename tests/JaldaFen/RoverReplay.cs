@@ -54,13 +54,13 @@ namespace ScientificComputing.Tests.JaldaFen
             return path;
         }
 
-        public static RoverReplay Tcp(string log)
+        public static RoverReplay Tcp(string log, bool fork = false)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            var replay = new RoverReplay(log, "TCP-LISTEN:" + port + ",reuseaddr,bind=127.0.0.1");
+            var replay = new RoverReplay(log, "TCP-LISTEN:" + port + ",reuseaddr,bind=127.0.0.1" + (fork ? ",fork" : ""));
             replay.Port = port;
             // listening: a line of /proc/net/tcp with local port :PPPP in state 0A
             replay.WaitUntil(() => File.ReadLines("/proc/net/tcp").Any(l => l.Contains(":" + port.ToString("X4") + " 00000000:0000 0A")));

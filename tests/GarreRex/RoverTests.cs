@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GarreRex;
+using ScientificComputing.Tests.JaldaFen;
+using Xunit;
+
+namespace ScientificComputing.Tests.GarreRexTests
+{
+    /// <summary>
+    /// The rover jobs of the main window: select a rover and connect it (TCP, serial), measure a
+    /// control point, fix the rover on the map as a temporary point and delete it. The rover is
+    /// socat replaying rover/rtk.nmea (RTK fixed, GST within the accuracy limit).
+    /// </summary>
+    [Collection("Forms")]
+    public class RoverTests
+    {
+        private static readonly string Root = GarreRexStartTests.Root;
+        private static readonly string Log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "rover", "rtk.nmea");
+
+        /// <summary>Texts of the message boxes answered so far; the rover FRM_Rover picks.</summary>
+        private readonly List<string> meldungen = new List<string>();
+        private string roverWahl;
+
+        static RoverTests()
+        {
+            RootPruefen();
+        }
+
+        /// <summary>
+        /// GarreRex takes its root once: fix it before the rover stand-in sets SystemDrive (in a
+        /// method of its own, as Mono sets Util up when it compiles the method that names it).
+        /// </summary>
+        private static void RootPruefen()
+        {
+            Assert.Equal(Root + Path.DirectorySeparatorChar, GarreRex.Util.SystemRoot);
+        }
+
+        private static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        private static T Feld<T>(Form f, string name)
+        {
+            return (T)typeof(FRM_Lokalisierung).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        private static void Warten(Func<bool> bedingung, int ms, string was)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!bedingung())
+            {
+                Assert.True(sw.ElapsedMilliseconds < ms, "timed out: " + was);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Writes Rover.xml of a rover as FRM_Rover lists it.</summary>
+        private static void RoverAnlegen(string name, Connection.ConnectionMode mode, int port, string comPort)
+        {
+            string dir = Path.Combine(Root, "obmeno-pilot-data", "current", "Maschine", "Rover", name);
+            Directory.CreateDirectory(dir);
+            CL_Rover rover = new CL_Rover(name) { APC = 0.058 };
+            rover.Connection = new Connection(mode, "127.0.0.1", port, 0, comPort, 19200, false, false, false);
+            using (StreamWriter sw = new StreamWriter(Path.Combine(dir, "Rover.xml")))
+                new System.Xml.Serialization.XmlSerializer(typeof(CL_Rover)).Serialize(sw, rover);
+        }
+
+        /// <summary>Answers the dialogs: FRM_Rover picks roverWahl, message boxes are noted and closed.</summary>
+        private void Dialoge(object sender, EventArgs e)
+        {
+            foreach (Form o in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                if (!o.Visible || o is FRM_Lokalisierung) continue;
+                if (o is FRM_Rover)
+                {
+                    C<ListBox>(o, "LBX_Rovers").SelectedItem = roverWahl;
+                    C<Button>(o, "BUT_Ok").PerformClick();
+                }
+                else
+                {
+                    meldungen.Add(string.Join(" ", AlleControls(o).Select(c => c.Text)));
+                    o.Close();
+                }
+            }
+        }
+
+        private static IEnumerable<Control> AlleControls(Control c)
+        {
+            foreach (Control k in c.Controls)
+            {
+                yield return k;
+                foreach (Control kk in AlleControls(k)) yield return kk;
+            }
+        }
+
+        /// <summary>The main window as the start makes it, shown, with the start hint closed.</summary>
+        private FRM_Lokalisierung Zeigen(params string[] optionen)
+        {
+            Application.Idle += Dialoge;
+            FRM_Lokalisierung f = Program.Hauptfenster(new[] { "GarreRex.exe" }.Concat(optionen).ToArray());
+            f.Show();
+            Warten(() => f.Visible && Application.OpenForms.Count == 1, 10000, "main window");
+            Application.DoEvents();
+            return f;
+        }
+
+        private void Schliessen(FRM_Lokalisierung f)
+        {
+            f.Close();
+            f.Dispose();
+            Application.Idle -= Dialoge;
+        }
+
+        /// <summary>Selects the rover through FRM_Rover, connects it and waits for fix and accuracy.</summary>
+        private void Verbinden(FRM_Lokalisierung f, string name)
+        {
+            roverWahl = name;
+            C<Button>(f, "BUT_SelectRover").PerformClick();
+            Assert.Equal(name, C<Label>(f, "LBL_SelectedRover").Text);
+            Assert.Equal("0.058", C<Label>(f, "LBL_ApcValue").Text);
+
+            C<Button>(f, "BUT_Connect").PerformClick();
+            Assert.Equal("Trennen", C<Button>(f, "BUT_Connect").Text);
+            Warten(() => C<Label>(f, "LBL_Rover").Text == "RTK fixed" && C<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
+        }
+
+        [Fact]
+        public void RoverSelectedAndConnectedByTcpAndSerialShowsFixAndAccuracy()
+        {
+            using (RoverReplay tcp = RoverReplay.Tcp(Log, true))
+            using (RoverReplay serial = RoverReplay.Serial(Log))
+            // A port stays when the rover type probe closes it; socat's pty ends when no one
+            // holds its other side: the test holds it.
+            using (FileStream halten = new FileStream(serial.PortName, FileMode.Open, FileAccess.Read))
+            {
+                RoverAnlegen("RoverTcp", Connection.ConnectionMode.ConnTcp, tcp.Port, "");
+                RoverAnlegen("RoverSerial", Connection.ConnectionMode.ConnSerial, 0, serial.PortName);
+                FRM_Lokalisierung f = Zeigen();
+                try
+                {
+                    foreach (string name in new[] { "RoverTcp", "RoverSerial" })
+                    {
+                        Verbinden(f, name);
+                        Assert.Equal("0.012", C<TextBox>(f, "TXT_Lat_Abweichung").Text);
+                        Assert.Equal("0.009", C<TextBox>(f, "TXT_Long_Abweichung").Text);
+                        Assert.Equal("0.018", C<TextBox>(f, "TXT_Alt_Abweichung").Text);
+
+                        C<Button>(f, "BUT_Connect").PerformClick();
+                        Warten(() => C<Label>(f, "LBL_Rover").Text == "keine Position", 5000, "disconnect of " + name);
+                        Assert.Equal("Verbinden", C<Button>(f, "BUT_Connect").Text);
+                    }
+                }
+                finally { Schliessen(f); }
+            }
+        }
+    }
+}
