@@ -63,12 +63,15 @@ namespace ScientificComputing.Tests.GarreRexTests
         }
 
         /// <summary>Writes Rover.xml of a rover as FRM_Rover lists it.</summary>
-        private static void RoverAnlegen(string name, Connection.ConnectionMode mode, int port, string comPort)
+        private static void RoverAnlegen(string name, Connection.ConnectionMode mode, int port, string comPort, bool korrektur = false)
         {
             string dir = Path.Combine(Root, "obmeno-pilot-data", "current", "Maschine", "Rover", name);
             Directory.CreateDirectory(dir);
             CL_Rover rover = new CL_Rover(name) { APC = 0.058 };
             rover.Connection = new Connection(mode, "127.0.0.1", port, 0, comPort, 19200, false, false, false);
+            Connection.Connection_Data daten = rover.Connection.ConnectionData;
+            daten.corrDataService = korrektur;
+            rover.Connection.ConnectionData = daten;
             using (StreamWriter sw = new StreamWriter(Path.Combine(dir, "Rover.xml")))
                 new System.Xml.Serialization.XmlSerializer(typeof(CL_Rover)).Serialize(sw, rover);
         }
@@ -142,7 +145,7 @@ namespace ScientificComputing.Tests.GarreRexTests
             using (FileStream halten = new FileStream(serial.PortName, FileMode.Open, FileAccess.Read))
             {
                 RoverAnlegen("RoverTcp", Connection.ConnectionMode.ConnTcp, tcp.Port, "");
-                RoverAnlegen("RoverSerial", Connection.ConnectionMode.ConnSerial, 0, serial.PortName);
+                RoverAnlegen("RoverSerial", Connection.ConnectionMode.ConnSerial, 0, serial.PortName, true);
                 FRM_Lokalisierung f = Zeigen();
                 try
                 {
@@ -152,6 +155,8 @@ namespace ScientificComputing.Tests.GarreRexTests
                         Assert.Equal("0.012", C<TextBox>(f, "TXT_Lat_Abweichung").Text);
                         Assert.Equal("0.009", C<TextBox>(f, "TXT_Long_Abweichung").Text);
                         Assert.Equal("0.018", C<TextBox>(f, "TXT_Alt_Abweichung").Text);
+                        // the serial rover uses correction data: their age from GGA is shown
+                        Assert.Equal(name == "RoverSerial" ? "1.0" : "", C<Label>(f, "LBL_CorrAge_Value").Text);
 
                         C<Button>(f, "BUT_Connect").PerformClick();
                         Warten(() => C<Label>(f, "LBL_Rover").Text == "keine Position", 5000, "disconnect of " + name);
