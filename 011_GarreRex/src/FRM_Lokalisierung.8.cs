@@ -43,7 +43,7 @@ namespace GarreRex
         private StorageDir storageDir = new StorageDir();
         private string m_baustelleDir = string.Empty;
         private string speichernVerzeichnis = string.Empty;
-        private string speichernDatei = string.Empty;
+        private string speichernDatei = "Lokalisierung.txt";
         private string savePath = string.Empty;
         private string ladenVerzeichnis = Path.Combine(Util.SystemRoot, "obmeno-pilot-data");
         private GeneralInformation ltTextDict = new GeneralInformation();

@@ -135,6 +135,54 @@ namespace ScientificComputing.Tests.GarreRexTests
             Warten(() => C<Label>(f, "LBL_Rover").Text == "RTK fixed" && C<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
         }
 
+        private static string Data(string name)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "rover", name);
+        }
+
+        /// <summary>Starts with a site, its control points (CARD/1 ASC), the rover and a 2 m rod, and connects the rover.</summary>
+        private FRM_Lokalisierung BaustelleMitRover(RoverReplay tcp, string baustelle)
+        {
+            RoverAnlegen("RoverTcp", Connection.ConnectionMode.ConnTcp, tcp.Port, "");
+            FRM_Lokalisierung f = Zeigen("-V:\"/baustellen/" + baustelle + "\"", "-K:\"" + Data("festpunkte.asc") + "\"", "-R:RoverTcp", "-S:2");
+            C<Button>(f, "BUT_Connect").PerformClick();
+            Warten(() => C<Label>(f, "LBL_Rover").Text == "RTK fixed" && C<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
+            return f;
+        }
+
+        [Fact]
+        public void ControlPointMeasuredUntilThePeriodEndsAndTheMeasuredDataFileWritten()
+        {
+            string site = Path.Combine(Root, "obmeno-pilot-data", "current", "Baustelle", "Messen");
+            using (RoverReplay tcp = RoverReplay.Tcp(Log, true))
+            {
+                FRM_Lokalisierung f = BaustelleMitRover(tcp, "Messen");
+                try
+                {
+                    C<ComboBox>(f, "CBO_Messzeit").SelectedItem = "10 sec";
+                    C<TabControl>(f, "TAB_Daten").SelectedTab = C<TabPage>(f, "TAB_Rover");
+                    ListBox punkte = C<ListBox>(f, "LST_Punkte");
+                    Assert.Equal(3, punkte.Items.Count);
+                    punkte.SelectedIndex = 1;
+                    C<Button>(f, "BTN_Punkt_Messen_Oben").PerformClick();
+                    Assert.True(Feld<bool>(f, "Messen"));
+                    // the file is written when the period ends, then the cancel button goes
+                    Warten(() => !C<Button>(f, "BTN_MessungAbbrechen").Visible, 30000, "end of the period");
+                    Assert.False(Feld<bool>(f, "Messen"));
+
+                    Assert.True(Feld<int>(f, "intGemachteMessung") > 1);
+                    Assert.StartsWith("*", punkte.Items[1].ToString());
+                    Assert.Equal("48.11730000", C<TextBox>(f, "TXT_Lat").Text);
+                    // ellipsoidal height (545.40 + 46.90) less the rod
+                    Assert.Equal("590.300", C<TextBox>(f, "TXT_Alt").Text);
+                    string datei = Directory.GetFiles(Path.Combine(site, "Lokalisierung"), "Lokalisierung-*.txt").Single();
+                    string zeile = File.ReadAllLines(datei).Single(z => z.StartsWith("P2"));
+                    Assert.Contains(";True;48.11730000000000;11.51666667000000;590.300;", zeile);
+                }
+                finally { Schliessen(f); }
+            }
+        }
+
         [Fact]
         public void RoverSelectedAndConnectedByTcpAndSerialShowsFixAndAccuracy()
         {
