@@ -184,6 +184,46 @@ namespace ScientificComputing.Tests.GarreRexTests
         }
 
         [Fact]
+        public void RoverPlacedOnTheMapFixedAsTemporaryPointAndDeleted()
+        {
+            using (RoverReplay tcp = RoverReplay.Tcp(Log, true))
+            {
+                FRM_Lokalisierung f = BaustelleMitRover(tcp, "Karte");
+                try
+                {
+                    C<TabControl>(f, "TAB_Daten").SelectedTab = C<TabPage>(f, "TAB_Karte");
+                    Warten(() => C<Panel>(f, "PNL_Rover_Positionieren").Enabled, 5000, "rover placing enabled by the fix");
+
+                    // place the rover: switch placing on, click into the map, fix the position
+                    C<Button>(f, "BTN_Rover_Runter").PerformClick();
+                    Control karte = f.Controls.Find("vdBaseControl1", true)[0];
+                    MouseEventArgs klick = new MouseEventArgs(MouseButtons.Left, 1, karte.Width / 2 + 10, karte.Height / 2 - 20, 0);
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(karte, new object[] { klick });
+                    VectorDraw.Geometry.gPoint geklickt = ((VectorDraw.Professional.Control.VectorDrawBaseControl)karte).PixelToWorld(klick.X, klick.Y);
+                    C<Button>(f, "BTN_Rover_Fix").PerformClick();
+
+                    Punkte temp = Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "RoverTemp1");
+                    Assert.True(temp.Gemessen);
+                    Assert.Equal(geklickt.x, temp.KoGelesen.X, 6);
+                    Assert.Equal(geklickt.y, temp.KoGelesen.Y, 6);
+                    Assert.Equal(48.1173, temp.KoGemessen.X, 6);
+                    Assert.Equal(11.5 + 1.0 / 60, temp.KoGemessen.Y, 6);
+                    Assert.Equal(590.3, temp.KoGemessen.Z, 3);
+
+                    // delete it from the list of temporary points
+                    C<Button>(f, "BTN_Rover_Hoch").PerformClick();
+                    ListBox tempListe = C<ListBox>(f, "LST_RoverTemp");
+                    Assert.Equal(new object[] { "RoverTemp1" }, tempListe.Items.Cast<object>().ToArray());
+                    tempListe.SelectedIndex = 0;
+                    C<Button>(f, "BTN_RoverTempLoeschen_Loeschen").PerformClick();
+                    Assert.Empty(tempListe.Items);
+                    Assert.DoesNotContain(Feld<List<Punkte>>(f, "listPunkte"), p => p.Bezeichnung.StartsWith("RoverTemp"));
+                }
+                finally { Schliessen(f); }
+            }
+        }
+
+        [Fact]
         public void RoverSelectedAndConnectedByTcpAndSerialShowsFixAndAccuracy()
         {
             using (RoverReplay tcp = RoverReplay.Tcp(Log, true))
