@@ -249,6 +249,10 @@ namespace ScientificComputing.Tests.GarreRexTests
                         C<Button>(f, "BUT_Connect").PerformClick();
                         Warten(() => C<Label>(f, "LBL_Rover").Text == "keine Position", 5000, "disconnect of " + name);
                         Assert.Equal("Verbinden", C<Button>(f, "BUT_Connect").Text);
+                        // the link is closed: the rover's sentences no longer reach the window
+                        Stopwatch sw = Stopwatch.StartNew();
+                        while (sw.ElapsedMilliseconds < 1000) { Application.DoEvents(); Thread.Sleep(20); }
+                        Assert.Equal("keine Position", C<Label>(f, "LBL_Rover").Text);
                     }
                 }
                 finally { Schliessen(f); }
