@@ -21,7 +21,7 @@ namespace ScientificComputing.Tests.GarreRexTests
     public class RoverTests
     {
         private static readonly string Root = GarreRexStartTests.Root;
-        private static readonly string Log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "rover", "rtk.nmea");
+        private static readonly string Log = Data("rtk.nmea");
 
         /// <summary>Texts of the message boxes answered so far; the rover FRM_Rover picks.</summary>
         private readonly List<string> meldungen = new List<string>();
@@ -76,7 +76,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                 new System.Xml.Serialization.XmlSerializer(typeof(CL_Rover)).Serialize(sw, rover);
         }
 
-        /// <summary>Answers the dialogs: FRM_Rover picks roverWahl, message boxes are noted and closed.</summary>
+        /// <summary>Answers the dialogs: FRM_Rover picks roverWahl, message boxes are noted and confirmed.</summary>
         private void Dialoge(object sender, EventArgs e)
         {
             foreach (Form o in Application.OpenForms.Cast<Form>().ToArray())
@@ -90,7 +90,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                 else
                 {
                     meldungen.Add(string.Join(" ", AlleControls(o).Select(c => c.Text)));
-                    o.Close();
+                    o.DialogResult = DialogResult.OK;
                 }
             }
         }
@@ -131,6 +131,7 @@ namespace ScientificComputing.Tests.GarreRexTests
             Assert.Equal("0.058", C<Label>(f, "LBL_ApcValue").Text);
 
             C<Button>(f, "BUT_Connect").PerformClick();
+            Assert.DoesNotContain(meldungen, m => m.Contains("Keine Verbindung"));
             Assert.Equal("Trennen", C<Button>(f, "BUT_Connect").Text);
             Warten(() => C<Label>(f, "LBL_Rover").Text == "RTK fixed" && C<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
         }
@@ -147,6 +148,7 @@ namespace ScientificComputing.Tests.GarreRexTests
             FRM_Lokalisierung f = Zeigen("-V:\"/baustellen/" + baustelle + "\"", "-K:\"" + Data("festpunkte.asc") + "\"", "-R:RoverTcp", "-S:2");
             C<Button>(f, "BUT_Connect").PerformClick();
             Warten(() => C<Label>(f, "LBL_Rover").Text == "RTK fixed" && C<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
+            Assert.Empty(meldungen);
             return f;
         }
 
