@@ -173,10 +173,10 @@ namespace GarreRex
                                                 intGemachteMessung++;
 
                                                 // NMEA gives positions as ddmm.mmmm. Example:
-                                                // 4807.038 gives floor(48.07038) = 48, then 48 +
+                                                // 4807.038 gives the whole part 48 of 48.07038, then 48 +
                                                 // 7.038/60 = 48.1173 decimal degrees.
-                                                tempLatitude = Math.Floor(dblLatitude / 100);
-                                                tempLongitude = Math.Floor(dblLongitude / 100);
+                                                tempLatitude = Math.Truncate(dblLatitude / 100);
+                                                tempLongitude = Math.Truncate(dblLongitude / 100);
                                                 tempLatitude = tempLatitude + ((dblLatitude - (tempLatitude * 100)) / 60);
                                                 tempLongitude = tempLongitude + ((dblLongitude - (tempLongitude * 100)) / 60);
                                                 // The rod length is subtracted here from the

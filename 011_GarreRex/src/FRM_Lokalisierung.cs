@@ -475,8 +475,8 @@ namespace GarreRex
         private PointDouble GlobalInDecimalDegrees(double L, double B)
         {
             double LGrad, BGrad, LSekunden, BSekunden, L_, B_;
-            LGrad = Math.Floor(L / 100);
-            BGrad = Math.Floor(B / 100);
+            LGrad = Math.Truncate(L / 100);
+            BGrad = Math.Truncate(B / 100);
             LSekunden = ((L / 100) - LGrad) * 5.0 / 3;
             BSekunden = ((B / 100) - BGrad) * 5.0 / 3;
             L_ = LGrad + LSekunden;

@@ -301,6 +301,35 @@ namespace ScientificComputing.Tests.GarreRexTests
         }
 
         /// <summary>
+        /// What the main window makes of the rover's sentences south and west of the equator and
+        /// Greenwich (GSA and GSV pass by unread): the position shown (RoverGPS) and, while a
+        /// point is measured, the sample a good GST takes, in signed decimal degrees.
+        /// </summary>
+        [Fact]
+        public void RoverSentencesSouthAndWestGiveSignedDegrees()
+        {
+            using (FRM_Lokalisierung f = Program.Hauptfenster(new[] { "GarreRex.exe" }))
+            {
+                typeof(FRM_Lokalisierung).GetField("Messen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, true);
+                // The accuracy shown goes to its text box by BeginInvoke: it needs its window.
+                Assert.NotEqual(IntPtr.Zero, f.Controls.Find("TXT_Long_Abweichung", true)[0].Handle);
+                byte[] nmea = System.Text.Encoding.ASCII.GetBytes(
+                    "$GNGGA,101346.00,4807.0381,S,01131.0002,W,4,12,0.8,545.4,M,46.9,M,1.2,0007*5A\r\n" +
+                    "$GPGSA,A,3,02,05,12,15,18,25,29,,,,,,1.6,0.8,1.4*3A\r\n" +
+                    "$GPGSV,2,1,08,02,45,123,44,05,30,210,41,12,62,080,47,15,12,300,35*7B\r\n" +
+                    "$GNGST,101346.00,1.6,1.4,0.9,331.1,0.012,0.016,0.025*69\r\n$");
+                typeof(FRM_Lokalisierung).GetMethod("TcpReadCallback", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { nmea, nmea.Length });
+
+                aldenor.GEO.Point3D rover = Feld<aldenor.GEO.Point3D>(f, "RoverGPS");
+                Assert.Equal(-(48 + 7.0381 / 60), rover.X, 9);
+                Assert.Equal(-(11 + 31.0002 / 60), rover.Y, 9);
+                Assert.Equal(1, Feld<int>(f, "intGemachteMessung"));
+                Assert.Equal(-(48 + 7.0381 / 60), Feld<double>(f, "dblLatitudeSchnitt"), 9);
+                Assert.Equal(-(11 + 31.0002 / 60), Feld<double>(f, "dblLongitudeSchnitt"), 9);
+            }
+        }
+
+        /// <summary>
         /// A site's folders as opening it makes them: Baustelle/&lt;site&gt;/Lokalisierung with its
         /// LocBackup under the root; .loc files left in the folder go to LocBackup, replacing an
         /// older copy of the same name. No site: no folder.
