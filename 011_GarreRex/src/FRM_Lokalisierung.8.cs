@@ -788,9 +788,9 @@ namespace GarreRex
         private void KoordinatenHoehenFestpunkteBerechnen(Punkte punkt, bool zeichnen, int index)
         {
             ValStruct valStruct = TabelleFuellen(null);
+            GlobalLocal.setTable(m_table);
             if (valStruct == null || GlobalLocal.GetNrOfPointsLageUse() < 1) return;
             TabelleFuellen2(valStruct);
-            GlobalLocal.setTable(m_table);
 
             Point3D lokal = GlobalLocal.TransformGL(new Point3D(punkt.KoGemessen.X, punkt.KoGemessen.Y, punkt.KoGemessen.Z));
             punkt.KoGelesen.X = GlobalLocal.VermesserFormat(lokal.X, 3);

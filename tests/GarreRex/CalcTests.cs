@@ -78,7 +78,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         /// so the localization is a rotation of 30° at scale 1. The local positions carry
         /// errors: P1-P4 a shear (E ± 0.01, N ∓ 0.01: no part of it is a shift, rotation or
         /// scale), P5 (0.030, 0.040). Heights: ellipsoidal = local + 47 + 0.0004 dE - 0.0002 dN
-        /// + (0.005, -0.005, 0.005, -0.005, 0.025).
+        /// + (0.005, -0.005, 0.005, -0.005, 0.025). P6 has only its measured position.
         /// </summary>
         [Fact]
         public void LocalizationOnTabBerechnungFollowsTheHeightModelAndEachPointsUse()
@@ -109,7 +109,14 @@ namespace ScientificComputing.Tests.GarreRexTests
                 double nan = double.NaN;
 
                 // Loaded: Helmert over five points (the centre's error e shifts the fit by e/5).
-                Assert.Equal(5, tabelle.Controls.OfType<PointItemControl>().Count());
+                Assert.Equal(6, tabelle.Controls.OfType<PointItemControl>().Count());
+                // P6, measured without local position, got it from the localization: its true
+                // position (1020, 1970) shifted with the fit by e/5, its height less 47.005.
+                Punkte p6 = Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "P6");
+                Nah(1020.006, p6.KoGelesen.X.ToString(CultureInfo.InvariantCulture));
+                Nah(1970.008, p6.KoGelesen.Y.ToString(CultureInfo.InvariantCulture));
+                Nah(400.0, p6.KoGelesen.Z.ToString(CultureInfo.InvariantCulture));
+                Assert.Equal("------", zeile("P6").RestklaffenLage);
                 Nah(30.0, label("LBL_RotationValue"));
                 residuals(new[] { Math.Sqrt(0.00026), Math.Sqrt(0.00002), Math.Sqrt(0.00034), Math.Sqrt(0.00058), 0.040 }, p => p.RestklaffenLage);
                 Nah(Math.Sqrt(0.0028 / 6), label("LBL_StandardAbweichung_Lage"));
