@@ -148,6 +148,8 @@ namespace ScientificComputing.Tests.GarreRexTests
                 residuals(new[] { -0.005, 0.025, 0.015, -0.035, nan }, p => p.RestklaffenHoehe);
                 Assert.Equal(47.0, table().Vtranslation, 6);
             });
+            // Parameter.xml now names the site: later starts of other tests don't open it.
+            Directory.Delete(site, true);
         }
 
         /// <summary>
