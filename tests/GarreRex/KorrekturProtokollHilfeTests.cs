@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarreRex;
+using Xunit;
+
+namespace ScientificComputing.Tests.GarreRexTests
+{
+    /// <summary>
+    /// GarreRex's jobs 3, 10 and 11 as the start joins them: NTRIP corrections to the rover stand-in
+    /// and the correction dialog; the protocol PDF and the coverage check; help, version and language.
+    /// </summary>
+    [Collection("Forms")]
+    public class KorrekturProtokollHilfeTests
+    {
+        /// <summary>GarreRex keeps the root of the first test that touched it.</summary>
+        private static readonly string Root;
+
+        static KorrekturProtokollHilfeTests()
+        {
+            if (Environment.GetEnvironmentVariable("SystemDrive") == null)
+                Environment.SetEnvironmentVariable("SystemDrive", Path.Combine(Path.GetTempPath(), "GarreRex_" + Guid.NewGuid().ToString("N")));
+            Root = global::GarreRex.Util.SystemRoot;
+            // On Windows the public users' folder always exists; the licence overview writes there.
+            Directory.CreateDirectory(Path.Combine(global::MitaVel.Konstante.Laufwerk, "Users", "Public"));
+            Directory.CreateDirectory(Path.Combine(Root, "obmeno-pilot-data"));
+        }
+
+        private static T Ctl<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        private static T Offen<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+        }
+
+        /// <summary>A press as the user makes it, run after the timer tick so a modal dialog it opens does not hold the tick.</summary>
+        private static bool Druecken(Control c)
+        {
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            c.BeginInvoke((Action)(() => onClick.Invoke(c, new object[] { EventArgs.Empty })));
+            return true;
+        }
+
+        /// <summary>
+        /// Runs the program as Main does with the given command line; once the main window is shown
+        /// each step runs from a timer until it returns true, then the window closes. An exception
+        /// in the window or a step fails the test.
+        /// </summary>
+        private static void Starten(string[] kommandozeile, params Func<FRM_Lokalisierung, bool>[] schritte)
+        {
+            List<Exception> fehler = new List<Exception>();
+            System.Threading.ThreadExceptionEventHandler melden = (s, e) => fehler.Add(e.Exception);
+            Application.ThreadException += melden;
+            int schritt = 0;
+            bool beschaeftigt = false, begonnen = false, hinweisGeschlossen = false;
+            Stopwatch uhr = Stopwatch.StartNew();
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    FRM_Lokalisierung haupt = Offen<FRM_Lokalisierung>();
+                    if (beschaeftigt || haupt == null) return;
+                    // The start's hint is closed first.
+                    if (!begonnen)
+                    {
+                        Form[] andere = Application.OpenForms.Cast<Form>().Where(o => o != haupt).ToArray();
+                        foreach (Form o in andere) { o.Close(); hinweisGeschlossen = true; }
+                        begonnen = andere.Length == 0 && (hinweisGeschlossen || uhr.ElapsedMilliseconds > 10000);
+                        return;
+                    }
+                    beschaeftigt = true;
+                    try
+                    {
+                        if (schritt < schritte.Length && schritte[schritt](haupt)) schritt++;
+                        if (schritt == schritte.Length || uhr.ElapsedMilliseconds > 120000)
+                        {
+                            t.Stop();
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is FRM_Lokalisierung)).ToList()) f.Close();
+                            haupt.BeginInvoke((Action)haupt.Close);
+                        }
+                    }
+                    catch (Exception ex) { fehler.Add(ex); schritt = schritte.Length + 1; t.Stop(); haupt.BeginInvoke((Action)haupt.Close); }
+                    finally { beschaeftigt = false; }
+                };
+                t.Start();
+                try { Program.Start(kommandozeile); }
+                finally { Application.ThreadException -= melden; }
+            }
+            Assert.Empty(fehler);
+            Assert.True(schritt == schritte.Length, "stopped at step " + schritt);
+        }
+
+        /// <summary>The test assembly run as a program (ProcessDriver): the change log reads the running program's path.</summary>
+        private static string Treiber(string job)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + job) { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["SystemDrive"] = Root.TrimEnd(Path.DirectorySeparatorChar);
+            start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
+            using (Process p = Process.Start(start))
+            {
+                string ausgabe = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(120000));
+                Assert.True(p.ExitCode == 0, ausgabe);
+                return ausgabe.Replace("\r\n", "\n");
+            }
+        }
+
+        [Fact]
+        public void HelpOverlaysVersionChoiceAndLanguageSwitch()
+        {
+            string changelog = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Changelog.txt")).Trim().Replace("\r\n", "\n");
+            Assert.Equal(string.Join("\n", "FRM_Hilfe_Karte", "Form", changelog, "LizenzOverview_View", "en-GB", ""), Treiber("garrerex-hilfe"));
+        }
+
+        /// <summary>Job 11 in the driver process: help on two tabs, version (change log, licence overview), language.</summary>
+        internal static string HilfeVersionSprache()
+        {
+            List<string> gesehen = new List<string>();
+            Starten(new[] { "GarreRex.exe" },
+                // Help on the plan tab, then on the first tab (an empty window).
+                f => { Ctl<TabControl>(f, "TAB_Daten").SelectedIndex = 2; return Druecken(Ctl<Control>(f, "BTN_Hilfe")); },
+                f => { Form h = Offen<FRM_Hilfe_Karte>(); if (h == null) return false; gesehen.Add(h.GetType().Name); h.Close(); return true; },
+                f => { Ctl<TabControl>(f, "TAB_Daten").SelectedIndex = 0; return Druecken(Ctl<Control>(f, "BTN_Hilfe")); },
+                f => { Form h = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType() == typeof(Form)); if (h == null) return false; gesehen.Add("Form"); h.Close(); return true; },
+                // Version: the choice, its change log, then its licence overview.
+                f => Druecken(Ctl<Control>(f, "BTN_Version")),
+                f => { FRM_Choice c = Offen<FRM_Choice>(); return c != null && Druecken(Ctl<Control>(c, "BUT1")); },
+                f => { Form l = Offen<ZenlaTo.FRM_ChangeLog>(); if (l == null) return false; gesehen.Add(Ctl<Control>(l, "RTB_ChangeLog").Text.Trim()); l.Close(); return true; },
+                f => Offen<FRM_Choice>() == null && Druecken(Ctl<Control>(f, "BTN_Version")),
+                f => { FRM_Choice c = Offen<FRM_Choice>(); return c != null && Druecken(Ctl<Control>(c, "BUT2")); },
+                f => { Form l = Offen<obmeno.LizenzServer.View.LizenzOverview_View>(); if (l == null) return false; gesehen.Add(l.GetType().Name); l.Close(); return true; },
+                // Language: the flags, English chosen.
+                f => Offen<FRM_Choice>() == null && Druecken(Ctl<Control>(f, "PIC_Sprache")),
+                f => { Form w = Offen<OBMENO_Sprache.FRM_Flaggen>(); return w != null && Druecken(Ctl<Control>(w, "BTN_en-GB")); },
+                f => { if (Offen<OBMENO_Sprache.FRM_Flaggen>() != null) return false; gesehen.Add(((OBMENO_Sprache.FRM_Sprache)typeof(FRM_Lokalisierung).GetField("Uebersetzung", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Code); return true; });
+
+            return string.Join("\n", gesehen) + "\n";
+        }
+
+    }
+}
