@@ -26,7 +26,7 @@ namespace ScientificComputing.Tests.DorraNix
     public class DorraNixTests
     {
         /// <summary>An RTCM 3 frame (message 1005) with its CRC.</summary>
-        private static readonly byte[] Korrektur = { 0xD3, 0x00, 0x13, 0x3E, 0xD7, 0xD3, 0x02, 0x02, 0x98, 0x0E, 0xDE, 0xEF, 0x34, 0xB4, 0xBD, 0x62, 0xAC, 0x09, 0x41, 0x98, 0x6F, 0x33, 0x36, 0x0B, 0x98 };
+        internal static readonly byte[] Korrektur = { 0xD3, 0x00, 0x13, 0x3E, 0xD7, 0xD3, 0x02, 0x02, 0x98, 0x0E, 0xDE, 0xEF, 0x34, 0xB4, 0xBD, 0x62, 0xAC, 0x09, 0x41, 0x98, 0x6F, 0x33, 0x36, 0x0B, 0x98 };
         private static readonly string RoverLog = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "DorraNix", "rover.nmea");
         private const string GanzeSekunde = "$GPGGA,120000.00,5222.0000,N,00943.0000,E,1,08,0.9,55.0,M,46.0,M,,*";
 
@@ -415,7 +415,7 @@ namespace ScientificComputing.Tests.DorraNix
         }
 
         /// <summary>str2str as NTRIP caster; a socat on its input feeds the corrections and collects what clients send.</summary>
-        private sealed class Caster : IDisposable
+        internal sealed class Caster : IDisposable
         {
             public readonly int Port = FreierPort();
             private readonly Process str2str, socat;
@@ -454,7 +454,7 @@ namespace ScientificComputing.Tests.DorraNix
         }
 
         /// <summary>socat replaying the NMEA log to each connection and keeping what it is sent.</summary>
-        private sealed class Rover : IDisposable
+        internal sealed class Rover : IDisposable
         {
             public readonly int Port = FreierPort();
             private readonly string empfangen = Path.GetTempFileName();

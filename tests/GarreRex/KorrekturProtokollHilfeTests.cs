@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -145,5 +146,59 @@ namespace ScientificComputing.Tests.GarreRexTests
             return string.Join("\n", gesehen) + "\n";
         }
 
+        [Fact]
+        public void CorrectionsFromTheCasterReachTheRoverWhileConnectedAndStopWhenDisconnected()
+        {
+            using (var caster = new DorraNix.DorraNixTests.Caster("user", "pw", "MOUNT1"))
+            using (var roverStandIn = new DorraNix.DorraNixTests.Rover(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "DorraNix", "rover.nmea")))
+            {
+                // The rover of the start option -R: on TCP at the stand-in's port; DorraNix keeps its profiles under GarreRex's root.
+                string roverDir = Path.Combine(Root, "obmeno-pilot-data", "current", "Maschine", "Rover", "RoverNtrip");
+                Directory.CreateDirectory(roverDir);
+                File.WriteAllText(Path.Combine(roverDir, "Rover.xml"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"))
+                    .Replace("<ipPort>9001</ipPort>", "<ipPort>" + roverStandIn.Port + "</ipPort>").Replace("Rover1", "RoverNtrip"));
+                global::DorraNix.Util.Root = Root;
+
+                System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding("ISO-8859-1");
+                Func<bool> korrekturBeimRover = () => latin1.GetString(roverStandIn.Empfangen).Contains(latin1.GetString(DorraNix.DorraNixTests.Korrektur));
+                Func<Control, bool> setzen = c => { c.BeginInvoke((Action)(() => ((CheckBox)c).Checked = !((CheckBox)c).Checked)); return true; };
+                Func<string, Control> ntrip = name => Ctl<Control>(Offen<global::DorraNix.NTRIP>(), name);
+                Stopwatch getrennt = new Stopwatch();
+                int laengeGetrennt = -1, laengeSpaeter = -2;
+                Color signal = Color.Empty;
+                bool setupSichtbarAus = true;
+                Starten(new[] { "GarreRex.exe", "-R:RoverNtrip" },
+                    // Corrections on, then the profile made in the correction dialog.
+                    f => setzen(Ctl<Control>(f, "ChBox_Korrekturdaten")),
+                    f => Ctl<Control>(f, "BTN_Korrekturdaten_Setup").Visible && Druecken(Ctl<Control>(f, "BTN_Korrekturdaten_Setup")),
+                    f => Offen<global::DorraNix.NTRIP>() != null && Druecken(ntrip("BTN_New")),
+                    f => { var t = Offen<OBMENOTastatur.neueTastatur>(); if (t == null) return false; t.WelcheTextbox.Text = "Baustelle Nord"; t.DialogResult = DialogResult.OK; return true; },
+                    f =>
+                    {
+                        if (Offen<OBMENOTastatur.neueTastatur>() != null) return false;
+                        ntrip("TXT_Adresse").Text = "127.0.0.1"; ntrip("TXT_Port").Text = caster.Port.ToString(); ntrip("TXT_Mountpoint").Text = "MOUNT1";
+                        ntrip("TXT_User").Text = "user"; ntrip("TXT_Passwort").Text = "pw";
+                        return setzen(ntrip("CHK_Aktiv"));
+                    },
+                    f => { var b = Offen<LanraVex.ObmenoMessageBox>(); if (b == null) return false; b.DialogResult = DialogResult.OK; return true; },
+                    f => Offen<LanraVex.ObmenoMessageBox>() == null && Druecken(ntrip("BTN_Ende")),
+                    // Connected: the caster's bytes go through clKDD to the rover.
+                    f => Offen<global::DorraNix.NTRIP>() == null && Druecken(Ctl<Control>(f, "BUT_Connect")),
+                    f =>
+                    {
+                        if (!korrekturBeimRover()) return false;
+                        signal = Ctl<Control>(f, "PNL_Korrekturdaten_Signal").BackColor;
+                        return Druecken(Ctl<Control>(f, "BUT_Connect"));
+                    },
+                    // Disconnected: no more corrections; then corrections off.
+                    f => { if (Ctl<Control>(f, "BUT_Connect").Text != "Verbinden") return false; laengeGetrennt = roverStandIn.Empfangen.Length; getrennt.Start(); return true; },
+                    f => { if (getrennt.ElapsedMilliseconds < 2000) return false; laengeSpaeter = roverStandIn.Empfangen.Length; return setzen(Ctl<Control>(f, "ChBox_Korrekturdaten")); },
+                    f => { setupSichtbarAus = Ctl<Control>(f, "BTN_Korrekturdaten_Setup").Visible; return true; });
+
+                Assert.Equal(Color.LimeGreen, signal);
+                Assert.Equal(laengeGetrennt, laengeSpaeter);
+                Assert.False(setupSichtbarAus);
+            }
+        }
     }
 }
