@@ -27,6 +27,9 @@ namespace ScientificComputing.Tests
                 case "garrerex-hilfe":
                     Console.Write(GarreRexTests.KorrekturProtokollHilfeTests.HilfeVersionSprache());
                     return 0;
+                case "garrerex-protokoll":
+                    Console.Write(GarreRexTests.KorrekturProtokollHilfeTests.UeberdeckungUndProtokoll());
+                    return 0;
             }
             return 2;
         }

@@ -854,11 +854,11 @@ namespace GarreRex
             paragraph.Format.Alignment = ParagraphAlignment.Left;
             // The coverage image is read from a fixed path and must exist before the document is
             // built. A missing file makes the File.Copy below throw.
-            Image image = document.LastSection.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(@"C:\obmeno-pilot-data\OBMENO-Lokalisierung\ueberdeckung.png"));
+            Image image = document.LastSection.AddImage(MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes.ImageSource.FromFile(System.IO.Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "OBMENO-Lokalisierung", "ueberdeckung.png")));
             // A copy is saved in the site's Lokalisierung folder, overwriting any earlier one. The
             // target folder has to exist already, because File.Copy does not create it.
-            System.IO.File.Copy(@"C:\obmeno-pilot-data\OBMENO-Lokalisierung\ueberdeckung.png",
-                                System.IO.Path.Combine(@"C:\obmeno-pilot-data\current\Baustelle",
+            System.IO.File.Copy(System.IO.Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "OBMENO-Lokalisierung", "ueberdeckung.png"),
+                                System.IO.Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "current", "Baustelle",
                                 Baustelle, "Lokalisierung", "ueberdeckung.png"), true);
             image.Width = "18cm";
         }

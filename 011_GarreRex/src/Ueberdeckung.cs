@@ -171,7 +171,7 @@ namespace GarreRex
         /// </summary>
         public void ShowDegreeOfOverlap(bool showInOwnWindow)
         {
-            string DirectoryPath = "C:\\obmeno-pilot-data\\OBMENO-Lokalisierung\\ueberdeckung.png";
+            string DirectoryPath = System.IO.Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "OBMENO-Lokalisierung", "ueberdeckung.png");
             if (System.IO.File.Exists(DirectoryPath))
             {
                 try

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using Image = System.Drawing.Image;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -23,12 +24,23 @@ namespace ScientificComputing.Tests.GarreRexTests
 
         static KorrekturProtokollHilfeTests()
         {
+            // The start's tests set GarreRex's SystemDrive (a driver process gets it from its caller).
             if (Environment.GetEnvironmentVariable("SystemDrive") == null)
-                Environment.SetEnvironmentVariable("SystemDrive", Path.Combine(Path.GetTempPath(), "GarreRex_" + Guid.NewGuid().ToString("N")));
-            Root = global::GarreRex.Util.SystemRoot;
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(GarreRexStartTests).TypeHandle);
+            Root = Wurzel();
+        }
+
+        /// <summary>
+        /// Apart from the static constructor: Mono sets up a class's static fields when it compiles
+        /// a method that reads them, before SystemDrive would be set.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string Wurzel()
+        {
             // On Windows the public users' folder always exists; the licence overview writes there.
             Directory.CreateDirectory(Path.Combine(global::MitaVel.Konstante.Laufwerk, "Users", "Public"));
-            Directory.CreateDirectory(Path.Combine(Root, "obmeno-pilot-data"));
+            Directory.CreateDirectory(Path.Combine(global::GarreRex.Util.SystemRoot, "obmeno-pilot-data"));
+            return global::GarreRex.Util.SystemRoot;
         }
 
         private static T Ctl<T>(Form f, string name) where T : Control
@@ -41,11 +53,18 @@ namespace ScientificComputing.Tests.GarreRexTests
             return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
         }
 
+        private static readonly List<Exception> Klickfehler = new List<Exception>();
+
         /// <summary>A press as the user makes it, run after the timer tick so a modal dialog it opens does not hold the tick.</summary>
         private static bool Druecken(Control c)
         {
             MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-            c.BeginInvoke((Action)(() => onClick.Invoke(c, new object[] { EventArgs.Empty })));
+            // Mono keeps an exception of a BeginInvoke for EndInvoke: it is handed to the running test here.
+            c.BeginInvoke((Action)(() =>
+            {
+                try { onClick.Invoke(c, new object[] { EventArgs.Empty }); }
+                catch (TargetInvocationException ex) { lock (Klickfehler) Klickfehler.Add(ex.InnerException); }
+            }));
             return true;
         }
 
@@ -56,11 +75,12 @@ namespace ScientificComputing.Tests.GarreRexTests
         /// </summary>
         private static void Starten(string[] kommandozeile, params Func<FRM_Lokalisierung, bool>[] schritte)
         {
-            List<Exception> fehler = new List<Exception>();
+            List<Exception> fehler = Klickfehler;
+            lock (fehler) fehler.Clear();
             System.Threading.ThreadExceptionEventHandler melden = (s, e) => fehler.Add(e.Exception);
             Application.ThreadException += melden;
             int schritt = 0;
-            bool beschaeftigt = false, begonnen = false, hinweisGeschlossen = false;
+            bool beschaeftigt = false, begonnen = false, hinweisGeschlossen = false, schliessen = false;
             Stopwatch uhr = Stopwatch.StartNew();
             using (Timer t = new Timer { Interval = 200 })
             {
@@ -68,11 +88,12 @@ namespace ScientificComputing.Tests.GarreRexTests
                 {
                     FRM_Lokalisierung haupt = Offen<FRM_Lokalisierung>();
                     if (beschaeftigt || haupt == null) return;
-                    // The start's hint is closed first.
-                    if (!begonnen)
+                    Form[] andere = Application.OpenForms.Cast<Form>().Where(o => o != haupt).ToArray();
+                    // The start's hint is closed first; at the end the boxes the closing asks are confirmed.
+                    if (!begonnen || schliessen)
                     {
-                        Form[] andere = Application.OpenForms.Cast<Form>().Where(o => o != haupt).ToArray();
-                        foreach (Form o in andere) { o.Close(); hinweisGeschlossen = true; }
+                        foreach (Form o in andere) { if (o.Modal) o.DialogResult = DialogResult.OK; else o.Close(); hinweisGeschlossen = true; }
+                        if (schliessen && andere.Length == 0) haupt.BeginInvoke((Action)haupt.Close);
                         begonnen = andere.Length == 0 && (hinweisGeschlossen || uhr.ElapsedMilliseconds > 10000);
                         return;
                     }
@@ -80,14 +101,9 @@ namespace ScientificComputing.Tests.GarreRexTests
                     try
                     {
                         if (schritt < schritte.Length && schritte[schritt](haupt)) schritt++;
-                        if (schritt == schritte.Length || uhr.ElapsedMilliseconds > 120000)
-                        {
-                            t.Stop();
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is FRM_Lokalisierung)).ToList()) f.Close();
-                            haupt.BeginInvoke((Action)haupt.Close);
-                        }
+                        schliessen = schritt == schritte.Length || uhr.ElapsedMilliseconds > 120000;
                     }
-                    catch (Exception ex) { fehler.Add(ex); schritt = schritte.Length + 1; t.Stop(); haupt.BeginInvoke((Action)haupt.Close); }
+                    catch (Exception ex) { fehler.Add(ex); schliessen = true; }
                     finally { beschaeftigt = false; }
                 };
                 t.Start();
@@ -199,6 +215,57 @@ namespace ScientificComputing.Tests.GarreRexTests
                 Assert.Equal(laengeGetrennt, laengeSpaeter);
                 Assert.False(setupSichtbarAus);
             }
+        }
+
+        /// <summary>The texts of a window and its controls.</summary>
+        private static string Texte(Control c)
+        {
+            return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
+        }
+
+        [Fact]
+        public void CoverageCheckWritesItsPngAndTheProtocolPdfIsMadeForTheSite()
+        {
+            // A site with its general entries and a measured-data file of four measured points and one not measured.
+            string daten = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "protokoll");
+            string site = Path.Combine(Root, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll", "Lokalisierung");
+            Directory.CreateDirectory(site);
+            foreach (string datei in Directory.GetFiles(daten)) File.Copy(datei, Path.Combine(site, Path.GetFileName(datei)), true);
+            // The program's folder for its coverage image, as the installation makes it.
+            string png = Path.Combine(Root, "obmeno-pilot-data", "OBMENO-Lokalisierung", "ueberdeckung.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(png));
+            if (File.Exists(png)) File.Delete(png);
+
+            // The protocol's logo stands beside the running program: the driver process.
+            string meldungen = Treiber("garrerex-protokoll");
+
+            Assert.Contains("berdeckung 50.00% des Gesamtbereichs", meldungen);   // the driver writes ASCII
+            using (Image bild = Image.FromFile(png))
+                Assert.Equal(new Size(745, 550), bild.Size);
+            Assert.Contains("erfolgreich erstellt", meldungen);
+            Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(site, "Protokoll_Hannover_BV-Protokoll.pdf")));
+            Assert.True(File.Exists(Path.Combine(site, "ueberdeckung.png")));
+        }
+
+        /// <summary>Job 10 in the driver process: the coverage check on the plan, then the protocol; the two messages.</summary>
+        internal static string UeberdeckungUndProtokoll()
+        {
+            List<string> meldungen = new List<string>();
+            Func<FRM_Lokalisierung, bool> meldung = f =>
+            {
+                var box = Offen<LanraVex.ObmenoMessageBox>();
+                if (box == null) return false;
+                meldungen.Add(Texte(box));
+                box.DialogResult = DialogResult.OK;
+                return true;
+            };
+            string site = Path.Combine(Root, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll");
+            Starten(new[] { "GarreRex.exe", "-V:\"" + site + "\"" },
+                f => Ctl<TextBox>(f, "TXT_Box_Baustelle").Text == "BV-Protokoll" && Druecken(Ctl<Control>(f, "BTN_Ueberdeckung")),
+                meldung,
+                f => Offen<LanraVex.ObmenoMessageBox>() == null && Druecken(Ctl<Control>(f, "BUT_Protocol")),
+                meldung);
+            return string.Join("\n", meldungen) + "\n";
         }
     }
 }
