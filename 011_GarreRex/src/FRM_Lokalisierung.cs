@@ -528,7 +528,7 @@ namespace GarreRex
 
             if (!fUeberdeckung.CheckEnoughFixpointsMeasured(listPunkte, true, out ueberdeckung))
             {
-                Image img = Image.FromFile("C:\\obmeno-pilot-data\\OBMENO-Lokalisierung\\ueberdeckung.png");
+                Image img = Image.FromFile(Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "OBMENO-Lokalisierung", "ueberdeckung.png"));
                 using(ObmenoMessageBox dlg = new ObmenoMessageBox(MsgTitle.INFO, ButLayout.rightalytonein, string.Format(cultInfo.NumberFormat, "Festpunktüberdeckung nur {0:F2}% des Gesamtbereichs!\r\n\r\nTrotzdem speichern? ", ueberdeckung), img, new Point(0, 0), new Size(1100, 850), Uebersetzung.aktuellesLand.Code))
                 {
                     // Choosing No cancels saving and shows the coverage hull on the map when it
