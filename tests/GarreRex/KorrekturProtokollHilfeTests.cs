@@ -37,8 +37,8 @@ namespace ScientificComputing.Tests.GarreRexTests
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string Wurzel()
         {
-            // On Windows the public users' folder always exists; the licence overview writes there.
-            Directory.CreateDirectory(Path.Combine(global::MitaVel.Konstante.Laufwerk, "Users", "Public"));
+            // On Windows the public users' folder always exists; the licence overview (driver process) writes there.
+            Directory.CreateDirectory(Path.Combine(global::GarreRex.Util.SystemRoot, "Users", "Public"));
             Directory.CreateDirectory(Path.Combine(global::GarreRex.Util.SystemRoot, "obmeno-pilot-data"));
             return global::GarreRex.Util.SystemRoot;
         }
@@ -114,12 +114,15 @@ namespace ScientificComputing.Tests.GarreRexTests
             Assert.True(schritt == schritte.Length, "stopped at step " + schritt);
         }
 
-        /// <summary>The test assembly run as a program (ProcessDriver): the change log reads the running program's path.</summary>
-        private static string Treiber(string job)
+        /// <summary>
+        /// The test assembly run as a program (ProcessDriver), on a SystemDrive of its own: the change
+        /// log and the protocol's logo are read beside the running program.
+        /// </summary>
+        private static string Treiber(string job, string wurzel)
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + job) { UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables["SystemDrive"] = Root.TrimEnd(Path.DirectorySeparatorChar);
+            start.EnvironmentVariables["SystemDrive"] = wurzel;
             start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
             using (Process p = Process.Start(start))
             {
@@ -130,11 +133,16 @@ namespace ScientificComputing.Tests.GarreRexTests
             }
         }
 
+        private static string NeueWurzel()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "GarreRex_" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
         [Fact]
         public void HelpOverlaysVersionChoiceAndLanguageSwitch()
         {
             string changelog = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Changelog.txt")).Trim().Replace("\r\n", "\n");
-            Assert.Equal(string.Join("\n", "FRM_Hilfe_Karte", "Form", changelog, "LizenzOverview_View", "en-GB", ""), Treiber("garrerex-hilfe"));
+            Assert.Equal(string.Join("\n", "FRM_Hilfe_Karte", "Form", changelog, "LizenzOverview_View", "en-GB", ""), Treiber("garrerex-hilfe", NeueWurzel()));
         }
 
         /// <summary>Job 11 in the driver process: help on two tabs, version (change log, licence overview), language.</summary>
@@ -227,17 +235,16 @@ namespace ScientificComputing.Tests.GarreRexTests
         public void CoverageCheckWritesItsPngAndTheProtocolPdfIsMadeForTheSite()
         {
             // A site with its general entries and a measured-data file of four measured points and one not measured.
+            string wurzel = NeueWurzel();
             string daten = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "protokoll");
-            string site = Path.Combine(Root, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll", "Lokalisierung");
+            string site = Path.Combine(wurzel, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll", "Lokalisierung");
             Directory.CreateDirectory(site);
             foreach (string datei in Directory.GetFiles(daten)) File.Copy(datei, Path.Combine(site, Path.GetFileName(datei)), true);
             // The program's folder for its coverage image, as the installation makes it.
-            string png = Path.Combine(Root, "obmeno-pilot-data", "OBMENO-Lokalisierung", "ueberdeckung.png");
+            string png = Path.Combine(wurzel, "obmeno-pilot-data", "OBMENO-Lokalisierung", "ueberdeckung.png");
             Directory.CreateDirectory(Path.GetDirectoryName(png));
-            if (File.Exists(png)) File.Delete(png);
 
-            // The protocol's logo stands beside the running program: the driver process.
-            string meldungen = Treiber("garrerex-protokoll");
+            string meldungen = Treiber("garrerex-protokoll", wurzel);
 
             Assert.Contains("berdeckung 50.00% des Gesamtbereichs", meldungen);   // the driver writes ASCII
             using (Image bild = Image.FromFile(png))
