@@ -24,6 +24,12 @@ namespace ScientificComputing.Tests
                         ((Button)log.Controls.Find("BTN_Lizenz", true)[0]).PerformClick();
                     }
                     return 0;
+                case "garrerex-hilfe":
+                    Console.Write(GarreRexTests.KorrekturProtokollHilfeTests.HilfeVersionSprache());
+                    return 0;
+                case "garrerex-protokoll":
+                    Console.Write(GarreRexTests.KorrekturProtokollHilfeTests.UeberdeckungUndProtokoll());
+                    return 0;
             }
             return 2;
         }

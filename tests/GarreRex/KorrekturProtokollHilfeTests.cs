@@ -1,0 +1,278 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using Image = System.Drawing.Image;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GarreRex;
+using Xunit;
+
+namespace ScientificComputing.Tests.GarreRexTests
+{
+    /// <summary>
+    /// GarreRex's jobs 3, 10 and 11 as the start joins them: NTRIP corrections to the rover stand-in
+    /// and the correction dialog; the protocol PDF and the coverage check; help, version and language.
+    /// </summary>
+    [Collection("Forms")]
+    public class KorrekturProtokollHilfeTests
+    {
+        /// <summary>GarreRex keeps the root of the first test that touched it.</summary>
+        private static readonly string Root;
+
+        static KorrekturProtokollHilfeTests()
+        {
+            // The start's tests set GarreRex's SystemDrive (a driver process gets it from its caller).
+            if (Environment.GetEnvironmentVariable("SystemDrive") == null)
+                System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(GarreRexStartTests).TypeHandle);
+            Root = Wurzel();
+        }
+
+        /// <summary>
+        /// Apart from the static constructor: Mono sets up a class's static fields when it compiles
+        /// a method that reads them, before SystemDrive would be set.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static string Wurzel()
+        {
+            // On Windows the public users' folder always exists; the licence overview (driver process) writes there.
+            Directory.CreateDirectory(Path.Combine(global::GarreRex.Util.SystemRoot, "Users", "Public"));
+            Directory.CreateDirectory(Path.Combine(global::GarreRex.Util.SystemRoot, "obmeno-pilot-data"));
+            return global::GarreRex.Util.SystemRoot;
+        }
+
+        private static T Ctl<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        private static T Offen<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+        }
+
+        private static readonly List<Exception> Klickfehler = new List<Exception>();
+
+        /// <summary>A press as the user makes it, run after the timer tick so a modal dialog it opens does not hold the tick.</summary>
+        private static bool Druecken(Control c)
+        {
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Mono keeps an exception of a BeginInvoke for EndInvoke: it is handed to the running test here.
+            c.BeginInvoke((Action)(() =>
+            {
+                try { onClick.Invoke(c, new object[] { EventArgs.Empty }); }
+                catch (TargetInvocationException ex) { lock (Klickfehler) Klickfehler.Add(ex.InnerException); }
+            }));
+            return true;
+        }
+
+        /// <summary>
+        /// Runs the program as Main does with the given command line; once the main window is shown
+        /// each step runs from a timer until it returns true, then the window closes. An exception
+        /// in the window or a step fails the test.
+        /// </summary>
+        private static void Starten(string[] kommandozeile, params Func<FRM_Lokalisierung, bool>[] schritte)
+        {
+            List<Exception> fehler = Klickfehler;
+            lock (fehler) fehler.Clear();
+            System.Threading.ThreadExceptionEventHandler melden = (s, e) => fehler.Add(e.Exception);
+            Application.ThreadException += melden;
+            int schritt = 0;
+            bool beschaeftigt = false, begonnen = false, hinweisGeschlossen = false, schliessen = false;
+            Stopwatch uhr = Stopwatch.StartNew();
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    FRM_Lokalisierung haupt = Offen<FRM_Lokalisierung>();
+                    if (beschaeftigt || haupt == null) return;
+                    Form[] andere = Application.OpenForms.Cast<Form>().Where(o => o != haupt).ToArray();
+                    // The start's hint is closed first; at the end the boxes the closing asks are confirmed.
+                    if (!begonnen || schliessen)
+                    {
+                        foreach (Form o in andere) { if (o.Modal) o.DialogResult = DialogResult.OK; else o.Close(); hinweisGeschlossen = true; }
+                        if (schliessen && andere.Length == 0) haupt.BeginInvoke((Action)haupt.Close);
+                        begonnen = andere.Length == 0 && (hinweisGeschlossen || uhr.ElapsedMilliseconds > 10000);
+                        return;
+                    }
+                    beschaeftigt = true;
+                    try
+                    {
+                        if (schritt < schritte.Length && schritte[schritt](haupt)) schritt++;
+                        schliessen = schritt == schritte.Length || uhr.ElapsedMilliseconds > 120000;
+                    }
+                    catch (Exception ex) { fehler.Add(ex); schliessen = true; }
+                    finally { beschaeftigt = false; }
+                };
+                t.Start();
+                try { Program.Start(kommandozeile); }
+                finally { Application.ThreadException -= melden; }
+            }
+            Assert.Empty(fehler);
+            Assert.True(schritt == schritte.Length, "stopped at step " + schritt);
+        }
+
+        /// <summary>
+        /// The test assembly run as a program (ProcessDriver), on a SystemDrive of its own: the change
+        /// log and the protocol's logo are read beside the running program.
+        /// </summary>
+        private static string Treiber(string job, string wurzel)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + job) { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["SystemDrive"] = wurzel;
+            start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
+            using (Process p = Process.Start(start))
+            {
+                string ausgabe = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(120000));
+                Assert.True(p.ExitCode == 0, ausgabe);
+                return ausgabe.Replace("\r\n", "\n");
+            }
+        }
+
+        private static string NeueWurzel()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "GarreRex_" + Guid.NewGuid().ToString("N"))).FullName;
+        }
+
+        [Fact]
+        public void HelpOverlaysVersionChoiceAndLanguageSwitch()
+        {
+            string changelog = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Changelog.txt")).Trim().Replace("\r\n", "\n");
+            Assert.Equal(string.Join("\n", "FRM_Hilfe_Karte", "Form", changelog, "LizenzOverview_View", "en-GB", ""), Treiber("garrerex-hilfe", NeueWurzel()));
+        }
+
+        /// <summary>Job 11 in the driver process: help on two tabs, version (change log, licence overview), language.</summary>
+        internal static string HilfeVersionSprache()
+        {
+            List<string> gesehen = new List<string>();
+            Starten(new[] { "GarreRex.exe" },
+                // Help on the plan tab, then on the first tab (an empty window).
+                f => { Ctl<TabControl>(f, "TAB_Daten").SelectedIndex = 2; return Druecken(Ctl<Control>(f, "BTN_Hilfe")); },
+                f => { Form h = Offen<FRM_Hilfe_Karte>(); if (h == null) return false; gesehen.Add(h.GetType().Name); h.Close(); return true; },
+                f => { Ctl<TabControl>(f, "TAB_Daten").SelectedIndex = 0; return Druecken(Ctl<Control>(f, "BTN_Hilfe")); },
+                f => { Form h = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType() == typeof(Form)); if (h == null) return false; gesehen.Add("Form"); h.Close(); return true; },
+                // Version: the choice, its change log, then its licence overview.
+                f => Druecken(Ctl<Control>(f, "BTN_Version")),
+                f => { FRM_Choice c = Offen<FRM_Choice>(); return c != null && Druecken(Ctl<Control>(c, "BUT1")); },
+                f => { Form l = Offen<ZenlaTo.FRM_ChangeLog>(); if (l == null) return false; gesehen.Add(Ctl<Control>(l, "RTB_ChangeLog").Text.Trim()); l.Close(); return true; },
+                f => Offen<FRM_Choice>() == null && Druecken(Ctl<Control>(f, "BTN_Version")),
+                f => { FRM_Choice c = Offen<FRM_Choice>(); return c != null && Druecken(Ctl<Control>(c, "BUT2")); },
+                f => { Form l = Offen<obmeno.LizenzServer.View.LizenzOverview_View>(); if (l == null) return false; gesehen.Add(l.GetType().Name); l.Close(); return true; },
+                // Language: the flags, English chosen.
+                f => Offen<FRM_Choice>() == null && Druecken(Ctl<Control>(f, "PIC_Sprache")),
+                f => { Form w = Offen<OBMENO_Sprache.FRM_Flaggen>(); return w != null && Druecken(Ctl<Control>(w, "BTN_en-GB")); },
+                f => { if (Offen<OBMENO_Sprache.FRM_Flaggen>() != null) return false; gesehen.Add(((OBMENO_Sprache.FRM_Sprache)typeof(FRM_Lokalisierung).GetField("Uebersetzung", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Code); return true; });
+
+            return string.Join("\n", gesehen) + "\n";
+        }
+
+        [Fact]
+        public void CorrectionsFromTheCasterReachTheRoverWhileConnectedAndStopWhenDisconnected()
+        {
+            using (var caster = new DorraNix.DorraNixTests.Caster("user", "pw", "MOUNT1"))
+            using (var roverStandIn = new DorraNix.DorraNixTests.Rover(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "DorraNix", "rover.nmea")))
+            {
+                // The rover of the start option -R: on TCP at the stand-in's port; DorraNix keeps its profiles under GarreRex's root.
+                string roverDir = Path.Combine(Root, "obmeno-pilot-data", "current", "Maschine", "Rover", "RoverNtrip");
+                Directory.CreateDirectory(roverDir);
+                File.WriteAllText(Path.Combine(roverDir, "Rover.xml"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"))
+                    .Replace("<ipPort>9001</ipPort>", "<ipPort>" + roverStandIn.Port + "</ipPort>").Replace("Rover1", "RoverNtrip"));
+                global::DorraNix.Util.Root = Root;
+
+                System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding("ISO-8859-1");
+                Func<bool> korrekturBeimRover = () => latin1.GetString(roverStandIn.Empfangen).Contains(latin1.GetString(DorraNix.DorraNixTests.Korrektur));
+                Func<Control, bool> setzen = c => { c.BeginInvoke((Action)(() => ((CheckBox)c).Checked = !((CheckBox)c).Checked)); return true; };
+                Func<string, Control> ntrip = name => Ctl<Control>(Offen<global::DorraNix.NTRIP>(), name);
+                Stopwatch getrennt = new Stopwatch();
+                int laengeGetrennt = -1, laengeSpaeter = -2;
+                Color signal = Color.Empty;
+                bool setupSichtbarAus = true;
+                Starten(new[] { "GarreRex.exe", "-R:RoverNtrip" },
+                    // Corrections on, then the profile made in the correction dialog.
+                    f => setzen(Ctl<Control>(f, "ChBox_Korrekturdaten")),
+                    f => Ctl<Control>(f, "BTN_Korrekturdaten_Setup").Visible && Druecken(Ctl<Control>(f, "BTN_Korrekturdaten_Setup")),
+                    f => Offen<global::DorraNix.NTRIP>() != null && Druecken(ntrip("BTN_New")),
+                    f => { var t = Offen<OBMENOTastatur.neueTastatur>(); if (t == null) return false; t.WelcheTextbox.Text = "Baustelle Nord"; t.DialogResult = DialogResult.OK; return true; },
+                    f =>
+                    {
+                        if (Offen<OBMENOTastatur.neueTastatur>() != null) return false;
+                        ntrip("TXT_Adresse").Text = "127.0.0.1"; ntrip("TXT_Port").Text = caster.Port.ToString(); ntrip("TXT_Mountpoint").Text = "MOUNT1";
+                        ntrip("TXT_User").Text = "user"; ntrip("TXT_Passwort").Text = "pw";
+                        return setzen(ntrip("CHK_Aktiv"));
+                    },
+                    f => { var b = Offen<LanraVex.ObmenoMessageBox>(); if (b == null) return false; b.DialogResult = DialogResult.OK; return true; },
+                    f => Offen<LanraVex.ObmenoMessageBox>() == null && Druecken(ntrip("BTN_Ende")),
+                    // Connected: the caster's bytes go through clKDD to the rover.
+                    f => Offen<global::DorraNix.NTRIP>() == null && Druecken(Ctl<Control>(f, "BUT_Connect")),
+                    f =>
+                    {
+                        if (!korrekturBeimRover()) return false;
+                        signal = Ctl<Control>(f, "PNL_Korrekturdaten_Signal").BackColor;
+                        return Druecken(Ctl<Control>(f, "BUT_Connect"));
+                    },
+                    // Disconnected: no more corrections; then corrections off.
+                    f => { if (Ctl<Control>(f, "BUT_Connect").Text != "Verbinden") return false; laengeGetrennt = roverStandIn.Empfangen.Length; getrennt.Start(); return true; },
+                    f => { if (getrennt.ElapsedMilliseconds < 2000) return false; laengeSpaeter = roverStandIn.Empfangen.Length; return setzen(Ctl<Control>(f, "ChBox_Korrekturdaten")); },
+                    f => { setupSichtbarAus = Ctl<Control>(f, "BTN_Korrekturdaten_Setup").Visible; return true; });
+
+                Assert.Equal(Color.LimeGreen, signal);
+                Assert.Equal(laengeGetrennt, laengeSpaeter);
+                Assert.False(setupSichtbarAus);
+            }
+        }
+
+        /// <summary>The texts of a window and its controls.</summary>
+        private static string Texte(Control c)
+        {
+            return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
+        }
+
+        [Fact]
+        public void CoverageCheckWritesItsPngAndTheProtocolPdfIsMadeForTheSite()
+        {
+            // A site with its general entries and a measured-data file of four measured points and one not measured.
+            string wurzel = NeueWurzel();
+            string daten = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "protokoll");
+            string site = Path.Combine(wurzel, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll", "Lokalisierung");
+            Directory.CreateDirectory(site);
+            foreach (string datei in Directory.GetFiles(daten)) File.Copy(datei, Path.Combine(site, Path.GetFileName(datei)), true);
+            // The program's folder for its coverage image, as the installation makes it.
+            string png = Path.Combine(wurzel, "obmeno-pilot-data", "OBMENO-Lokalisierung", "ueberdeckung.png");
+            Directory.CreateDirectory(Path.GetDirectoryName(png));
+
+            string meldungen = Treiber("garrerex-protokoll", wurzel);
+
+            Assert.Contains("berdeckung 50.00% des Gesamtbereichs", meldungen);   // the driver writes ASCII
+            using (Image bild = Image.FromFile(png))
+                Assert.Equal(new Size(745, 550), bild.Size);
+            Assert.Contains("erfolgreich erstellt", meldungen);
+            Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(site, "Protokoll_Hannover_BV-Protokoll.pdf")));
+            Assert.True(File.Exists(Path.Combine(site, "ueberdeckung.png")));
+        }
+
+        /// <summary>Job 10 in the driver process: the coverage check on the plan, then the protocol; the two messages.</summary>
+        internal static string UeberdeckungUndProtokoll()
+        {
+            List<string> meldungen = new List<string>();
+            Func<FRM_Lokalisierung, bool> meldung = f =>
+            {
+                var box = Offen<LanraVex.ObmenoMessageBox>();
+                if (box == null) return false;
+                meldungen.Add(Texte(box));
+                box.DialogResult = DialogResult.OK;
+                return true;
+            };
+            string site = Path.Combine(Root, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll");
+            Starten(new[] { "GarreRex.exe", "-V:\"" + site + "\"" },
+                f => Ctl<TextBox>(f, "TXT_Box_Baustelle").Text == "BV-Protokoll" && Druecken(Ctl<Control>(f, "BTN_Ueberdeckung")),
+                meldung,
+                f => Offen<LanraVex.ObmenoMessageBox>() == null && Druecken(Ctl<Control>(f, "BUT_Protocol")),
+                meldung);
+            return string.Join("\n", meldungen) + "\n";
+        }
+    }
+}
