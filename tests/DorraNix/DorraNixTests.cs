@@ -14,6 +14,7 @@ using DorraNix;
 using LanraVex;
 using OBMENOTastatur;
 using obmeno.Korrekturdatendienst;
+using ScientificComputing.Tests.JaldaFen;
 using Xunit;
 
 namespace ScientificComputing.Tests.DorraNix
@@ -138,8 +139,8 @@ namespace ScientificComputing.Tests.DorraNix
 
                     string gga = GanzeSekunde.Replace("120000.00", "12000" + version + ".00");
                     kdd.GGA = gga;
-                    Assert.True(Warten(() => caster.VomClient.Contains(gga), 20000), "GGA not at the caster");
-                    Assert.True(Warten(() => { lock (empfangen) return Enthaelt(empfangen, Korrektur); }, 5000), "no corrections");
+                    Assert.True(Wait.Until(() => caster.VomClient.Contains(gga), 20000), "GGA not at the caster");
+                    Assert.True(Wait.Until(() => { lock (empfangen) return Enthaelt(empfangen, Korrektur); }, 5000), "no corrections");
                     kdd.Beenden_Lokalisierung();
                 }
             }
@@ -156,8 +157,8 @@ namespace ScientificComputing.Tests.DorraNix
                 try
                 {
                     Assert.True(komm.Starten("127.0.0.1", rover.Port, Kommunikation.Verbindungsart.TcpIp, "Test"));
-                    Assert.True(Warten(() => Enthaelt(rover.Empfangen.ToList(), Korrektur), 20000), "no corrections at the rover");
-                    Assert.True(Warten(() => caster.VomClient.Contains(GanzeSekunde), 10000), "rover GGA not at the caster");
+                    Assert.True(Wait.Until(() => Enthaelt(rover.Empfangen.ToList(), Korrektur), 20000), "no corrections at the rover");
+                    Assert.True(Wait.Until(() => caster.VomClient.Contains(GanzeSekunde), 10000), "rover GGA not at the caster");
                 }
                 finally
                 {
@@ -180,7 +181,7 @@ namespace ScientificComputing.Tests.DorraNix
                     ntrip.Start();
                     try
                     {
-                        Assert.True(Warten(() => komm.NTRIPFehler == fall.Fehler, 10000), "NTRIPFehler " + komm.NTRIPFehler);
+                        Assert.True(Wait.Until(() => komm.NTRIPFehler == fall.Fehler, 10000), "NTRIPFehler " + komm.NTRIPFehler);
                         Assert.Equal(fall.Text, komm.NTRIPFehlermeldung);
                         Assert.NotEqual(2, komm.NTRIPStatus);
                     }
@@ -271,7 +272,7 @@ namespace ScientificComputing.Tests.DorraNix
                 thread.Start();
                 try
                 {
-                    Assert.True(Warten(() => komm.GGA.StartsWith("$G"), 15000), "no GGA taken");
+                    Assert.True(Wait.Until(() => komm.GGA.StartsWith("$G"), 15000), "no GGA taken");
                     Thread.Sleep(1500);   // several replays of the log
                     Assert.StartsWith(GanzeSekunde, komm.GGA);
                 }
@@ -296,17 +297,6 @@ namespace ScientificComputing.Tests.DorraNix
             DatenListe.Schreiben();
             Daten.DatenLesen();
             Daten.DatenPruefen();
-        }
-
-        private static bool Warten(Func<bool> bedingung, int ms)
-        {
-            Stopwatch uhr = Stopwatch.StartNew();
-            while (!bedingung())
-            {
-                if (uhr.ElapsedMilliseconds > ms) return false;
-                Thread.Sleep(100);
-            }
-            return true;
         }
 
         private static bool Enthaelt(List<byte> daten, byte[] teil)
@@ -440,7 +430,7 @@ namespace ScientificComputing.Tests.DorraNix
                     try { while (!ende) { socat.StandardInput.BaseStream.Write(Korrektur, 0, Korrektur.Length); socat.StandardInput.BaseStream.Flush(); Thread.Sleep(300); } }
                     catch (Exception) { }
                 }) { IsBackground = true }.Start();
-                Assert.True(Warten(() => obmeno.Util.TestConnection.TestTcpConnection("127.0.0.1", Port, 200), 5000), "caster not up");
+                Assert.True(Wait.Until(() => obmeno.Util.TestConnection.TestTcpConnection("127.0.0.1", Port, 200), 5000), "caster not up");
             }
 
             public string VomClient { get { lock (vomClient) return vomClient.ToString(); } }
@@ -463,7 +453,7 @@ namespace ScientificComputing.Tests.DorraNix
             public Rover(string log)
             {
                 socat = Starten("socat", "TCP-LISTEN:" + Port + ",bind=127.0.0.1,reuseaddr,fork \"SYSTEM:while cat " + log + "; do sleep 0.3; done & exec cat >> " + empfangen + "\"", false);
-                Assert.True(Warten(() => obmeno.Util.TestConnection.TestTcpConnection("127.0.0.1", Port, 200), 5000), "rover not up");
+                Assert.True(Wait.Until(() => obmeno.Util.TestConnection.TestTcpConnection("127.0.0.1", Port, 200), 5000), "rover not up");
             }
 
             public byte[] Empfangen { get { return File.ReadAllBytes(empfangen); } }

@@ -28,11 +28,6 @@ namespace ScientificComputing.Tests.GarreRexTests
             Root = Util.SystemRoot;
         }
 
-        private static T Feld<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
         /// <summary>A value as the window shows it (three decimals) is within 1.5 mm or 0.002° of the expected one.</summary>
         private static void Nah(double erwartet, string text)
         {
@@ -105,14 +100,14 @@ namespace ScientificComputing.Tests.GarreRexTests
                         else Nah(expected[i], text);
                     }
                 };
-                Func<OBMENO_xml> table = () => Feld<OBMENO_xml>(f, "m_table");
+                Func<OBMENO_xml> table = () => Fenster.Feld<OBMENO_xml>(f, "m_table");
                 double nan = double.NaN;
 
                 // Loaded: Helmert over five points (the centre's error e shifts the fit by e/5).
                 Assert.Equal(6, tabelle.Controls.OfType<PointItemControl>().Count());
                 // P6, measured without local position, got it from the localization: its true
                 // position (1020, 1970) shifted with the fit by e/5, its height less 47.005.
-                Punkte p6 = Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "P6");
+                Punkte p6 = Fenster.Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "P6");
                 Nah(1020.006, p6.KoGelesen.X.ToString(CultureInfo.InvariantCulture));
                 Nah(1970.008, p6.KoGelesen.Y.ToString(CultureInfo.InvariantCulture));
                 Nah(400.0, p6.KoGelesen.Z.ToString(CultureInfo.InvariantCulture));
@@ -329,12 +324,12 @@ namespace ScientificComputing.Tests.GarreRexTests
                     "$GNGST,101346.00,1.6,1.4,0.9,331.1,0.012,0.016,0.025*69\r\n$");
                 typeof(FRM_Lokalisierung).GetMethod("TcpReadCallback", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { nmea, nmea.Length });
 
-                aldenor.GEO.Point3D rover = Feld<aldenor.GEO.Point3D>(f, "RoverGPS");
+                aldenor.GEO.Point3D rover = Fenster.Feld<aldenor.GEO.Point3D>(f, "RoverGPS");
                 Assert.Equal(-(48 + 7.0381 / 60), rover.X, 9);
                 Assert.Equal(-(11 + 31.0002 / 60), rover.Y, 9);
-                Assert.Equal(1, Feld<int>(f, "intGemachteMessung"));
-                Assert.Equal(-(48 + 7.0381 / 60), Feld<double>(f, "dblLatitudeSchnitt"), 9);
-                Assert.Equal(-(11 + 31.0002 / 60), Feld<double>(f, "dblLongitudeSchnitt"), 9);
+                Assert.Equal(1, Fenster.Feld<int>(f, "intGemachteMessung"));
+                Assert.Equal(-(48 + 7.0381 / 60), Fenster.Feld<double>(f, "dblLatitudeSchnitt"), 9);
+                Assert.Equal(-(11 + 31.0002 / 60), Fenster.Feld<double>(f, "dblLongitudeSchnitt"), 9);
             }
         }
 

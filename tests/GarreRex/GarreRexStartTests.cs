@@ -25,16 +25,6 @@ namespace ScientificComputing.Tests.GarreRexTests
             Directory.CreateDirectory(Root);
         }
 
-        private static T Feld<T>(Form f, string name)
-        {
-            return (T)typeof(FRM_Lokalisierung).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        }
-
-        private static T Control<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void StartOptionsReachTheMainWindow()
         {
@@ -45,17 +35,17 @@ namespace ScientificComputing.Tests.GarreRexTests
             string[] kommandozeile = { "GarreRex.exe", "-V:\"/daten/BV-0815\"", "-K:\"/daten/punkte.kxl\"", "-R:Rover1", "-P:COM7;true", "-S:1.8" };
             using (FRM_Lokalisierung f = Program.Hauptfenster(kommandozeile))
             {
-                Assert.True(Feld<bool>(f, "StartVonExtern"));
-                Assert.Equal("BV-0815", Feld<string>(f, "Baustelle"));
-                Assert.Equal("/daten/punkte.kxl", Feld<string>(f, "StartParameterPunkte"));
-                Assert.Equal("COM7", Feld<string>(f, "SERIAL_PORT"));
-                Assert.True(Feld<bool>(f, "Korrekturdaten"));
-                Assert.Equal("1.800", Control<TextBox>(f, "TXT_Stab").Text);
-                Assert.Equal(1.8, Feld<double>(f, "dblStabLaenge"), 6);
+                Assert.True(Fenster.Feld<bool>(f, "StartVonExtern"));
+                Assert.Equal("BV-0815", Fenster.Feld<string>(f, "Baustelle"));
+                Assert.Equal("/daten/punkte.kxl", Fenster.Feld<string>(f, "StartParameterPunkte"));
+                Assert.Equal("COM7", Fenster.Feld<string>(f, "SERIAL_PORT"));
+                Assert.True(Fenster.Feld<bool>(f, "Korrekturdaten"));
+                Assert.Equal("1.800", Fenster.Control<TextBox>(f, "TXT_Stab").Text);
+                Assert.Equal(1.8, Fenster.Feld<double>(f, "dblStabLaenge"), 6);
                 // -R: the rover's file was read (its APC and network address are shown).
-                Assert.Equal("Rover1", Control<Label>(f, "LBL_SelectedRover").Text);
-                Assert.Equal("0.058", Control<Label>(f, "LBL_ApcValue").Text);
-                Assert.Equal("127.0.0.1", Control<TextBox>(f, "TXT_Box_IpAddress").Text);
+                Assert.Equal("Rover1", Fenster.Control<Label>(f, "LBL_SelectedRover").Text);
+                Assert.Equal("0.058", Fenster.Control<Label>(f, "LBL_ApcValue").Text);
+                Assert.Equal("127.0.0.1", Fenster.Control<TextBox>(f, "TXT_Box_IpAddress").Text);
             }
         }
 
@@ -103,15 +93,34 @@ namespace ScientificComputing.Tests.GarreRexTests
             string[] tabs = null;
             Starten(f =>
             {
-                tabs = Control<TabControl>(f, "TAB_Daten").TabPages.Cast<TabPage>().Select(p => p.Text.Trim()).ToArray();
-                Control<ComboBox>(f, "CBO_Messzeit").SelectedItem = "2 min";
+                tabs = Fenster.Control<TabControl>(f, "TAB_Daten").TabPages.Cast<TabPage>().Select(p => p.Text.Trim()).ToArray();
+                Fenster.Control<ComboBox>(f, "CBO_Messzeit").SelectedItem = "2 min";
             });
             Assert.Equal(new[] { "Allgemein", "Messung", "Plan", "Berechnung" }, tabs);
             Assert.True(File.Exists(parameterDatei));
 
             object messzeit = null;
-            Starten(f => messzeit = Control<ComboBox>(f, "CBO_Messzeit").SelectedItem);
+            Starten(f => messzeit = Fenster.Control<ComboBox>(f, "CBO_Messzeit").SelectedItem);
             Assert.Equal("2 min", messzeit);
+        }
+    }
+
+    /// <summary>
+    /// Reaching into the program's windows, for the GarreRex tests. A class of its own: touching
+    /// GarreRexStartTests would run its static constructor, which sets SystemDrive.
+    /// </summary>
+    internal static class Fenster
+    {
+        /// <summary>A private field of a window (or any object) of the program, for the GarreRex tests.</summary>
+        public static T Feld<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>A control of a window by its designer name, for the GarreRex tests.</summary>
+        public static T Control<T>(Control f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
         }
     }
 }

@@ -43,11 +43,6 @@ namespace ScientificComputing.Tests.GarreRexTests
             return global::GarreRex.Util.SystemRoot;
         }
 
-        private static T Ctl<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
         private static T Offen<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
@@ -151,20 +146,20 @@ namespace ScientificComputing.Tests.GarreRexTests
             List<string> gesehen = new List<string>();
             Starten(new[] { "GarreRex.exe" },
                 // Help on the plan tab, then on the first tab (an empty window).
-                f => { Ctl<TabControl>(f, "TAB_Daten").SelectedIndex = 2; return Druecken(Ctl<Control>(f, "BTN_Hilfe")); },
+                f => { Fenster.Control<TabControl>(f, "TAB_Daten").SelectedIndex = 2; return Druecken(Fenster.Control<Control>(f, "BTN_Hilfe")); },
                 f => { Form h = Offen<FRM_Hilfe_Karte>(); if (h == null) return false; gesehen.Add(h.GetType().Name); h.Close(); return true; },
-                f => { Ctl<TabControl>(f, "TAB_Daten").SelectedIndex = 0; return Druecken(Ctl<Control>(f, "BTN_Hilfe")); },
+                f => { Fenster.Control<TabControl>(f, "TAB_Daten").SelectedIndex = 0; return Druecken(Fenster.Control<Control>(f, "BTN_Hilfe")); },
                 f => { Form h = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType() == typeof(Form)); if (h == null) return false; gesehen.Add("Form"); h.Close(); return true; },
                 // Version: the choice, its change log, then its licence overview.
-                f => Druecken(Ctl<Control>(f, "BTN_Version")),
-                f => { FRM_Choice c = Offen<FRM_Choice>(); return c != null && Druecken(Ctl<Control>(c, "BUT1")); },
-                f => { Form l = Offen<ZenlaTo.FRM_ChangeLog>(); if (l == null) return false; gesehen.Add(Ctl<Control>(l, "RTB_ChangeLog").Text.Trim()); l.Close(); return true; },
-                f => Offen<FRM_Choice>() == null && Druecken(Ctl<Control>(f, "BTN_Version")),
-                f => { FRM_Choice c = Offen<FRM_Choice>(); return c != null && Druecken(Ctl<Control>(c, "BUT2")); },
+                f => Druecken(Fenster.Control<Control>(f, "BTN_Version")),
+                f => { FRM_Choice c = Offen<FRM_Choice>(); return c != null && Druecken(Fenster.Control<Control>(c, "BUT1")); },
+                f => { Form l = Offen<ZenlaTo.FRM_ChangeLog>(); if (l == null) return false; gesehen.Add(Fenster.Control<Control>(l, "RTB_ChangeLog").Text.Trim()); l.Close(); return true; },
+                f => Offen<FRM_Choice>() == null && Druecken(Fenster.Control<Control>(f, "BTN_Version")),
+                f => { FRM_Choice c = Offen<FRM_Choice>(); return c != null && Druecken(Fenster.Control<Control>(c, "BUT2")); },
                 f => { Form l = Offen<obmeno.LizenzServer.View.LizenzOverview_View>(); if (l == null) return false; gesehen.Add(l.GetType().Name); l.Close(); return true; },
                 // Language: the flags, English chosen.
-                f => Offen<FRM_Choice>() == null && Druecken(Ctl<Control>(f, "PIC_Sprache")),
-                f => { Form w = Offen<OBMENO_Sprache.FRM_Flaggen>(); return w != null && Druecken(Ctl<Control>(w, "BTN_en-GB")); },
+                f => Offen<FRM_Choice>() == null && Druecken(Fenster.Control<Control>(f, "PIC_Sprache")),
+                f => { Form w = Offen<OBMENO_Sprache.FRM_Flaggen>(); return w != null && Druecken(Fenster.Control<Control>(w, "BTN_en-GB")); },
                 f => { if (Offen<OBMENO_Sprache.FRM_Flaggen>() != null) return false; gesehen.Add(((OBMENO_Sprache.FRM_Sprache)typeof(FRM_Lokalisierung).GetField("Uebersetzung", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Code); return true; });
 
             return string.Join("\n", gesehen) + "\n";
@@ -186,15 +181,15 @@ namespace ScientificComputing.Tests.GarreRexTests
                 System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding("ISO-8859-1");
                 Func<bool> korrekturBeimRover = () => latin1.GetString(roverStandIn.Empfangen).Contains(latin1.GetString(DorraNix.DorraNixTests.Korrektur));
                 Func<Control, bool> setzen = c => { c.BeginInvoke((Action)(() => ((CheckBox)c).Checked = !((CheckBox)c).Checked)); return true; };
-                Func<string, Control> ntrip = name => Ctl<Control>(Offen<global::DorraNix.NTRIP>(), name);
+                Func<string, Control> ntrip = name => Fenster.Control<Control>(Offen<global::DorraNix.NTRIP>(), name);
                 Stopwatch getrennt = new Stopwatch();
                 int laengeGetrennt = -1, laengeSpaeter = -2;
                 Color signal = Color.Empty;
                 bool setupSichtbarAus = true;
                 Starten(new[] { "GarreRex.exe", "-R:RoverNtrip" },
                     // Corrections on, then the profile made in the correction dialog.
-                    f => setzen(Ctl<Control>(f, "ChBox_Korrekturdaten")),
-                    f => Ctl<Control>(f, "BTN_Korrekturdaten_Setup").Visible && Druecken(Ctl<Control>(f, "BTN_Korrekturdaten_Setup")),
+                    f => setzen(Fenster.Control<Control>(f, "ChBox_Korrekturdaten")),
+                    f => Fenster.Control<Control>(f, "BTN_Korrekturdaten_Setup").Visible && Druecken(Fenster.Control<Control>(f, "BTN_Korrekturdaten_Setup")),
                     f => Offen<global::DorraNix.NTRIP>() != null && Druecken(ntrip("BTN_New")),
                     f => { var t = Offen<OBMENOTastatur.neueTastatur>(); if (t == null) return false; t.WelcheTextbox.Text = "Baustelle Nord"; t.DialogResult = DialogResult.OK; return true; },
                     f =>
@@ -207,17 +202,17 @@ namespace ScientificComputing.Tests.GarreRexTests
                     f => { var b = Offen<LanraVex.ObmenoMessageBox>(); if (b == null) return false; b.DialogResult = DialogResult.OK; return true; },
                     f => Offen<LanraVex.ObmenoMessageBox>() == null && Druecken(ntrip("BTN_Ende")),
                     // Connected: the caster's bytes go through clKDD to the rover.
-                    f => Offen<global::DorraNix.NTRIP>() == null && Druecken(Ctl<Control>(f, "BUT_Connect")),
+                    f => Offen<global::DorraNix.NTRIP>() == null && Druecken(Fenster.Control<Control>(f, "BUT_Connect")),
                     f =>
                     {
                         if (!korrekturBeimRover()) return false;
-                        signal = Ctl<Control>(f, "PNL_Korrekturdaten_Signal").BackColor;
-                        return Druecken(Ctl<Control>(f, "BUT_Connect"));
+                        signal = Fenster.Control<Control>(f, "PNL_Korrekturdaten_Signal").BackColor;
+                        return Druecken(Fenster.Control<Control>(f, "BUT_Connect"));
                     },
                     // Disconnected: no more corrections; then corrections off.
-                    f => { if (Ctl<Control>(f, "BUT_Connect").Text != "Verbinden") return false; laengeGetrennt = roverStandIn.Empfangen.Length; getrennt.Start(); return true; },
-                    f => { if (getrennt.ElapsedMilliseconds < 2000) return false; laengeSpaeter = roverStandIn.Empfangen.Length; return setzen(Ctl<Control>(f, "ChBox_Korrekturdaten")); },
-                    f => { setupSichtbarAus = Ctl<Control>(f, "BTN_Korrekturdaten_Setup").Visible; return true; });
+                    f => { if (Fenster.Control<Control>(f, "BUT_Connect").Text != "Verbinden") return false; laengeGetrennt = roverStandIn.Empfangen.Length; getrennt.Start(); return true; },
+                    f => { if (getrennt.ElapsedMilliseconds < 2000) return false; laengeSpaeter = roverStandIn.Empfangen.Length; return setzen(Fenster.Control<Control>(f, "ChBox_Korrekturdaten")); },
+                    f => { setupSichtbarAus = Fenster.Control<Control>(f, "BTN_Korrekturdaten_Setup").Visible; return true; });
 
                 Assert.Equal(Color.LimeGreen, signal);
                 Assert.Equal(laengeGetrennt, laengeSpaeter);
@@ -268,9 +263,9 @@ namespace ScientificComputing.Tests.GarreRexTests
             };
             string site = Path.Combine(Root, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll");
             Starten(new[] { "GarreRex.exe", "-V:\"" + site + "\"" },
-                f => Ctl<TextBox>(f, "TXT_Box_Baustelle").Text == "BV-Protokoll" && Druecken(Ctl<Control>(f, "BTN_Ueberdeckung")),
+                f => Fenster.Control<TextBox>(f, "TXT_Box_Baustelle").Text == "BV-Protokoll" && Druecken(Fenster.Control<Control>(f, "BTN_Ueberdeckung")),
                 meldung,
-                f => Offen<LanraVex.ObmenoMessageBox>() == null && Druecken(Ctl<Control>(f, "BUT_Protocol")),
+                f => Offen<LanraVex.ObmenoMessageBox>() == null && Druecken(Fenster.Control<Control>(f, "BUT_Protocol")),
                 meldung);
             return string.Join("\n", meldungen) + "\n";
         }

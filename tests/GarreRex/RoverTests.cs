@@ -41,16 +41,6 @@ namespace ScientificComputing.Tests.GarreRexTests
             Assert.Equal(Root + Path.DirectorySeparatorChar, GarreRex.Util.SystemRoot);
         }
 
-        private static T C<T>(Form f, string name) where T : Control
-        {
-            return (T)f.Controls.Find(name, true)[0];
-        }
-
-        private static T Feld<T>(Form f, string name)
-        {
-            return (T)typeof(FRM_Lokalisierung).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        }
-
         private static void Warten(Func<bool> bedingung, int ms, string was)
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -84,8 +74,8 @@ namespace ScientificComputing.Tests.GarreRexTests
                 if (!o.Visible || o is FRM_Lokalisierung) continue;
                 if (o is FRM_Rover)
                 {
-                    C<ListBox>(o, "LBX_Rovers").SelectedItem = roverWahl;
-                    C<Button>(o, "BUT_Ok").PerformClick();
+                    Fenster.Control<ListBox>(o, "LBX_Rovers").SelectedItem = roverWahl;
+                    Fenster.Control<Button>(o, "BUT_Ok").PerformClick();
                 }
                 else
                 {
@@ -126,14 +116,14 @@ namespace ScientificComputing.Tests.GarreRexTests
         private void Verbinden(FRM_Lokalisierung f, string name)
         {
             roverWahl = name;
-            C<Button>(f, "BUT_SelectRover").PerformClick();
-            Assert.Equal(name, C<Label>(f, "LBL_SelectedRover").Text);
-            Assert.Equal("0.058", C<Label>(f, "LBL_ApcValue").Text);
+            Fenster.Control<Button>(f, "BUT_SelectRover").PerformClick();
+            Assert.Equal(name, Fenster.Control<Label>(f, "LBL_SelectedRover").Text);
+            Assert.Equal("0.058", Fenster.Control<Label>(f, "LBL_ApcValue").Text);
 
-            C<Button>(f, "BUT_Connect").PerformClick();
+            Fenster.Control<Button>(f, "BUT_Connect").PerformClick();
             Assert.DoesNotContain(meldungen, m => m.Contains("Keine Verbindung"));
-            Assert.Equal("Trennen", C<Button>(f, "BUT_Connect").Text);
-            Warten(() => C<Label>(f, "LBL_Rover").Text == "RTK fixed" && C<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
+            Assert.Equal("Trennen", Fenster.Control<Button>(f, "BUT_Connect").Text);
+            Warten(() => Fenster.Control<Label>(f, "LBL_Rover").Text == "RTK fixed" && Fenster.Control<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
         }
 
         private static string Data(string name)
@@ -146,8 +136,8 @@ namespace ScientificComputing.Tests.GarreRexTests
         {
             RoverAnlegen("RoverTcp", Connection.ConnectionMode.ConnTcp, tcp.Port, "");
             FRM_Lokalisierung f = Zeigen("-V:\"/baustellen/" + baustelle + "\"", "-K:\"" + Data("festpunkte.asc") + "\"", "-R:RoverTcp", "-S:2");
-            C<Button>(f, "BUT_Connect").PerformClick();
-            Warten(() => C<Label>(f, "LBL_Rover").Text == "RTK fixed" && C<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
+            Fenster.Control<Button>(f, "BUT_Connect").PerformClick();
+            Warten(() => Fenster.Control<Label>(f, "LBL_Rover").Text == "RTK fixed" && Fenster.Control<TextBox>(f, "TXT_Alt_Abweichung").Text != "", 15000, "fix and accuracy");
             Assert.Empty(meldungen);
             return f;
         }
@@ -161,22 +151,22 @@ namespace ScientificComputing.Tests.GarreRexTests
                 FRM_Lokalisierung f = BaustelleMitRover(tcp, "Messen");
                 try
                 {
-                    C<ComboBox>(f, "CBO_Messzeit").SelectedItem = "10 sec";
-                    C<TabControl>(f, "TAB_Daten").SelectedTab = C<TabPage>(f, "TAB_Rover");
-                    ListBox punkte = C<ListBox>(f, "LST_Punkte");
+                    Fenster.Control<ComboBox>(f, "CBO_Messzeit").SelectedItem = "10 sec";
+                    Fenster.Control<TabControl>(f, "TAB_Daten").SelectedTab = Fenster.Control<TabPage>(f, "TAB_Rover");
+                    ListBox punkte = Fenster.Control<ListBox>(f, "LST_Punkte");
                     Assert.Equal(3, punkte.Items.Count);
                     punkte.SelectedIndex = 1;
-                    C<Button>(f, "BTN_Punkt_Messen_Oben").PerformClick();
-                    Assert.True(Feld<bool>(f, "Messen"));
+                    Fenster.Control<Button>(f, "BTN_Punkt_Messen_Oben").PerformClick();
+                    Assert.True(Fenster.Feld<bool>(f, "Messen"));
                     // the file is written when the period ends, then the cancel button goes
-                    Warten(() => !C<Button>(f, "BTN_MessungAbbrechen").Visible, 30000, "end of the period");
-                    Assert.False(Feld<bool>(f, "Messen"));
+                    Warten(() => !Fenster.Control<Button>(f, "BTN_MessungAbbrechen").Visible, 30000, "end of the period");
+                    Assert.False(Fenster.Feld<bool>(f, "Messen"));
 
-                    Assert.True(Feld<int>(f, "intGemachteMessung") > 1);
+                    Assert.True(Fenster.Feld<int>(f, "intGemachteMessung") > 1);
                     Assert.StartsWith("*", punkte.Items[1].ToString());
-                    Assert.Equal("48.11730000", C<TextBox>(f, "TXT_Lat").Text);
+                    Assert.Equal("48.11730000", Fenster.Control<TextBox>(f, "TXT_Lat").Text);
                     // ellipsoidal height (545.40 + 46.90) less the rod
-                    Assert.Equal("590.300", C<TextBox>(f, "TXT_Alt").Text);
+                    Assert.Equal("590.300", Fenster.Control<TextBox>(f, "TXT_Alt").Text);
                     string datei = Directory.GetFiles(Path.Combine(site, "Lokalisierung"), "Lokalisierung-*.txt").Single();
                     string zeile = File.ReadAllLines(datei).Single(z => z.StartsWith("P2"));
                     Assert.Contains(";True;48.11730000000000;11.51666667000000;590.300;", zeile);
@@ -193,18 +183,18 @@ namespace ScientificComputing.Tests.GarreRexTests
                 FRM_Lokalisierung f = BaustelleMitRover(tcp, "Karte");
                 try
                 {
-                    C<TabControl>(f, "TAB_Daten").SelectedTab = C<TabPage>(f, "TAB_Karte");
-                    Warten(() => C<Panel>(f, "PNL_Rover_Positionieren").Enabled, 5000, "rover placing enabled by the fix");
+                    Fenster.Control<TabControl>(f, "TAB_Daten").SelectedTab = Fenster.Control<TabPage>(f, "TAB_Karte");
+                    Warten(() => Fenster.Control<Panel>(f, "PNL_Rover_Positionieren").Enabled, 5000, "rover placing enabled by the fix");
 
                     // place the rover: switch placing on, click into the map, fix the position
-                    C<Button>(f, "BTN_Rover_Runter").PerformClick();
+                    Fenster.Control<Button>(f, "BTN_Rover_Runter").PerformClick();
                     Control karte = f.Controls.Find("vdBaseControl1", true)[0];
                     MouseEventArgs klick = new MouseEventArgs(MouseButtons.Left, 1, karte.Width / 2 + 10, karte.Height / 2 - 20, 0);
                     typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(karte, new object[] { klick });
                     VectorDraw.Geometry.gPoint geklickt = ((VectorDraw.Professional.Control.VectorDrawBaseControl)karte).PixelToWorld(klick.X, klick.Y);
-                    C<Button>(f, "BTN_Rover_Fix").PerformClick();
+                    Fenster.Control<Button>(f, "BTN_Rover_Fix").PerformClick();
 
-                    Punkte temp = Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "RoverTemp1");
+                    Punkte temp = Fenster.Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "RoverTemp1");
                     Assert.True(temp.Gemessen);
                     Assert.Equal(geklickt.x, temp.KoGelesen.X, 6);
                     Assert.Equal(geklickt.y, temp.KoGelesen.Y, 6);
@@ -213,13 +203,13 @@ namespace ScientificComputing.Tests.GarreRexTests
                     Assert.Equal(590.3, temp.KoGemessen.Z, 3);
 
                     // delete it from the list of temporary points
-                    C<Button>(f, "BTN_Rover_Hoch").PerformClick();
-                    ListBox tempListe = C<ListBox>(f, "LST_RoverTemp");
+                    Fenster.Control<Button>(f, "BTN_Rover_Hoch").PerformClick();
+                    ListBox tempListe = Fenster.Control<ListBox>(f, "LST_RoverTemp");
                     Assert.Equal(new object[] { "RoverTemp1" }, tempListe.Items.Cast<object>().ToArray());
                     tempListe.SelectedIndex = 0;
-                    C<Button>(f, "BTN_RoverTempLoeschen_Loeschen").PerformClick();
+                    Fenster.Control<Button>(f, "BTN_RoverTempLoeschen_Loeschen").PerformClick();
                     Assert.Empty(tempListe.Items);
-                    Assert.DoesNotContain(Feld<List<Punkte>>(f, "listPunkte"), p => p.Bezeichnung.StartsWith("RoverTemp"));
+                    Assert.DoesNotContain(Fenster.Feld<List<Punkte>>(f, "listPunkte"), p => p.Bezeichnung.StartsWith("RoverTemp"));
                 }
                 finally { Schliessen(f); }
             }
@@ -242,19 +232,19 @@ namespace ScientificComputing.Tests.GarreRexTests
                     foreach (string name in new[] { "RoverTcp", "RoverSerial" })
                     {
                         Verbinden(f, name);
-                        Assert.Equal("0.012", C<TextBox>(f, "TXT_Lat_Abweichung").Text);
-                        Assert.Equal("0.009", C<TextBox>(f, "TXT_Long_Abweichung").Text);
-                        Assert.Equal("0.018", C<TextBox>(f, "TXT_Alt_Abweichung").Text);
+                        Assert.Equal("0.012", Fenster.Control<TextBox>(f, "TXT_Lat_Abweichung").Text);
+                        Assert.Equal("0.009", Fenster.Control<TextBox>(f, "TXT_Long_Abweichung").Text);
+                        Assert.Equal("0.018", Fenster.Control<TextBox>(f, "TXT_Alt_Abweichung").Text);
                         // the serial rover uses correction data: their age from GGA is shown
-                        Assert.Equal(name == "RoverSerial" ? "1.0" : "", C<Label>(f, "LBL_CorrAge_Value").Text);
+                        Assert.Equal(name == "RoverSerial" ? "1.0" : "", Fenster.Control<Label>(f, "LBL_CorrAge_Value").Text);
 
-                        C<Button>(f, "BUT_Connect").PerformClick();
-                        Warten(() => C<Label>(f, "LBL_Rover").Text == "keine Position", 5000, "disconnect of " + name);
-                        Assert.Equal("Verbinden", C<Button>(f, "BUT_Connect").Text);
+                        Fenster.Control<Button>(f, "BUT_Connect").PerformClick();
+                        Warten(() => Fenster.Control<Label>(f, "LBL_Rover").Text == "keine Position", 5000, "disconnect of " + name);
+                        Assert.Equal("Verbinden", Fenster.Control<Button>(f, "BUT_Connect").Text);
                         // the link is closed: the rover's sentences no longer reach the window
                         Stopwatch sw = Stopwatch.StartNew();
                         while (sw.ElapsedMilliseconds < 1000) { Application.DoEvents(); Thread.Sleep(20); }
-                        Assert.Equal("keine Position", C<Label>(f, "LBL_Rover").Text);
+                        Assert.Equal("keine Position", Fenster.Control<Label>(f, "LBL_Rover").Text);
                     }
                 }
                 finally { Schliessen(f); }

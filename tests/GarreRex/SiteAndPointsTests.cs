@@ -20,8 +20,6 @@ namespace ScientificComputing.Tests.GarreRexTests
         private static string Baustellen => Path.Combine(GarreRexStartTests.Root, "obmeno-pilot-data", "current", "Baustelle");
         private static string Daten(params string[] teile) => Path.Combine(new[] { AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "sites" }.Concat(teile).ToArray());
 
-        private static T Feld<T>(Form f, string name) => (T)typeof(FRM_Lokalisierung).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-        private static T Control<T>(Control f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
 
         private static void SiteKopieren(string site)
         {
@@ -48,7 +46,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         /// <summary>Shows the button's tab, then presses it.</summary>
         private static void Druecken(Form f, string name)
         {
-            Button b = Control<Button>(f, name);
+            Button b = Fenster.Control<Button>(f, name);
             for (Control c = b.Parent; c != null; c = c.Parent)
                 if (c is TabPage seite) ((TabControl)seite.Parent).SelectedTab = seite;
             Application.DoEvents();
@@ -129,7 +127,7 @@ namespace ScientificComputing.Tests.GarreRexTests
 
         private static string Texte(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
 
-        private static string[] Liste(Form f) => Control<ListBox>(f, "LST_Punkte").Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        private static string[] Liste(Form f) => Fenster.Control<ListBox>(f, "LST_Punkte").Items.Cast<object>().Select(o => o.ToString()).ToArray();
 
         [Fact]
         public void NewSiteMakesItsFolderAndClearsTheGeneralEntries()
@@ -137,8 +135,8 @@ namespace ScientificComputing.Tests.GarreRexTests
             Starten(f =>
             {
                 Druecken(f, "BUT_Neu");
-                Assert.Equal("west7", Control<TextBox>(f, "TXT_Box_Baustelle").Text);
-                Assert.Equal(DateTime.Now.ToShortDateString(), Control<TextBox>(f, "TXT_Box_Datum").Text);
+                Assert.Equal("west7", Fenster.Control<TextBox>(f, "TXT_Box_Baustelle").Text);
+                Assert.Equal(DateTime.Now.ToShortDateString(), Fenster.Control<TextBox>(f, "TXT_Box_Datum").Text);
                 Assert.Empty(Liste(f));
             }, Tippen("west7"));
             Assert.True(Directory.Exists(Path.Combine(Baustellen, "west7", "Lokalisierung")));
@@ -154,16 +152,16 @@ namespace ScientificComputing.Tests.GarreRexTests
             Starten(f =>
             {
                 Druecken(f, "BUT_Laden");
-                Assert.Equal(site, Control<TextBox>(f, "TXT_Box_Baustelle").Text);
-                Assert.Equal(ort, Control<TextBox>(f, "TXT_Box_Ort").Text);
-                Assert.Equal("Maier", Control<TextBox>(f, "TXT_Box_Observer").Text);
+                Assert.Equal(site, Fenster.Control<TextBox>(f, "TXT_Box_Baustelle").Text);
+                Assert.Equal(ort, Fenster.Control<TextBox>(f, "TXT_Box_Ort").Text);
+                Assert.Equal("Maier", Fenster.Control<TextBox>(f, "TXT_Box_Observer").Text);
                 Assert.Equal(new[] { "* FP1", "* FP2", "* FP3", "* FP4" }, Liste(f));
-                Assert.Equal(4, Control<Panel>(f, "panel7").Controls.OfType<PointItemControl>().Count());
-                Assert.Equal(32, Feld<OBMENO_xml>(f, "m_table").Zone);
+                Assert.Equal(4, Fenster.Control<Panel>(f, "panel7").Controls.OfType<PointItemControl>().Count());
+                Assert.Equal(32, Fenster.Feld<OBMENO_xml>(f, "m_table").Zone);
             }, b =>
             {
-                Control<ListBox>(b, "LBX_Baustellen").SelectedItem = site;
-                Control<Button>(b, "BUT_Ok").PerformClick();
+                Fenster.Control<ListBox>(b, "LBX_Baustellen").SelectedItem = site;
+                Fenster.Control<Button>(b, "BUT_Ok").PerformClick();
             });
         }
 
@@ -173,23 +171,23 @@ namespace ScientificComputing.Tests.GarreRexTests
             Starten(MitRover("hand1"), f =>
             {
                 Druecken(f, "BTN_Punkt_manuell");
-                Control<TextBox>(f, "TXT_Manuell_Name").Text = "MP1";
-                Control<TextBox>(f, "TXT_Manuell_Rechts").Text = "513300.5";
-                Control<TextBox>(f, "TXT_Manuell_Hoch").Text = "5403100.25";
-                Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "250.5";
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Name").Text = "MP1";
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Rechts").Text = "513300.5";
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoch").Text = "5403100.25";
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "250.5";
                 Druecken(f, "BTN_Punkt_OK");
                 Assert.Equal(new[] { "  MP1" }, Liste(f));
-                Punkte p = Feld<List<Punkte>>(f, "listPunkte").Single();
+                Punkte p = Fenster.Feld<List<Punkte>>(f, "listPunkte").Single();
                 Assert.True(p.Manuell);
                 Assert.Equal(5403100.25, p.KoGelesen.Y, 3);
 
                 Druecken(f, "BTN_Punkt_Aendern");
-                Assert.Equal("250.500", Control<TextBox>(f, "TXT_Manuell_Hoehe").Text);
-                Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "251.75";
+                Assert.Equal("250.500", Fenster.Control<TextBox>(f, "TXT_Manuell_Hoehe").Text);
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "251.75";
                 Druecken(f, "BTN_Punkt_OK");
                 Assert.Equal(251.75, p.KoGelesen.Z, 3);
                 Assert.True(p.KoGeaendert);
-                Assert.False(Control<Panel>(f, "PNL_Punkt_Aendern").Visible);
+                Assert.False(Fenster.Control<Panel>(f, "PNL_Punkt_Aendern").Visible);
             });
         }
 
@@ -211,7 +209,7 @@ namespace ScientificComputing.Tests.GarreRexTests
             Starten(optionen, f =>
             {
                 if (knopf != null) Druecken(f, knopf);
-                List<Punkte> punkte = Feld<List<Punkte>>(f, "listPunkte");
+                List<Punkte> punkte = Fenster.Feld<List<Punkte>>(f, "listPunkte");
                 Assert.Equal(new[] { "FP1", "FP2", "FP3", "FP4" }, punkte.Select(p => p.Bezeichnung.Trim()));
                 Punkte fp3 = punkte[2];
                 Assert.Equal(513554.397, fp3.KoGelesen.X, 3);
@@ -232,12 +230,12 @@ namespace ScientificComputing.Tests.GarreRexTests
             {
                 Druecken(f, "BUT_Neu");
                 File.Copy(Daten("Sued", "Lokalisierung", "Lokalisierung-2026-12-01-101010.txt"), Path.Combine(Baustellen, "ost3", "Lokalisierung", "Lokalisierung-2026-12-01-101010.txt"));
-                Control<TabControl>(f, "TAB_Daten").SelectedTab = Control<TabPage>(f, "TAB_Rover");
+                Fenster.Control<TabControl>(f, "TAB_Daten").SelectedTab = Fenster.Control<TabPage>(f, "TAB_Rover");
                 Druecken(f, "BTN_Messdaten_Laden");
                 Assert.Equal(new[] { "* FP1", "* FP2", "* FP3", "* FP4" }, Liste(f));
-                Assert.Equal("2.000", Control<TextBox>(f, "TXT_Stab").Text);
-                Assert.Equal(48.7822, Feld<List<Punkte>>(f, "listPunkte")[3].KoGemessen.X, 6);
-                Assert.Equal(4, Control<Panel>(f, "panel7").Controls.OfType<PointItemControl>().Count());
+                Assert.Equal("2.000", Fenster.Control<TextBox>(f, "TXT_Stab").Text);
+                Assert.Equal(48.7822, Fenster.Feld<List<Punkte>>(f, "listPunkte")[3].KoGemessen.X, 6);
+                Assert.Equal(4, Fenster.Control<Panel>(f, "panel7").Controls.OfType<PointItemControl>().Count());
             }, Tippen("ost3"));
         }
     }
