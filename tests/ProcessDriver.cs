@@ -27,11 +27,39 @@ namespace ScientificComputing.Tests
                 case "garrerex-hilfe":
                     Console.Write(GarreRexTests.KorrekturProtokollHilfeTests.HilfeVersionSprache());
                     return 0;
+                case "garrerex-dll":
+                    // GarreRex as the program (its own entry assembly), in a domain of its own.
+                    AppDomain programm = AppDomain.CreateDomain("OBMENO-Lokalisierung", null, AppDomain.CurrentDomain.SetupInformation);
+                    programm.DoCallBack(DllListeLesen);
+                    programm.ExecuteAssembly(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OBMENO-Lokalisierung.exe"));
+                    Console.Write(programm.GetData("dll"));
+                    return 0;
                 case "garrerex-protokoll":
                     Console.Write(GarreRexTests.KorrekturProtokollHilfeTests.UeberdeckungUndProtokoll());
                     return 0;
             }
             return 2;
+        }
+
+        /// <summary>Once the program's main window is up: its change log's DLL list, then the window closed.</summary>
+        private static void DllListeLesen()
+        {
+            Application.Idle += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal && form.Visible) { form.DialogResult = DialogResult.OK; return; }
+                }
+                Form haupt = Application.OpenForms.Count == 1 ? Application.OpenForms[0] : null;
+                if (haupt == null || !haupt.Visible || AppDomain.CurrentDomain.GetData("dll") != null) return;
+                using (var log = new ZenlaTo.FRM_ChangeLog("de-DE", false))
+                {
+                    log.Show();
+                    ((Button)log.Controls.Find("BTN_DLL", true)[0]).PerformClick();
+                    AppDomain.CurrentDomain.SetData("dll", log.Controls.Find("LBL_erstellt", true)[0].Text + "\n" + log.Controls.Find("RTB_DLL", true)[0].Text);
+                }
+                haupt.BeginInvoke((Action)haupt.Close);
+            };
         }
 
         /// <summary>Names and closes each modal window as it opens.</summary>

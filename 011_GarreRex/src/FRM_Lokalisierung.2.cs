@@ -780,6 +780,7 @@ namespace GarreRex
 				if (!string.IsNullOrEmpty(KartenDatei))
 				{
 					KarteAnzeigen();
+					TXTbox_Map.Text = Path.GetFileName(KartenDatei);
 				}
 			}
 
@@ -813,7 +814,15 @@ namespace GarreRex
             BTN_Korrekturdaten_Setup.Visible = Korrekturdaten;
             PNL_Korrekturdaten_Signal.Visible = Korrekturdaten;
 
-            TXT_Box_IpAddress.SendToBack();
+            if (rover != null && rover.Connection.ConnectionData.connMode != Connection.ConnectionMode.ConnSerial)
+            {
+                TXT_Box_IpPort.BringToFront();
+                TXT_Box_IpAddress.BringToFront();
+            }
+            else
+            {
+                TXT_Box_IpAddress.SendToBack();
+            }
             BUT_ConnectionRetry.Visible = false;
         }
 

@@ -633,6 +633,7 @@ namespace GarreRex
                 // Measurement data is written after every completed period, even one without
                 // samples.
                 MessdatenSchreiben(System.IO.Path.Combine(speichernVerzeichnis, speichernDatei),false);
+                LST_Punkte.Enabled = true;
                 BTN_CSV.Enabled = true;
                 BTN_Carlson.Enabled = true;
                 BTN_Ende.Enabled = true;

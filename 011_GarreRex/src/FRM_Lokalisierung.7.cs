@@ -28,6 +28,9 @@ namespace GarreRex {
 			else {
 				Korrekturdaten = false;
 				ChBox_Korrekturdaten.Text = "off";
+				if (VerbindungOk && CorrData != null) {
+					CorrData.CorrDataStop();
+				}
 				LBL_CorrAge_1.Visible = false;
 				LBL_CorrAge_Value.Visible = false;
 				LBL_CorrAge_2.Visible = false;

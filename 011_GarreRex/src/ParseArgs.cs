@@ -175,7 +175,7 @@ namespace GarreRex
             // Needs both parts separated by ';', e.g. -P:COM1;false. Without ';' nothing is set.
             // bool.Parse accepts only true or false in any case, so -P:COM1;1 throws
             // FormatException out of ParseArguments.
-            Regex rx = new Regex("(-[pP]:(?<Arg1>[\\w]*);(?<Arg2>[\\w]*))", RegexOptions.None);
+            Regex rx = new Regex("(-[pP]:(?<Arg1>[^;]*);(?<Arg2>[\\w]*))", RegexOptions.None);
             MatchCollection mc = rx.Matches(cs);
             foreach (Match m in mc)
             {

@@ -83,7 +83,7 @@ namespace ScientificComputing.Tests.GarreRexTests
             Directory.CreateDirectory(Path.Combine(site, "Lokalisierung"));
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "calc", "Messdaten.txt"), Path.Combine(site, "Lokalisierung", "Messdaten.txt"));
 
-            Starten(new[] { "GarreRex.exe", "-V:\"/daten/Calc\"" }, f =>
+            Starten(new[] { "OBMENO-Lokalisierung.exe", "-V:\"/daten/Calc\"" }, f =>
             {
                 TabControl tabs = (TabControl)f.Controls.Find("TAB_Daten", true)[0];
                 tabs.SelectedTab = (TabPage)f.Controls.Find("TAB_Berechnung", true)[0];
@@ -312,7 +312,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         [Fact]
         public void RoverSentencesSouthAndWestGiveSignedDegrees()
         {
-            using (FRM_Lokalisierung f = Program.Hauptfenster(new[] { "GarreRex.exe" }))
+            using (FRM_Lokalisierung f = Program.Hauptfenster(new[] { "OBMENO-Lokalisierung.exe" }))
             {
                 typeof(FRM_Lokalisierung).GetField("Messen", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, true);
                 // The accuracy shown goes to its text box by BeginInvoke: it needs its window.

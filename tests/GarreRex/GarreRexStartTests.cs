@@ -32,7 +32,7 @@ namespace ScientificComputing.Tests.GarreRexTests
             Directory.CreateDirectory(roverDir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"), Path.Combine(roverDir, "Rover.xml"), true);
 
-            string[] kommandozeile = { "GarreRex.exe", "-V:\"/daten/BV-0815\"", "-K:\"/daten/punkte.kxl\"", "-R:Rover1", "-P:COM7;true", "-S:1.8" };
+            string[] kommandozeile = { "OBMENO-Lokalisierung.exe", "-V:\"/daten/BV-0815\"", "-K:\"/daten/punkte.kxl\"", "-R:Rover1", "-P:COM7;true", "-S:1.8" };
             using (FRM_Lokalisierung f = Program.Hauptfenster(kommandozeile))
             {
                 Assert.True(Fenster.Feld<bool>(f, "StartVonExtern"));
@@ -47,13 +47,32 @@ namespace ScientificComputing.Tests.GarreRexTests
                 Assert.Equal("0.058", Fenster.Control<Label>(f, "LBL_ApcValue").Text);
                 Assert.Equal("127.0.0.1", Fenster.Control<TextBox>(f, "TXT_Box_IpAddress").Text);
             }
+            // A serial port on this host is a path.
+            Assert.Equal("/dev/ttyUSB0", ParseArgs.ParseArguments(new[] { "OBMENO-Lokalisierung.exe", "-P:/dev/ttyUSB0;true" }).comport);
+        }
+
+        [Fact]
+        public void TcpRoverAndPlanOfTheStartAreShownInTheWindow()
+        {
+            string roverDir = Path.Combine(Root, "obmeno-pilot-data", "current", "Maschine", "Rover", "Rover1");
+            Directory.CreateDirectory(roverDir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"), Path.Combine(roverDir, "Rover.xml"), true);
+            string plan = Path.Combine(Root, "Plan.dxf");
+            File.WriteAllText(plan, "");
+            Starten(f =>
+            {
+                // the network address lies in front of the serial port list
+                TextBox ip = Fenster.Control<TextBox>(f, "TXT_Box_IpAddress");
+                Assert.True(ip.Parent.Controls.GetChildIndex(ip) < ip.Parent.Controls.GetChildIndex(Fenster.Control<ComboBox>(f, "Combo_comports")));
+                Assert.Equal("Plan.dxf", Fenster.Control<TextBox>(f, "TXTbox_Map").Text);
+            }, "-R:Rover1", "-D:\"" + plan + "\"");
         }
 
         /// <summary>
         /// Runs the program as Main does; aktion gets the main window once it is shown and the
         /// start hint is closed. Other windows are closed; an exception in the window fails the test.
         /// </summary>
-        private static void Starten(Action<FRM_Lokalisierung> aktion)
+        private static void Starten(Action<FRM_Lokalisierung> aktion, params string[] optionen)
         {
             List<Exception> fehler = new List<Exception>();
             System.Threading.ThreadExceptionEventHandler melden = (s, e) => fehler.Add(e.Exception);
@@ -77,7 +96,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                     haupt.Close();
                 };
                 t.Start();
-                try { Program.Start(new[] { "GarreRex.exe" }); }
+                try { Program.Start(new[] { "OBMENO-Lokalisierung.exe" }.Concat(optionen).ToArray()); }
                 finally { Application.ThreadException -= melden; }
             }
             Assert.True(erledigt, "the main window was not shown");

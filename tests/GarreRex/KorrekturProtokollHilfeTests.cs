@@ -140,11 +140,21 @@ namespace ScientificComputing.Tests.GarreRexTests
             Assert.Equal(string.Join("\n", "FRM_Hilfe_Karte", "Form", changelog, "LizenzOverview_View", "en-GB", ""), Treiber("garrerex-hilfe", NeueWurzel()));
         }
 
+        [Fact]
+        public void TheProgramsChangeLogShowsItsBuildDateAndItsLibraries()
+        {
+            string[] zeilen = Treiber("garrerex-dll", NeueWurzel()).Split('\n');
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
+            Assert.InRange(DateTime.Parse(zeilen[0], new System.Globalization.CultureInfo("de-DE")), File.GetLastWriteTime(exe).AddDays(-1), DateTime.Now.AddDays(1));
+            Assert.StartsWith("OBMENO-Lokalisierung ", zeilen[1]);
+            Assert.Contains(zeilen, z => z.StartsWith("aldenor.GEO "));
+        }
+
         /// <summary>Job 11 in the driver process: help on two tabs, version (change log, licence overview), language.</summary>
         internal static string HilfeVersionSprache()
         {
             List<string> gesehen = new List<string>();
-            Starten(new[] { "GarreRex.exe" },
+            Starten(new[] { "OBMENO-Lokalisierung.exe" },
                 // Help on the plan tab, then on the first tab (an empty window).
                 f => { Fenster.Control<TabControl>(f, "TAB_Daten").SelectedIndex = 2; return Druecken(Fenster.Control<Control>(f, "BTN_Hilfe")); },
                 f => { Form h = Offen<FRM_Hilfe_Karte>(); if (h == null) return false; gesehen.Add(h.GetType().Name); h.Close(); return true; },
@@ -166,7 +176,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         }
 
         [Fact]
-        public void CorrectionsFromTheCasterReachTheRoverWhileConnectedAndStopWhenDisconnected()
+        public void CorrectionsFromTheCasterReachTheRoverWhileConnectedAndStopWhenDisconnectedOrSwitchedOff()
         {
             using (var caster = new DorraNix.DorraNixTests.Caster("user", "pw", "MOUNT1"))
             using (var roverStandIn = new DorraNix.DorraNixTests.Rover(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "DorraNix", "rover.nmea")))
@@ -179,14 +189,14 @@ namespace ScientificComputing.Tests.GarreRexTests
                 global::DorraNix.Util.Root = Root;
 
                 System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding("ISO-8859-1");
-                Func<bool> korrekturBeimRover = () => latin1.GetString(roverStandIn.Empfangen).Contains(latin1.GetString(DorraNix.DorraNixTests.Korrektur));
+                Func<int, bool> korrekturBeimRoverAb = ab => latin1.GetString(roverStandIn.Empfangen).IndexOf(latin1.GetString(DorraNix.DorraNixTests.Korrektur), ab) >= 0;
                 Func<Control, bool> setzen = c => { c.BeginInvoke((Action)(() => ((CheckBox)c).Checked = !((CheckBox)c).Checked)); return true; };
                 Func<string, Control> ntrip = name => Fenster.Control<Control>(Offen<global::DorraNix.NTRIP>(), name);
-                Stopwatch getrennt = new Stopwatch();
-                int laengeGetrennt = -1, laengeSpaeter = -2;
+                Stopwatch getrennt = new Stopwatch(), aus = new Stopwatch();
+                int laengeGetrennt = -1, laengeSpaeter = -2, laengeAus = -3, laengeAusSpaeter = -4;
                 Color signal = Color.Empty;
                 bool setupSichtbarAus = true;
-                Starten(new[] { "GarreRex.exe", "-R:RoverNtrip" },
+                Starten(new[] { "OBMENO-Lokalisierung.exe", "-R:RoverNtrip" },
                     // Corrections on, then the profile made in the correction dialog.
                     f => setzen(Fenster.Control<Control>(f, "ChBox_Korrekturdaten")),
                     f => Fenster.Control<Control>(f, "BTN_Korrekturdaten_Setup").Visible && Druecken(Fenster.Control<Control>(f, "BTN_Korrekturdaten_Setup")),
@@ -205,17 +215,28 @@ namespace ScientificComputing.Tests.GarreRexTests
                     f => Offen<global::DorraNix.NTRIP>() == null && Druecken(Fenster.Control<Control>(f, "BUT_Connect")),
                     f =>
                     {
-                        if (!korrekturBeimRover()) return false;
+                        if (!korrekturBeimRoverAb(0)) return false;
                         signal = Fenster.Control<Control>(f, "PNL_Korrekturdaten_Signal").BackColor;
                         return Druecken(Fenster.Control<Control>(f, "BUT_Connect"));
                     },
-                    // Disconnected: no more corrections; then corrections off.
+                    // Disconnected: no more corrections; then connected again.
                     f => { if (Fenster.Control<Control>(f, "BUT_Connect").Text != "Verbinden") return false; laengeGetrennt = roverStandIn.Empfangen.Length; getrennt.Start(); return true; },
-                    f => { if (getrennt.ElapsedMilliseconds < 2000) return false; laengeSpaeter = roverStandIn.Empfangen.Length; return setzen(Fenster.Control<Control>(f, "ChBox_Korrekturdaten")); },
-                    f => { setupSichtbarAus = Fenster.Control<Control>(f, "BTN_Korrekturdaten_Setup").Visible; return true; });
+                    f => { if (getrennt.ElapsedMilliseconds < 2000) return false; laengeSpaeter = roverStandIn.Empfangen.Length; return Druecken(Fenster.Control<Control>(f, "BUT_Connect")); },
+                    // Corrections off while the rover stays connected: the caster's bytes stop.
+                    f => korrekturBeimRoverAb(laengeSpaeter) && setzen(Fenster.Control<Control>(f, "ChBox_Korrekturdaten")),
+                    f => { if (((CheckBox)Fenster.Control<Control>(f, "ChBox_Korrekturdaten")).Checked) return false; aus.Start(); return true; },
+                    f => { if (aus.ElapsedMilliseconds < 1000) return false; laengeAus = roverStandIn.Empfangen.Length; return true; },
+                    f =>
+                    {
+                        if (aus.ElapsedMilliseconds < 3000) return false;
+                        laengeAusSpaeter = roverStandIn.Empfangen.Length;
+                        setupSichtbarAus = Fenster.Control<Control>(f, "BTN_Korrekturdaten_Setup").Visible;
+                        return Fenster.Control<Control>(f, "BUT_Connect").Text == "Trennen";
+                    });
 
                 Assert.Equal(Color.LimeGreen, signal);
                 Assert.Equal(laengeGetrennt, laengeSpaeter);
+                Assert.Equal(laengeAus, laengeAusSpaeter);
                 Assert.False(setupSichtbarAus);
             }
         }
@@ -262,7 +283,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                 return true;
             };
             string site = Path.Combine(Root, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll");
-            Starten(new[] { "GarreRex.exe", "-V:\"" + site + "\"" },
+            Starten(new[] { "OBMENO-Lokalisierung.exe", "-V:\"" + site + "\"" },
                 f => Fenster.Control<TextBox>(f, "TXT_Box_Baustelle").Text == "BV-Protokoll" && Druecken(Fenster.Control<Control>(f, "BTN_Ueberdeckung")),
                 meldung,
                 f => Offen<LanraVex.ObmenoMessageBox>() == null && Druecken(Fenster.Control<Control>(f, "BUT_Protocol")),

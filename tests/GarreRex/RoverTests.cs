@@ -98,7 +98,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         private FRM_Lokalisierung Zeigen(params string[] optionen)
         {
             Application.Idle += Dialoge;
-            FRM_Lokalisierung f = Program.Hauptfenster(new[] { "GarreRex.exe" }.Concat(optionen).ToArray());
+            FRM_Lokalisierung f = Program.Hauptfenster(new[] { "OBMENO-Lokalisierung.exe" }.Concat(optionen).ToArray());
             f.Show();
             Warten(() => f.Visible && Application.OpenForms.Count == 1, 10000, "main window");
             Application.DoEvents();
@@ -170,6 +170,14 @@ namespace ScientificComputing.Tests.GarreRexTests
                     string datei = Directory.GetFiles(Path.Combine(site, "Lokalisierung"), "Lokalisierung-*.txt").Single();
                     string zeile = File.ReadAllLines(datei).Single(z => z.StartsWith("P2"));
                     Assert.Contains(";True;48.11730000000000;11.51666667000000;590.300;", zeile);
+
+                    // the list is free again: a second point measured goes into the same file
+                    Assert.True(punkte.Enabled);
+                    punkte.SelectedIndex = 0;
+                    Fenster.Control<Button>(f, "BTN_Punkt_Messen_Oben").PerformClick();
+                    Warten(() => !Fenster.Control<Button>(f, "BTN_MessungAbbrechen").Visible, 30000, "end of the second period");
+                    Assert.Contains(";True;", File.ReadAllLines(datei).Single(z => z.StartsWith("P1")));
+                    Assert.Contains(";True;", File.ReadAllLines(datei).Single(z => z.StartsWith("P2")));
                 }
                 finally { Schliessen(f); }
             }

@@ -117,7 +117,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                     }
                 };
                 t.Start();
-                try { Program.Start(new[] { "GarreRex.exe" }.Concat(optionen).ToArray()); }
+                try { Program.Start(new[] { "OBMENO-Lokalisierung.exe" }.Concat(optionen).ToArray()); }
                 finally { Application.ThreadException -= melden; }
             }
             Assert.True(erledigt, "the main window was not shown");

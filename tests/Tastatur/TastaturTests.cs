@@ -82,19 +82,19 @@ namespace ScientificComputing.Tests.Tastatur
         }
 
         [Fact]
-        public void TastaturNumOffersDigitsOnly()
+        public void TastaturNumOffersDigitsAndTheDecimalPoint()
         {
             ImUiThread(() =>
             {
-                TextBox port = new TextBox();
+                TextBox stab = new TextBox();
                 BeimOeffnen(f =>
                 {
                     Assert.DoesNotContain(f.Controls.OfType<Button>(), b => b.Text == "a");
-                    Tippen(f, "2", "1", "0", "1");
+                    Tippen(f, "1", ".", "8", "5");
                     ((Button)f.AcceptButton).PerformClick();
                 });
-                Assert.Equal(DialogResult.OK, TastaturNum.Eingabe(port, "de"));
-                Assert.Equal("2101", port.Text);
+                Assert.Equal(DialogResult.OK, TastaturNum.Eingabe(stab, "de"));
+                Assert.Equal("1.85", stab.Text);
             });
         }
     }

@@ -54,7 +54,7 @@ namespace OBMENOTastatur
 
         private string[] Reihen()
         {
-            if (WelchesLayout == TastaturLayout.Numerisch) return new[] { "789", "456", "123", "0" };
+            if (WelchesLayout == TastaturLayout.Numerisch) return new[] { "789", "456", "123", "0." };
             string[] reihen = Deutsch
                 ? new[] { "1234567890ß", "qwertzuiopü", "asdfghjklöä", "yxcvbnm,.-_" }
                 : new[] { "1234567890", "qwertyuiop", "asdfghjkl", "zxcvbnm,.-_" };
