@@ -99,15 +99,16 @@ namespace ScientificComputing.Tests.DorraNix
         }
 
         [Fact]
-        public void ConnectionTestShowsRoverAndCasterConnected()
+        public void ConnectionTestWithTheEditedFieldsShowsRoverAndCasterConnected()
         {
             using (Caster caster = new Caster("user", "pw", "MOUNT1"))
             using (Rover rover = new Rover(RoverLog))
             {
                 Profil(caster, "user", "pw", "MOUNT1");
+                global::DorraNix.Connector.Daten.Parameter.Port = 1;   // stored wrong, mended in the dialog
                 Color rot = Color.Empty, rover2 = Color.Empty, dienst2 = Color.Empty;
                 Dialog(() => NTRIP.Parameter(string.Empty, new Point(0, 0), "de-DE", Kommunikation.Verbindungsart.TcpIp, "127.0.0.1", rover.Port),
-                    () => { rot = Ntrip("LBL_Dienst_Test").BackColor; return Klicken(Ntrip("BTN_Test")); },
+                    () => { rot = Ntrip("LBL_Dienst_Test").BackColor; Ntrip<TextBox>("TXT_Port").Text = caster.Port.ToString(); return Klicken(Ntrip("BTN_Test")); },
                     () =>
                     {
                         rover2 = Ntrip("LBL_Rover_Test").BackColor; dienst2 = Ntrip("LBL_Dienst_Test").BackColor;

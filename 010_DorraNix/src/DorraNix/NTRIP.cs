@@ -355,6 +355,7 @@ namespace DorraNix
                     Connector.Daten.ParameterListe.Liste.Add(Connector.Daten.ParameterListe.LetzteAuswahl, tempParameter);
                 else
                     Connector.Daten.ParameterListe.Liste[Connector.Daten.ParameterListe.LetzteAuswahl] = tempParameter;
+                Connector.Daten.Parameter = tempParameter;
             }
             // With test set to true the list changes only in memory. The stop branch of the test
             // writes it later through TmpDatenLöschenInDatei.
@@ -553,8 +554,9 @@ namespace DorraNix
                 // refreshed from the first tick.
                 timerTest.Start();
 
-                // The current field values enter the profile list before the correction thread
-                // starts, without writing the file.
+                // The current field values enter the profile list under the selected name and
+                // become Connector.Daten.Parameter, which the correction thread reads, without
+                // writing the file.
                 DatenUebernehmen(true);
 
                 // Der zweite Thread zum Datenaustausch
