@@ -26,8 +26,8 @@ namespace ScientificComputing.Tests.DorraNix
     [Collection("Forms")]
     public class DorraNixTests
     {
-        /// <summary>An RTCM 3 frame (message 1005) with its CRC.</summary>
-        internal static readonly byte[] Korrektur = { 0xD3, 0x00, 0x13, 0x3E, 0xD7, 0xD3, 0x02, 0x02, 0x98, 0x0E, 0xDE, 0xEF, 0x34, 0xB4, 0xBD, 0x62, 0xAC, 0x09, 0x41, 0x98, 0x6F, 0x33, 0x36, 0x0B, 0x98 };
+        /// <summary>An RTCM 3 frame (message 1005) with its CRC, which ends in 0x00 (a block's last byte that must reach the rover).</summary>
+        internal static readonly byte[] Korrektur = { 0xD3, 0x00, 0x13, 0x3E, 0xD7, 0xD3, 0x02, 0x02, 0x98, 0x0E, 0xDE, 0xEF, 0x34, 0xB4, 0xBD, 0x62, 0xAC, 0x09, 0x41, 0x98, 0x6F, 0x9D, 0xB1, 0x2F, 0x00 };
         private static readonly string RoverLog = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "DorraNix", "rover.nmea");
         private const string GanzeSekunde = "$GPGGA,120000.00,5222.0000,N,00943.0000,E,1,08,0.9,55.0,M,46.0,M,,*";
 

@@ -492,9 +492,7 @@ namespace obmeno.Korrekturdatendienst
             }
             else
             {
-                // Trailing zero bytes are cut before conversion. This includes zeros that end the
-                // correction data itself, and an all-zero block becomes an empty array.
-                var response = TrimEnd(e.Response);
+                var response = e.Response;
                 var responseString = Encoding.ASCII.GetString(response);
                 // The conversion is chosen by the stored Connector.Daten.RoverType, not by the
                 // type passed to Starten.
@@ -577,17 +575,6 @@ namespace obmeno.Korrekturdatendienst
         ///<para>2 = Ok angemeldet</para>
         ///</summary>
         public int Status { get { return m_nStatus; } }
-
-        private static byte[] TrimEnd(byte[] array)
-        {
-            // FindLastIndex returns -1 when the array is empty or all zero, so Resize gives length
-            // 0. For example, {0x41, 0x42, 0, 0} gives index 1 and length 2.
-            int lastIndex = Array.FindLastIndex(array, b => b != 0);
-
-            Array.Resize(ref array, lastIndex + 1);
-
-            return array;
-        }
 
         /// <summary>Delegate aufrufen</summary>
         /// <param name="data">byte[] mit Korrekturdaten</param>
