@@ -308,11 +308,19 @@ namespace BelmeVik
          if (convDirection == eConvDirection.None)
          {
             // Used only when no extension decided the direction. BinaryReader.ReadString reads a
-            // length-prefixed string, so the probe looks for the markers inside that first string.
+            // length-prefixed string, so the probe looks for the markers inside that first string;
+            // a file too short for that string (or not readable as one) is of unknown format.
             // OpenOrCreate is harmless here, because the file was checked to exist above.
             FileStream fsInfile = new FileStream(infile, FileMode.OpenOrCreate, FileAccess.Read);
             BinaryReader br = new BinaryReader(fsInfile);
-            string probe = br.ReadString();
+            string probe = string.Empty;
+            try
+            {
+               probe = br.ReadString();
+            }
+            catch
+            {
+            }
             if (probe.Contains("GETEC-DGM"))
                convDirection = eConvDirection.toXml;
             else if (probe.Contains("xml version"))
@@ -320,7 +328,7 @@ namespace BelmeVik
             fsInfile.Close();
          }
 
-         if (string.IsNullOrEmpty(outfile))
+         if (string.IsNullOrEmpty(outfile) || convDirection == eConvDirection.None)
          {
             if (convDirection != eConvDirection.None)
             {
@@ -333,16 +341,12 @@ namespace BelmeVik
             {
                exitCode = eRetcode.ErrFileContentFormatUnknown;
                Console.WriteLine("exit code: " + exitCode + " (int " + (Int32)exitCode + ")");
-               // Waits for Enter before exiting, so an unattended run blocks here.
-               Console.ReadLine();
                Environment.Exit((Int32)exitCode);
             }
          }
 
          outfile = Path.GetFullPath(outfile);
 
-         // When the direction is still None but an outfile was given, no conversion runs.
-         // retCodeAldenor then stays eOK, and the tool exits with Ok.
          exitCode = eRetcode.Ok;
 
          bool ret = false;

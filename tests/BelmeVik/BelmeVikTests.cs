@@ -26,8 +26,11 @@ namespace ScientificComputing.Tests
             psi.EnvironmentVariables["SystemDrive"] = ordner;   // default log folder <ordner>/Temp/Convlog
             using (Process p = Process.Start(psi))
             {
-                p.StandardInput.Close();
-                p.StandardOutput.ReadToEnd();
+                // stdin stays open as on a console: a run waiting for Enter is ended after a minute
+                if (!p.WaitForExit(60000))
+                {
+                    p.Kill();
+                }
                 p.WaitForExit();
                 return p.ExitCode;
             }
@@ -71,14 +74,16 @@ namespace ScientificComputing.Tests
         [Theory]
         [InlineData("fehlt.xml", 1)]            // ErrInputFileDoesNotExist
         [InlineData("notiz.txt", 250)]          // ErrFileContentFormatUnknown, -6 in 8 bits
+        [InlineData("notiz.txt", 250, "-o", "notiz.dg1")]
+        [InlineData("kurz.txt", 250)]           // shorter than the string the format probe reads
         [InlineData("doppelt.xml", 1201 & 255)] // ERR_SortingPoints_MultiplePointNo
-        public void FailuresEndWithTheirExitCode(string eingabe, int exitCode)
+        public void FailuresEndWithTheirExitCode(string eingabe, int exitCode, params string[] optionen)
         {
             string ordner = NeuerOrdner();
             if (File.Exists(Path.Combine(Daten, eingabe)))
                 File.Copy(Path.Combine(Daten, eingabe), Path.Combine(ordner, eingabe));
 
-            Assert.Equal(exitCode, Starten(ordner, eingabe));
+            Assert.Equal(exitCode, Starten(ordner, new[] { eingabe }.Concat(optionen).ToArray()));
             Assert.False(File.Exists(Path.Combine(ordner, Path.ChangeExtension(eingabe, ".dg1"))));
         }
     }
