@@ -112,10 +112,10 @@ namespace BelmeVik
          }
          catch { }
 
-         // Example: "log_2024_Mar_05_143012". The name has second resolution, so two saves within
-         // the same second make File.Copy throw, because the target already exists.
+         // Example: "log_2024_Mar_05_143012". The name has second resolution, so of two saves within
+         // the same second the later one overwrites the copy.
          string fileNameLogDeposit = fileNameLogFile + string.Format ("_{0:yyyy_MMM_dd_HHmmss}", DateTime.Now);
-         File.Copy (fileNameLogFile, fileNameLogDeposit);
+         File.Copy (fileNameLogFile, fileNameLogDeposit, true);
       }
    }
 }

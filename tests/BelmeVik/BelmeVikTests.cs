@@ -86,5 +86,18 @@ namespace ScientificComputing.Tests
             Assert.Equal(exitCode, Starten(ordner, new[] { eingabe }.Concat(optionen).ToArray()));
             Assert.False(File.Exists(Path.Combine(ordner, Path.ChangeExtension(eingabe, ".dg1"))));
         }
+
+        /// <summary>Failed runs into one log folder, one after another until two save their log copy in the same second.</summary>
+        [Fact]
+        public void FailedRunsInOneSecondEndWithTheirExitCode()
+        {
+            string ordner = NeuerOrdner();
+            File.Copy(Path.Combine(Daten, "doppelt.xml"), Path.Combine(ordner, "doppelt.xml"));
+            for (int laeufe = 0; Directory.GetFiles(ordner, "log_*").Length == laeufe; laeufe++)
+            {
+                Assert.True(laeufe < 20);
+                Assert.Equal(1201 & 255, Starten(ordner, "doppelt.xml", "-l", "."));
+            }
+        }
     }
 }
