@@ -1457,11 +1457,11 @@ namespace aldenor.DataBase
             {
                 clWriter = new StreamWriter(strFileName);
 
-                // Serializes CL_aldenorDB, not the DBI. Errors are rethrown and the writer is
-                // closed in the finally block.
-                XmlSerializer clSerializer = new XmlSerializer(typeof(CL_aldenorDB));
+                // Serializes the DBI, as CL_aldenorDBI.Serialize does. Errors are rethrown and the
+                // writer is closed in the finally block.
+                XmlSerializer clSerializer = new XmlSerializer(typeof(CL_aldenorDBI));
 
-                clSerializer.Serialize(clWriter, this);
+                clSerializer.Serialize(clWriter, m_clDBI);
             }
             catch (System.Exception exc)
             {

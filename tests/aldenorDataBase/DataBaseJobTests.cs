@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using aldenor.DataBase;
 using Xunit;
 
@@ -106,6 +107,20 @@ namespace ScientificComputing.Tests.aldenorDataBase
             });
             Assert.Equal(new[] { "1 Festpunkt False", "2 Passpunkt True" }, names);
             Assert.True(clDB.IsClosed);
+        }
+
+        [Fact]
+        public void SerializeSavesTheSettingsThatDeserializeReads()
+        {
+            CL_aldenorDB clDB = DbServers.Connect(DbServers.Settings(aldenorDbProvider.MySQL), m_log);
+            string strFile = Path.Combine(Path.GetTempPath(), "aldenor_" + Guid.NewGuid().ToString("N") + ".xdb");
+            clDB.Serialize(strFile);
+            CL_aldenorDBI clDBI = new CL_aldenorDBI();
+            Assert.True(clDBI.Deserialize(strFile));
+            File.Delete(strFile);
+            Assert.Equal(aldenorDbProvider.MySQL, clDBI.Provider);
+            Assert.Equal(DbServers.Database, clDBI.DSN);
+            Assert.Equal(DbServers.Password, clDBI.Password);
         }
 
         [Theory, MemberData(nameof(DbServers.Providers), MemberType = typeof(DbServers))]
