@@ -764,24 +764,26 @@ namespace GarreRex
                 // and the SOLL column. A real coordinate of exactly 0 would also print as "-".
                 if (data[i].RechtswertGelesen != 0)
                 {
-                    istRechtswert = string.Format(cultInfo.NumberFormat, "R = {0:F3} m", data[i].RechtswertGelesen);
-                    // SOLL is the read value plus the deviation. For example, R = 1000.000 with
-                    // DeviationX = 0.012 prints R = 1000.012 m.
-                    sollRechtswert = string.Format(cultInfo.NumberFormat, "R = {0:F3} m", data[i].RechtswertGelesen + p.DeviationX);
+                    // IST is the value computed through the fit, SOLL the given one. The position
+                    // deviation is given minus computed: R = 1000.000 with DeviationX = 0.012
+                    // prints IST R = 999.988 m.
+                    istRechtswert = string.Format(cultInfo.NumberFormat, "R = {0:F3} m", data[i].RechtswertGelesen - p.DeviationX);
+                    sollRechtswert = string.Format(cultInfo.NumberFormat, "R = {0:F3} m", data[i].RechtswertGelesen);
                 }
                 string istHochwert = "-";
                 string sollHochwert = "-";
                 if (data[i].HochwertGelesen != 0)
                 {
-                    istHochwert = string.Format(cultInfo.NumberFormat, "H = {0:F3} m", data[i].HochwertGelesen);
-                    sollHochwert = string.Format(cultInfo.NumberFormat, "H = {0:F3} m", data[i].HochwertGelesen + p.DeviationY);
+                    istHochwert = string.Format(cultInfo.NumberFormat, "H = {0:F3} m", data[i].HochwertGelesen - p.DeviationY);
+                    sollHochwert = string.Format(cultInfo.NumberFormat, "H = {0:F3} m", data[i].HochwertGelesen);
                 }
                 string istHoehe = "-";
                 string sollHoehe = "-";
-                if (data[i].HoeheGelesen != 0)
+                // The height deviation is computed minus given; -999 marks a height not used.
+                if (data[i].HoeheGelesen != 0 && p.DeviationHeight != -999)
                 {
-                    istHoehe = string.Format(cultInfo.NumberFormat, "Höhe = {0:F3} m", data[i].HoeheGelesen);
-                    sollHoehe = string.Format(cultInfo.NumberFormat, "Höhe = {0:F3} m", data[i].HoeheGelesen + p.DeviationHeight);
+                    istHoehe = string.Format(cultInfo.NumberFormat, "Höhe = {0:F3} m", data[i].HoeheGelesen + p.DeviationHeight);
+                    sollHoehe = string.Format(cultInfo.NumberFormat, "Höhe = {0:F3} m", data[i].HoeheGelesen);
                 }
                 cell.AddParagraph(istRechtswert +"\r\n" + istHochwert + "\r\n\r\n" + istHoehe);
 

@@ -514,9 +514,7 @@ namespace GarreRex{
 
                                 if (!zoneDynamicallyDetermined)
                                 {
-                                    // Unlike every other zone setup, this one takes the zone from
-                                    // RoverGPS and not from the point being read.
-                                    m_Zone = Transformations.KarneyVeness.GetZoneKV(RoverGPS.X, RoverGPS.Y);
+                                    m_Zone = Transformations.KarneyVeness.GetZoneKV(oPunkt.KoGemessen.X, oPunkt.KoGemessen.Y);
                                     m_table.Zone = Convert.ToInt32(m_Zone);
 
                                     GlobalLocal.Init(m_Zone);

@@ -180,6 +180,33 @@ namespace GarreRex
 
             if (neuenPunktAnlegen) //neuer Punkt
             {
+                // Ein Punkt gleichen Namens wird nur nach Rückfrage ersetzt, mit seinem Symbol.
+                Punkte vorhanden = null;
+                foreach (Punkte LocalPunkt in listPunkte)
+                {
+                    if (LocalPunkt.Bezeichnung.Equals(TXT_Manuell_Name.Text))
+                    {
+                        vorhanden = LocalPunkt;
+                    }
+                }
+                if (vorhanden != null)
+                {
+                    using (LanraVex.ObmenoMessageBox msgBoxen = new LanraVex.ObmenoMessageBox(LanraVex.MsgTitle.Frage, LanraVex.ButLayout.OK_CANCEL, "Punkt schon vorhanden.\r\nÜberschreiben ?", new Point(0, 0), new Size(0, 0), Uebersetzung.aktuellesLand.Code))
+                    {
+                        if (msgBoxen.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+                        {
+                            return;
+                        }
+
+                    }
+                    listPunkte.Remove(vorhanden);
+                    if (SymbolInsertListe.ContainsKey(vorhanden.Bezeichnung))
+                    {
+                        SymbolInsertListe[vorhanden.Bezeichnung].Deleted = true;
+                        SymbolInsertListe.Remove(vorhanden.Bezeichnung);
+                    }
+                }
+
                 //Erst mal Punkt anlegen
                 Punkte Temp = new Punkte();
                 Temp.Bezeichnung = TXT_Manuell_Name.Text;
@@ -196,24 +223,8 @@ namespace GarreRex
                     vdHandle temp = CL_aldenorVDRAW.BlockInsert_HDL(m_vdDocument, SymbolmanuellerPunkt, new Point3D(Temp.KoGelesen.X, Temp.KoGelesen.Y, 999), 1, 0, "HDPunktLayer", null);
                     vdInsert vdInsertTemp = (vdInsert)m_vdDocument.FindFromHandle(temp, typeof(vdInsert));
                     vdInsertTemp.Label = Temp.Bezeichnung;
-                    // SymbolInsertListe is keyed by point name; Add throws on a name that already
-                    // has a symbol, and this runs before the overwrite question below.
                     SymbolInsertListe.Add(Temp.Bezeichnung, vdInsertTemp);
                     Temp.Gezeichnet = true;
-                }
-
-                // The duplicate check comes after the symbol insert, so cancelling here leaves the
-                // new symbol on the map and in SymbolInsertListe without a point in listPunkte.
-                if ((LST_Punkte.Items.Contains(TXT_Manuell_Name.Text)))
-                {
-                    using (LanraVex.ObmenoMessageBox msgBoxen = new LanraVex.ObmenoMessageBox(LanraVex.MsgTitle.Frage, LanraVex.ButLayout.OK_CANCEL, "Punkt schon vorhanden.\r\nÜberschreiben ?", new Point(0, 0), new Size(0, 0), Uebersetzung.aktuellesLand.Code))
-                    {
-                        if (msgBoxen.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
-                        {
-                            return;
-                        }
-
-                    }
                 }
 
 

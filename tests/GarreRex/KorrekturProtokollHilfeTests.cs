@@ -270,6 +270,36 @@ namespace ScientificComputing.Tests.GarreRexTests
             Assert.True(File.Exists(Path.Combine(site, "ueberdeckung.png")));
         }
 
+        /// <summary>
+        /// The protocol of the localization's test points (data/GarreRex/calc, see CalcTests) with
+        /// P5 used neither for position nor for height: the corners' shear is no part of the fit,
+        /// so their computed positions are the true ones.
+        /// </summary>
+        [Fact]
+        public void TheProtocolShowsTheComputedValuesAsIstAndTheGivenOnesAsSoll()
+        {
+            string wurzel = NeueWurzel();
+            string site = Path.Combine(wurzel, "obmeno-pilot-data", "current", "Baustelle", "BV-Protokoll", "Lokalisierung");
+            Directory.CreateDirectory(site);
+            Directory.CreateDirectory(Path.Combine(wurzel, "obmeno-pilot-data", "OBMENO-Lokalisierung"));
+            string daten = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex");
+            File.Copy(Path.Combine(daten, "protokoll", "GeneralInfo.xml"), Path.Combine(site, "GeneralInfo.xml"));
+            File.WriteAllText(Path.Combine(site, "Messdaten.txt"), File.ReadAllText(Path.Combine(daten, "calc", "Messdaten.txt")).Replace("448.025;True;True;5", "448.025;False;False;5"));
+
+            Treiber("garrerex-protokoll", wurzel);
+
+            ProcessStartInfo start = new ProcessStartInfo("pdftotext", "-layout Protokoll_Hannover_BV-Protokoll.pdf -") { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = site };
+            using (Process p = Process.Start(start))
+            {
+                string protokoll = p.StandardOutput.ReadToEnd();
+                Assert.Matches(@"R = 950\.000 m +R = 949\.990 m", protokoll);
+                Assert.Matches(@"H = 1950\.000 m +H = 1950\.010 m", protokoll);
+                // the height through the corners' mean offset (47.000); P5's height is not used: no value
+                Assert.Matches(@"Höhe = 401\.245 +Höhe = 401\.250", protokoll);
+                Assert.DoesNotContain("598.000", protokoll);
+            }
+        }
+
         /// <summary>Job 10 in the driver process: the coverage check on the plan, then the protocol; the two messages.</summary>
         internal static string UeberdeckungUndProtokoll()
         {

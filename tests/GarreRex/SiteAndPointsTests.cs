@@ -188,7 +188,17 @@ namespace ScientificComputing.Tests.GarreRexTests
                 Assert.Equal(251.75, p.KoGelesen.Z, 3);
                 Assert.True(p.KoGeaendert);
                 Assert.False(Fenster.Control<Panel>(f, "PNL_Punkt_Aendern").Visible);
-            });
+
+                // The same name again: asked first, then the point and its map symbol replaced.
+                Druecken(f, "BTN_Punkt_manuell");
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Name").Text = "MP1";
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Rechts").Text = "513310";
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoch").Text = "5403110";
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "252";
+                Druecken(f, "BTN_Punkt_OK");
+                Assert.Equal(513310, Fenster.Feld<List<Punkte>>(f, "listPunkte").Single().KoGelesen.X, 3);
+                Assert.Equal(513310, Fenster.Feld<Dictionary<string, VectorDraw.Professional.vdFigures.vdInsert>>(f, "SymbolInsertListe")["MP1"].InsertionPoint.x, 3);
+            }, b => { Assert.Contains("Überschreiben", Texte(b)); b.DialogResult = DialogResult.OK; });
         }
 
         /// <summary>
@@ -219,6 +229,8 @@ namespace ScientificComputing.Tests.GarreRexTests
                 {
                     Assert.Equal(48.779, fp3.KoGemessen.X, 6);
                     Assert.Equal(9.1845, fp3.KoGemessen.Y, 6);
+                    // the UTM zone of the points read, not of a rover position not yet had
+                    Assert.Equal(32, Fenster.Feld<OBMENO_xml>(f, "m_table").Zone);
                 }
             }, knopf == null ? new Action<Form>[0] : new[] { Datei(Daten("import", datei)) });
         }
