@@ -170,12 +170,16 @@ namespace ScientificComputing.Tests.GarreRexTests
         {
             Starten(MitRover("hand1"), f =>
             {
-                Druecken(f, "BTN_Punkt_manuell");
-                Fenster.Control<TextBox>(f, "TXT_Manuell_Name").Text = "MP1";
-                Fenster.Control<TextBox>(f, "TXT_Manuell_Rechts").Text = "513300.5";
-                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoch").Text = "5403100.25";
-                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "250.5";
-                Druecken(f, "BTN_Punkt_OK");
+                Action<string, string, string> mp1 = (rechts, hoch, hoehe) =>
+                {
+                    Druecken(f, "BTN_Punkt_manuell");
+                    Fenster.Control<TextBox>(f, "TXT_Manuell_Name").Text = "MP1";
+                    Fenster.Control<TextBox>(f, "TXT_Manuell_Rechts").Text = rechts;
+                    Fenster.Control<TextBox>(f, "TXT_Manuell_Hoch").Text = hoch;
+                    Fenster.Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = hoehe;
+                    Druecken(f, "BTN_Punkt_OK");
+                };
+                mp1("513300.5", "5403100.25", "250.5");
                 Assert.Equal(new[] { "  MP1" }, Liste(f));
                 Punkte p = Fenster.Feld<List<Punkte>>(f, "listPunkte").Single();
                 Assert.True(p.Manuell);
@@ -190,12 +194,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                 Assert.False(Fenster.Control<Panel>(f, "PNL_Punkt_Aendern").Visible);
 
                 // The same name again: asked first, then the point and its map symbol replaced.
-                Druecken(f, "BTN_Punkt_manuell");
-                Fenster.Control<TextBox>(f, "TXT_Manuell_Name").Text = "MP1";
-                Fenster.Control<TextBox>(f, "TXT_Manuell_Rechts").Text = "513310";
-                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoch").Text = "5403110";
-                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "252";
-                Druecken(f, "BTN_Punkt_OK");
+                mp1("513310", "5403110", "252");
                 Assert.Equal(513310, Fenster.Feld<List<Punkte>>(f, "listPunkte").Single().KoGelesen.X, 3);
                 Assert.Equal(513310, Fenster.Feld<Dictionary<string, VectorDraw.Professional.vdFigures.vdInsert>>(f, "SymbolInsertListe")["MP1"].InsertionPoint.x, 3);
             }, b => { Assert.Contains("Überschreiben", Texte(b)); b.DialogResult = DialogResult.OK; });
