@@ -1264,7 +1264,7 @@ namespace JaldaFen
           }
 
           //GSV
-          if (strDaten.StartsWith("$GPGSV") || strDaten.StartsWith("$GLGSV") || strDaten.StartsWith("$GNGSV"))
+          if (strDaten.StartsWith("$GPGSV") || strDaten.StartsWith("$GLGSV") || strDaten.StartsWith("$GNGSV") || strDaten.StartsWith("$GAGSV"))
           {
             // The satellite list is only updated while GGA is arriving; otherwise it would be
             // rebuilt while the GGA branch clears it.
@@ -1284,7 +1284,7 @@ namespace JaldaFen
                   case "$GLGSV":
                     m_SatelliteInternGLONASS.Clear();
                     break;
-                  case "$GNGSV":
+                  case "$GAGSV":
                     m_SatelliteInternGALILEO.Clear();
                     break;
                 }

@@ -84,6 +84,16 @@ namespace ScientificComputing.Tests.JaldaFen
             Assert.Equal(44, glonass.dB);
         }
 
+        // GSV: each constellation's list starts anew with message 1 of its group; Galileo IDs
+        // count from 34. A sentence is parsed once the next one arrives, hence the closing GGA.
+        [Fact]
+        public void GalileoSatellitesReachTheSkyPlotAndStartAnewEachCycle()
+        {
+            ConnectTcp(RoverReplay.Log("GAGSV,1,1,02,34,40,100,45,35,20,200,38", "GAGSV,1,1,01,36,60,300,47",
+                "GPGGA,102030.00,4807.0380,N,01131.0000,E,4,12,0.8,545.40,M,46.90,M,1.0,0000"));
+            Assert.True(Wait.Until(() => m_Rover.SatelliteforSkyPlot.Where(s => s.SatTyp == eSatelliteTyp.GALILEO).Select(s => s.Name).SequenceEqual(new[] { 3 })));
+        }
+
         [Fact]
         public void GivesLocalCoordinatesThroughALocFile()
         {
