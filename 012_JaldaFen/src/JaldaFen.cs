@@ -217,6 +217,8 @@ namespace JaldaFen
     private string m_NMEAGGA = "";
     private string m_ComPort = string.Empty;
     private int m_BaudRate = 115200;
+    private string m_IPAdresse = string.Empty;
+    private int m_IPPort = 0;
     private bool m_Verbindung = false;
     private int m_NoNMEADaten = 0;
     private bool m_Lokalisierung = false;
@@ -395,6 +397,8 @@ namespace JaldaFen
       {
         if (RoverTCPClient.Connected)
         {
+          m_IPAdresse = IPAdresse;
+          m_IPPort = IPPort;
           strEmpfang = string.Empty;
 
           // The TCP callback can run on several threads; the mutex serialises buffer parsing.
@@ -771,8 +775,8 @@ namespace JaldaFen
           m_RoverSettings.RoverSetting.HasEBM = true;
 
 
-        // An INI command restarts the receiver: the port is closed, the method waits 100 s, then
-        // reconnects until data flows again.
+        // An INI command restarts the receiver: the link is closed, the method waits 100 s, then
+        // reopens it the way it was opened (COM port or TCP) until it stands again.
         if (Befehl.Contains("$PASHS,INI,"))
         {
           this.Close();
@@ -780,7 +784,14 @@ namespace JaldaFen
           m_Verbindung = false;
           while (!m_Verbindung)
           {
-            ComPort(m_ComPort, m_BaudRate);
+            if (m_IsTcpVerbindung)
+            {
+              m_Verbindung = TCP_IP(m_IPAdresse, m_IPPort);
+            }
+            else
+            {
+              ComPort(m_ComPort, m_BaudRate);
+            }
             System.Threading.Thread.Sleep(1000);
           }
         }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using JaldaFen;
 using Xunit;
 using Rover = JaldaFen.JaldaFen;
@@ -23,9 +24,9 @@ namespace ScientificComputing.Tests.JaldaFen
         }
 
         /// <summary>Connects by TCP to a replay of the log.</summary>
-        RoverReplay ConnectTcp(string log)
+        RoverReplay ConnectTcp(string log, bool fork = false)
         {
-            m_Replay = RoverReplay.Tcp(log);
+            m_Replay = RoverReplay.Tcp(log, fork);
             Assert.True(m_Rover.TCP_IP("127.0.0.1", m_Replay.Port));
             return m_Replay;
         }
@@ -116,6 +117,19 @@ namespace ScientificComputing.Tests.JaldaFen
             var replay = ConnectTcp();
             Assert.True(m_Rover.SetRoverChannel(3, eRadioProtocol.SATEL, eRadioBaudRate._9600));
             Assert.True(Wait.Until(() => replay.Sent.Contains("$PASHS,RDP,PAR,D,XDL,3,AUT,3,9600\r\n")), replay.Sent);
+        }
+
+        // The restart command closes the link; after the receiver's 100 s the rover reconnects by
+        // TCP and sends the remaining commands there.
+        [Fact]
+        public async Task ReconnectsByTcpAfterTheReceiverRestarts()
+        {
+            var replay = ConnectTcp(RoverReplay.Log("PASHR,RID,SP60,1.05,00SN0123,GPS,GLO,GAL", "PASHR,ACK",
+                "PASHR,MDM,E,115200,ON,AUT,PIN=1234,1,0,APN=internet,GSM"), true);
+            var dienst = Task.Run(() => m_Rover.SetModemToDienst("1234", "internet", "127.0.0.1", "2101", "user", "pw", "MOUNT1"));
+            Assert.Same(dienst, await Task.WhenAny(dienst, Task.Delay(150000)));
+            Assert.True(await dienst);
+            Assert.True(Wait.Until(() => replay.Sent.Contains("$PASHS,DIF,PRT,P\r\n")), replay.Sent);
         }
 
         [Fact]
