@@ -98,6 +98,18 @@ namespace ScientificComputing.Tests.Aldenor
             Assert.Equal(Enumerable.Range(0, 11).Select(d => d * 2.0), ticks.Select(t => t.StartPoint.x).OrderBy(x => x));
         }
 
+        [Fact]
+        public void DateAxisLabelsInTheTextUnitNotTheTickUnit()
+        {
+            vdDocument doc = new vdDocument();
+            aldenorAchse achse = DatumsAchse(eAchsRichtung.Horizontal, new DateTime(2024, 1, 1), new DateTime(2024, 3, 1), eTicksEvery.Day, 1);
+            achse.DoStepTextDate = eTicksEvery.Month;
+            achse.Draw(doc);
+
+            List<vdText> labels = Figuren(doc, aldenorAchse.ALDENOR_ACHSE_XED_TICKS_TEXT).Cast<vdText>().ToList();
+            Assert.Equal(new[] { "01.01.2024", "01.02.2024", "01.03.2024" }, labels.Select(t => t.TextString));
+        }
+
         [Theory]
         [InlineData(100.0, 10.0, 10.0)]
         [InlineData(37.0, 10.0, 5.0)]

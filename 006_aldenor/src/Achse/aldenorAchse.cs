@@ -779,7 +779,7 @@ namespace aldenor.Achse
 				clText.Set(clOben.X, clOben.Y + dAbstandMarkPlus, 0.0);							// Text für Linie
 			}
 			// Labelled dates run from the minimum up to and including the maximum, advanced by the
-			// text step in the unit chosen by m_eDoStep. If the text step is zero, dLast never
+			// text step in the unit chosen by m_eDoStepTxt. If the text step is zero, dLast never
 			// advances and the loop does not end.
 			while(dAnfang <= m_dtMaxDate) {															// mache Markierung von StartDatum bis EndDatum
 				CL_aldenorXData aldenorXDataMark = GetXData(ALDENOR_ACHSE_XED_TICKS);
@@ -800,10 +800,8 @@ namespace aldenor.Achse
 					}
 				}
 				dLast = dAnfang;
-				switch(m_eDoStep) {							// wird nach Monat, Jahr oder Tage angezeigt
+				switch(m_eDoStepTxt) {							// wird nach Monat, Jahr oder Tage angezeigt
 					case eTicksEvery.Day:
-						// The text step uses the unit chosen by m_eDoStep, the tick unit;
-						// m_eDoStepTxt is stored and shown but does not select the unit here.
 						dLast = dLast.AddDays(m_nStepTxt);		// +Tage
 						break;
 					case eTicksEvery.Month:
