@@ -447,8 +447,11 @@ namespace GarreRex{
                     double[] KO = new double[3];
                     string[] Spalten = Zeile.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
-                    // On an empty line Spalten has no elements, so Spalten[0] throws and the
-                    // import ends through the catch.
+                    // An empty line has no columns and is skipped.
+                    if (Spalten.Length == 0)
+                    {
+                        continue;
+                    }
                     if (Spalten[0].StartsWith("66TMGPS"))
                     {
                         Regex rgxMeas = new Regex(@"66TMGPS_(?<x>[A-Z0-9_]+)[\s]+(?<y>[0-9\.]+)");
@@ -687,8 +690,6 @@ namespace GarreRex{
                     if (Zeile.Contains(scdIstSpalten[0]))
                     {
                         KopfGefunden = true;
-                        // TrennerFinden keeps a separator found in an earlier call, so
-                        // TrennerGefunden may already be true here from a previous file.
                         TrennerFinden(Zeile);
 
                         WerteZeile = Zeile.Split(new char[] { SpaltenTrenner }, ZeichenIgnorieren);
@@ -851,7 +852,7 @@ namespace GarreRex{
             //Nr. Definition in Source-Datei Card1. XX nahclesehen
             Dictionary<int, int> Zahlenraster = new Dictionary<int, int>() { { 0, 11 }, { 12, 12 }, { 24, 12 }, { 38, 9 }, { 68, 9999 } };
           
-            // A line shorter than 47 characters makes Substring throw, and there is no catch here.
+            // A line that ends early (e.g. without a height) is read as far as it goes.
             while ((Zeile = oSR.ReadLine()) != null)
             {
                 int lokalerCounter = 0;
@@ -868,13 +869,9 @@ namespace GarreRex{
                         Breite = Zeile.Length - Anfangsstelle;
                     }
 
-                    // When a line ends before column 68, the computed width is 0 or less and the
-                    // slot keeps the previous line's text. Only slots 0 to 3 are used, so this
-                    // slot does not affect the point.
-                    if (Breite > 0)
-                    {
-                        WerteZeile[lokalerCounter] = Zeile.Substring(Anfangsstelle, Breite);
-                    }
+                    // A column the line does not reach stays empty, as an empty column does.
+                    Breite = Math.Min(Breite, Zeile.Length - Anfangsstelle);
+                    WerteZeile[lokalerCounter] = Breite > 0 ? Zeile.Substring(Anfangsstelle, Breite) : string.Empty;
 
                     switch (lokalerCounter)
                     {
@@ -966,6 +963,9 @@ namespace GarreRex{
             // The candidates are tried in this order, and the first one found in the line wins. A
             // header containing both a semicolon and spaces therefore splits on the semicolon.
             char[] mögrennerhaltendeTexte = new char[] { ';', ' ', ',', '\t' };
+            // Each file finds its own separator.
+            TrennerGefunden = false;
+            ZeichenIgnorieren = StringSplitOptions.None;
 
             //Erste Trennergefundene Überprüfung durchführen:-)
             foreach (char v in mögrennerhaltendeTexte)
@@ -980,8 +980,7 @@ namespace GarreRex{
                 }
             }
             // Runs of spaces or tabs between columns would otherwise create empty columns and
-            // change the column count. For other separators, ZeichenIgnorieren keeps whatever
-            // value it already had.
+            // change the column count.
             if (SpaltenTrenner == ' ' || SpaltenTrenner == '\t')
             {
                 ZeichenIgnorieren = StringSplitOptions.RemoveEmptyEntries;

@@ -72,8 +72,6 @@ namespace GarreRex
         {
             foreach (string item in ListeName)
              {
-                // Map symbols are removed by label prefix, so deleting one name also marks every
-                // symbol whose label starts with that name as deleted.
                 AllePunkteAusKarteLoschen(item);
 
                 Punkte tempPunkt = null;
@@ -129,8 +127,8 @@ namespace GarreRex
 
         private void AllePunkteAusKarteLoschen(string TempName)
         {
-            // An empty or null name marks every symbol deleted; otherwise only labels starting
-            // with the name are.
+            // An empty or null name marks every symbol deleted; otherwise only the one labelled
+            // with the name.
             if ((SymbolInsertListe.Count != 0))
             {
                 foreach (KeyValuePair<string, vdInsert> oEntity in SymbolInsertListe)
@@ -140,7 +138,7 @@ namespace GarreRex
                     {
                         oEntity.Value.Deleted = true;
                     }
-                    else if ((oEntity.Value.Label.StartsWith(TempName)))
+                    else if ((oEntity.Value.Label.Equals(TempName)))
                     {
                         oEntity.Value.Deleted = true;
                     }

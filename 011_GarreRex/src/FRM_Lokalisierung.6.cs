@@ -532,7 +532,7 @@ namespace GarreRex
         /// <summary>
         /// Counts the measured fixed points and RoverTemp points that are used, by position and by
         /// height, and sets the warning flags for the report. The warnings are: maximum deviation
-        /// over 3.0, fewer than 3 fixed points for position, fewer than 2 for height, and any
+        /// over 3 cm, fewer than 3 fixed points for position, fewer than 2 for height, and any
         /// RoverTemp point in use.
         /// </summary>
         public void LokalisierungsWerteSetzen()
@@ -578,9 +578,9 @@ namespace GarreRex
             m_table.MaxAbweichung_Lage = MaxAbweichung[0, 1];
             m_table.MaxAbweichung_Hoehe = MaxAbweichung[1, 1];
 
-            if (m_table.MaxAbweichung_Lage > 3.0)
+            if (m_table.MaxAbweichung_Lage > 0.03)
                 m_table.Meldung_Abweichung_Lage = true;
-            if (m_table.MaxAbweichung_Hoehe > 3.0)
+            if (m_table.MaxAbweichung_Hoehe > 0.03)
                 m_table.Meldung_Abweichung_Hoehe = true;
             if (m_table.Festpunkte_Horizontal < 3)
                 m_table.Meldung_AnzPunkte_Lage = true;
@@ -841,19 +841,16 @@ namespace GarreRex
                 LBL_SelectedRover.Text = selectRover.Rover;
                 bool ok = false;
                 // ok is false when Rover.xml is missing. In that case rover is null, and the
-                // method returns only after the warning box is confirmed with OK.
+                // method returns after the warning box, however it is closed.
                 rover = GetRoverFromFile(selectRover.Rover, out ok);
                 if (ok == false)
                 {
                     string msg = "Datei " + System.IO.Path.Combine(Util.SystemRoot, "obmeno-pilot-data", "current", "Maschine", "Rover", selectRover.Rover, "Rover.xml") + " nicht vorhanden oder nicht lesbar!\r\n";
                     using (LanraVex.ObmenoMessageBox msgBox = new LanraVex.ObmenoMessageBox(LanraVex.MsgTitle.WARNUNG, LanraVex.ButLayout.OK, msg, new Point(0, 0), new Size(720, 560)))
                     {
-                        if (msgBox.ShowDialog() == DialogResult.OK)
-                        {
-                            msgBox.Dispose();
-                            return;
-                        }
+                        msgBox.ShowDialog();
                     }
+                    return;
                 }
                 // Adjust Connection Controls
                 AdjustConnectionControls(rover);

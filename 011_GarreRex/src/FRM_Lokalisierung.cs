@@ -345,21 +345,19 @@ namespace GarreRex
                                     v = -999;
                                 }
                                 #endregion
-                                // For a leading excluded point the shifted index becomes -1, so
-                                // nothing is added to the list for it.
-                                if (n - 1 - addIdForPoints > -1)
+                                // A point not used for position has no position residual (for a
+                                // leading one the shifted index would be -1).
+                                int k = dontUseH ? -1 : n - 1 - addIdForPoints;
+                                ListMeasuredPoints.Add(new sMeasuredPoint()
                                 {
-                                    ListMeasuredPoints.Add(new sMeasuredPoint()
-                                    {
-                                        Id = ((PointItemControl)ctr).Id,
-                                        DeviationPosition = ox[n - 1 - addIdForPoints],
-                                        DeviationHeight = v,
-                                        DeviationX = ofx[n - 1 - addIdForPoints],
-                                        DeviationY = ofy[n - 1 - addIdForPoints],
-                                        UsePosition = ((PointItemControl)ctr).UseLage,
-                                        UseHeight = ((PointItemControl)ctr).UseHoehe
-                                    });
-                                }
+                                    Id = ((PointItemControl)ctr).Id,
+                                    DeviationPosition = k > -1 ? ox[k] : 0,
+                                    DeviationHeight = v,
+                                    DeviationX = k > -1 ? ofx[k] : 0,
+                                    DeviationY = k > -1 ? ofy[k] : 0,
+                                    UsePosition = ((PointItemControl)ctr).UseLage,
+                                    UseHeight = ((PointItemControl)ctr).UseHoehe
+                                });
                                 // Only one control per point number is expected, so the search
                                 // stops at the first match.
                                 break;
@@ -588,14 +586,13 @@ namespace GarreRex
                 m_table.MaxAbweichung_Lage = MaxAbweichung[0, 1];
                 m_table.MaxAbweichung_Hoehe = MaxAbweichung[1, 1];
 
-                // The limit is compared with the stored maximum deviation as it is, while the
-                // message prints it in metres and the limit in centimetres.
-                if (m_table.MaxAbweichung_Lage > 3)
+                // The deviations are in metres, the limit is 3 cm.
+                if (m_table.MaxAbweichung_Lage > 0.03)
                 {
                     m_table.Meldung_Abweichung_Lage = true;
                     infoAnzeigen = infoAnzeigen + "- " + Uebersetzung.UebersetzeText("TXT_AbwLage", "Abweichungen Lage") + string.Format(" {0:F3}", m_table.MaxAbweichung_Lage) + " m > " + 3.ToString() + " cm\r\n";
                 }
-                if (m_table.MaxAbweichung_Hoehe > 3)
+                if (m_table.MaxAbweichung_Hoehe > 0.03)
                 {
                     m_table.Meldung_Abweichung_Hoehe = true;
                     infoAnzeigen = infoAnzeigen + "- " + Uebersetzung.UebersetzeText("TXT_AbwHoehe", "Abweichungen Höhe") + string.Format(" {0:F3}", m_table.MaxAbweichung_Hoehe) + " m > " + 3.ToString() + " cm\r\n";

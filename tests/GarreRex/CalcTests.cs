@@ -142,6 +142,14 @@ namespace ScientificComputing.Tests.GarreRexTests
                 ((RadioButton)f.Controls.Find("RB_Gemittelt", true)[0]).PerformClick();
                 residuals(new[] { -0.005, 0.025, 0.015, -0.035, nan }, p => p.RestklaffenHoehe);
                 Assert.Equal(47.0, table().Vtranslation, 6);
+                // The warning limit is 3 cm: the position residuals (0.014) stay below it, P4's height (0.035) not.
+                f.LokalisierungsWerteSetzen();
+                Assert.False(table().Meldung_Abweichung_Lage);
+                Assert.True(table().Meldung_Abweichung_Hoehe);
+
+                // P1's position left out too: as the first point it stays in the protocol's list, with its height residual.
+                ((CheckBox)zeile("P1").Controls.Find("CHK_Lage", false)[0]).Checked = false;
+                Assert.Equal(-0.005, Fenster.Feld<List<sMeasuredPoint>>(f, "ListMeasuredPoints").Single(m => m.Id == "P1").DeviationHeight, 3);
             });
             // Parameter.xml now names the site: later starts of other tests don't open it.
             Directory.Delete(site, true);

@@ -26,6 +26,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         /// <summary>Texts of the message boxes answered so far; the rover FRM_Rover picks.</summary>
         private readonly List<string> meldungen = new List<string>();
         private string roverWahl;
+        private DialogResult antwort = DialogResult.OK;
 
         static RoverTests()
         {
@@ -80,7 +81,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                 else
                 {
                     meldungen.Add(string.Join(" ", AlleControls(o).Select(c => c.Text)));
-                    o.DialogResult = DialogResult.OK;
+                    o.DialogResult = antwort;
                 }
             }
         }
@@ -195,12 +196,16 @@ namespace ScientificComputing.Tests.GarreRexTests
                     Warten(() => Fenster.Control<Panel>(f, "PNL_Rover_Positionieren").Enabled, 5000, "rover placing enabled by the fix");
 
                     // place the rover: switch placing on, click into the map, fix the position
-                    Fenster.Control<Button>(f, "BTN_Rover_Runter").PerformClick();
                     Control karte = f.Controls.Find("vdBaseControl1", true)[0];
                     MouseEventArgs klick = new MouseEventArgs(MouseButtons.Left, 1, karte.Width / 2 + 10, karte.Height / 2 - 20, 0);
-                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(karte, new object[] { klick });
+                    Action fixieren = () =>
+                    {
+                        Fenster.Control<Button>(f, "BTN_Rover_Runter").PerformClick();
+                        typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(karte, new object[] { klick });
+                        Fenster.Control<Button>(f, "BTN_Rover_Fix").PerformClick();
+                    };
+                    fixieren();
                     VectorDraw.Geometry.gPoint geklickt = ((VectorDraw.Professional.Control.VectorDrawBaseControl)karte).PixelToWorld(klick.X, klick.Y);
-                    Fenster.Control<Button>(f, "BTN_Rover_Fix").PerformClick();
 
                     Punkte temp = Fenster.Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "RoverTemp1");
                     Assert.True(temp.Gemessen);
@@ -210,17 +215,36 @@ namespace ScientificComputing.Tests.GarreRexTests
                     Assert.Equal(11.5 + 1.0 / 60, temp.KoGemessen.Y, 6);
                     Assert.Equal(590.3, temp.KoGemessen.Z, 3);
 
-                    // delete it from the list of temporary points
+                    // nine more, RoverTemp2 to RoverTemp10; then RoverTemp1 deleted from the list of temporary points
+                    for (int i = 2; i <= 10; i++) fixieren();
                     Fenster.Control<Button>(f, "BTN_Rover_Hoch").PerformClick();
                     ListBox tempListe = Fenster.Control<ListBox>(f, "LST_RoverTemp");
-                    Assert.Equal(new object[] { "RoverTemp1" }, tempListe.Items.Cast<object>().ToArray());
+                    Assert.Equal("RoverTemp1", tempListe.Items[0]);
                     tempListe.SelectedIndex = 0;
                     Fenster.Control<Button>(f, "BTN_RoverTempLoeschen_Loeschen").PerformClick();
-                    Assert.Empty(tempListe.Items);
-                    Assert.DoesNotContain(Fenster.Feld<List<Punkte>>(f, "listPunkte"), p => p.Bezeichnung.StartsWith("RoverTemp"));
+                    Assert.Equal(9, tempListe.Items.Count);
+                    Assert.DoesNotContain(Fenster.Feld<List<Punkte>>(f, "listPunkte"), p => p.Bezeichnung == "RoverTemp1");
+                    // only its own map symbol goes, not RoverTemp10's
+                    Assert.False(Fenster.Feld<Dictionary<string, VectorDraw.Professional.vdFigures.vdInsert>>(f, "SymbolInsertListe")["RoverTemp10"].Deleted);
                 }
                 finally { Schliessen(f); }
             }
+        }
+
+        [Fact]
+        public void ARoverWithoutItsRoverXmlIsWarnedOfHoweverTheWarningIsClosed()
+        {
+            Directory.CreateDirectory(Path.Combine(Root, "obmeno-pilot-data", "current", "Maschine", "Rover", "OhneXml"));
+            FRM_Lokalisierung f = Zeigen();
+            try
+            {
+                roverWahl = "OhneXml";
+                antwort = DialogResult.Cancel;
+                Fenster.Control<Button>(f, "BUT_SelectRover").PerformClick();
+                antwort = DialogResult.OK;
+                Assert.Contains(meldungen, m => m.Contains("nicht vorhanden"));
+            }
+            finally { Schliessen(f); }
         }
 
         [Fact]

@@ -234,6 +234,20 @@ namespace ScientificComputing.Tests.GarreRexTests
             }, knopf == null ? new Action<Form>[0] : new[] { Datei(Daten("import", datei)) });
         }
 
+        /// <summary>A Leica CSV after one with another separator (spaces) finds its own.</summary>
+        [Fact]
+        public void ASecondLeicaCsvFindsItsOwnSeparator()
+        {
+            string leerzeichen = Path.Combine(GarreRexStartTests.Root, "leerzeichen.csv");
+            File.WriteAllText(leerzeichen, File.ReadAllText(Daten("import", "punkte.csv")).Replace(';', ' '));
+            Starten(MitRover("import-csv2"), f =>
+            {
+                Druecken(f, "BTN_Carlson");
+                Druecken(f, "BTN_Carlson");
+                Assert.Equal(5402905.149, Fenster.Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "FP3").KoGelesen.Y, 3);
+            }, Datei(leerzeichen), Datei(Daten("import", "punkte.csv")));
+        }
+
         [Fact]
         public void MeasuredDataLoadedIntoTheSite()
         {
