@@ -98,7 +98,7 @@ namespace MitaVel
                             if (Schulung)
                                 Status = "Schu";
 
-                            Util.LizenzSchreiben((LizenzProdukte)i, Status + Erstellungsdatum.ToShortDateString().Replace(".", "") + RandomString.Substring(Position, 1));
+                            Util.LizenzSchreiben((LizenzProdukte)i, Status + Erstellungsdatum.ToString("dd.MM.yyyy HH:mm:ss") + RandomString.Substring(Position, 1));
                             Position++;
                         }
                     }
