@@ -24,6 +24,9 @@ namespace ScientificComputing.Tests
                         ((Button)log.Controls.Find("BTN_Lizenz", true)[0]).PerformClick();
                     }
                     return 0;
+                case "licence":
+                    Console.WriteLine(global::MitaVel.Lizenz.WelcheLizenz(global::MitaVel.LizenzProdukte.GEO, "1.0"));
+                    return 0;
                 case "garrerex-hilfe":
                     Console.Write(GarreRexTests.KorrekturProtokollHilfeTests.HilfeVersionSprache());
                     return 0;

@@ -8,7 +8,8 @@ namespace LizenzBeispiel
     /// <summary>
     /// LizenzBeispiel [PRODUCT]: checks the licence of a product (GEO if none is named) on this machine,
     /// prints the result and shows the licence view; then the change log with its licence button.
-    /// The licence files stand under $SystemDrive/obmeno-pilot-data and $SystemDrive/Users/Public.
+    /// The licence files stand at a root no setting moves: /obmeno-pilot-data/Lizenz.lic and
+    /// /Users/Public/prstm32.acm (C:\ on Windows); their folders are made as an installation makes them.
     /// </summary>
     internal static class Program
     {

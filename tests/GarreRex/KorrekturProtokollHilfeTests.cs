@@ -37,8 +37,6 @@ namespace ScientificComputing.Tests.GarreRexTests
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static string Wurzel()
         {
-            // On Windows the public users' folder always exists; the licence overview (driver process) writes there.
-            Directory.CreateDirectory(Path.Combine(global::GarreRex.Util.SystemRoot, "Users", "Public"));
             Directory.CreateDirectory(Path.Combine(global::GarreRex.Util.SystemRoot, "obmeno-pilot-data"));
             return global::GarreRex.Util.SystemRoot;
         }
@@ -137,7 +135,9 @@ namespace ScientificComputing.Tests.GarreRexTests
         public void HelpOverlaysVersionChoiceAndLanguageSwitch()
         {
             string changelog = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Changelog.txt")).Trim().Replace("\r\n", "\n");
-            Assert.Equal(string.Join("\n", "FRM_Hilfe_Karte", "Form", changelog, "LizenzOverview_View", "en-GB", ""), Treiber("garrerex-hilfe", NeueWurzel()));
+            // The licence overview makes the machine's licence files where there were none: removed after.
+            using (new MitaVel.LizenzTests.EigeneLizenzdateien())
+                Assert.Equal(string.Join("\n", "FRM_Hilfe_Karte", "Form", changelog, "LizenzOverview_View", "en-GB", ""), Treiber("garrerex-hilfe", NeueWurzel()));
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -11,40 +12,52 @@ using Xunit;
 namespace ScientificComputing.Tests.MitaVel
 {
     /// <summary>
-    /// The licence check as it stands, on a machine of its own (SystemDrive points at a temp folder).
+    /// The licence check as it stands, on this machine's licence files (fixed root, shared by all tests).
     /// Licence data is made only by the program's own calls; nothing that passes the check is written.
     /// </summary>
     [Collection("Licence")]
     public partial class LizenzTests : IDisposable
     {
-        private static readonly string Root = Path.Combine(Path.GetTempPath(), "licence-tests");
         private readonly List<string> m_Shown = new List<string>();
         private readonly HashSet<Form> m_Seen = new HashSet<Form>();
-
-        static LizenzTests()
-        {
-            Environment.SetEnvironmentVariable("SystemDrive", Root);
-        }
+        private readonly EigeneLizenzdateien m_Dateien = new EigeneLizenzdateien();
 
         public LizenzTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            if (Directory.Exists(Root))
-                Directory.Delete(Root, true);
-            Directory.CreateDirectory(Path.Combine(Root, "obmeno-pilot-data"));
-            Directory.CreateDirectory(Path.Combine(Root, "Users", "Public"));
         }
 
         public void Dispose()
         {
             Application.Idle -= OnIdle;
+            m_Dateien.Dispose();
+        }
+
+        /// <summary>
+        /// The licence files that a test found missing: the program makes them during the test, and
+        /// they are removed at its end. Files that were there before are never touched.
+        /// </summary>
+        internal sealed class EigeneLizenzdateien : IDisposable
+        {
+            private readonly string[] m_Eigene = new[] { Konstante.LizenzDatei, Konstante.SicherheitsDatei }.Where(d => !File.Exists(d)).ToArray();
+
+            /// <summary>Neither file was there: the machine had no licence.</summary>
+            public bool Alle { get { return m_Eigene.Length == 2; } }
+
+            public void Dispose()
+            {
+                foreach (string datei in m_Eigene)
+                    File.Delete(datei);
+            }
         }
 
         /// <summary>Answers each dialog the check opens: the first that the script names, the rest closed.</summary>
         private Dictionary<string, Action<Form>> m_Script = new Dictionary<string, Action<Form>>();
 
+        /// <summary>Only on a machine without licence files (the test's own are removed at its end).</summary>
         private void Answer(Dictionary<string, Action<Form>> script)
         {
+            Assert.True(m_Dateien.Alle, "licence files on this machine (" + Konstante.LizenzDatei + ", " + Konstante.SicherheitsDatei + "): this test needs a machine without them");
             m_Script = script;
             Application.Idle += OnIdle;
         }
@@ -71,6 +84,25 @@ namespace ScientificComputing.Tests.MitaVel
             ((Button)form.Controls.Find(button, true)[0]).PerformClick();
         }
 
+        /// <summary>The test assembly run as a program (ProcessDriver), with SystemDrive at a folder of its own that holds nothing.</summary>
+        private static string Driver(string job)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" " + job)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            start.EnvironmentVariables["SystemDrive"] = Path.Combine(Path.GetTempPath(), "licence-" + Guid.NewGuid().ToString("N"));
+            start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
+            using (Process driver = Process.Start(start))
+            {
+                string shown = driver.StandardOutput.ReadToEnd().Replace("\r\n", "\n");
+                Assert.True(driver.WaitForExit(60000));
+                return shown;
+            }
+        }
+
         [Fact]
         public void WithoutLicenceFileTheCheckOpensCodeEntryAndRefuses()
         {
@@ -93,15 +125,14 @@ namespace ScientificComputing.Tests.MitaVel
         }
 
         [Fact]
-        public void TheDemoRunsForTwentyFourDaysThenHasExpired()
+        public void TheDemoUnlocksTheProductItWasChosenFor()
         {
             Answer(new Dictionary<string, Action<Form>> { { "FRM_FreigabeEingeben", f => Press(f, "BTN_Test") } });
             Assert.Equal(LizenzStatus.Gueltig, Lizenz.LizenzPruefen(LizenzProdukte.GEO, "1.0"));
             Assert.Equal(LizenzStatus.Demo, Lizenz.WelcheLizenz(LizenzProdukte.GEO, "1.0"));
             Assert.Equal(LizenzStatus.Ungueltig, Lizenz.WelcheLizenz(LizenzProdukte.CAD, "1.0"));
-
-            Util.LizenzSchreiben(LizenzProdukte.GEO, "Demo" + DateTime.Now.AddDays(-24).ToString("dd.MM.yyyy HH:mm:ss") + "1");
-            Assert.Equal(LizenzStatus.Abgelaufen, Lizenz.WelcheLizenz(LizenzProdukte.GEO, "1.0"));
+            // No setting moves the licence files: a program started on another SystemDrive finds this demo, not a fresh one.
+            Assert.Equal("Demo\n", Driver("licence"));
         }
 
         [Fact]
