@@ -187,6 +187,9 @@ namespace ScientificComputing.Tests.GarreRexTests
                 File.WriteAllText(Path.Combine(roverDir, "Rover.xml"), File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"))
                     .Replace("<ipPort>9001</ipPort>", "<ipPort>" + roverStandIn.Port + "</ipPort>").Replace("Rover1", "RoverNtrip"));
                 global::DorraNix.Util.Root = Root;
+                // The profile is made anew (an earlier run on the same root left it).
+                string profile = Path.Combine(global::DorraNix.Util.Verzeichnis, "KorrekturdatenParameter.xml");
+                if (File.Exists(profile)) File.Delete(profile);
 
                 System.Text.Encoding latin1 = System.Text.Encoding.GetEncoding("ISO-8859-1");
                 Func<int, bool> korrekturBeimRoverAb = ab => latin1.GetString(roverStandIn.Empfangen).IndexOf(latin1.GetString(DorraNix.DorraNixTests.Korrektur), ab) >= 0;
