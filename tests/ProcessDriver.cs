@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
+using Xunit;
 
 namespace ScientificComputing.Tests
 {
@@ -42,6 +45,25 @@ namespace ScientificComputing.Tests
                     return 0;
             }
             return 2;
+        }
+
+        /// <summary>
+        /// Runs the test assembly as a program for the job, on the given SystemDrive and German
+        /// culture; what it wrote, once it ended with 0 within ms.
+        /// </summary>
+        internal static string Run(string job, string systemDrive, int ms)
+        {
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + job) { UseShellExecute = false, RedirectStandardOutput = true };
+            start.EnvironmentVariables["SystemDrive"] = systemDrive;
+            start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
+            using (Process p = Process.Start(start))
+            {
+                string ausgabe = p.StandardOutput.ReadToEnd();
+                Assert.True(p.WaitForExit(ms));
+                Assert.True(p.ExitCode == 0, ausgabe);
+                return ausgabe.Replace("\r\n", "\n");
+            }
         }
 
         /// <summary>Once the program's main window is up: its change log's DLL list, then the window closed.</summary>

@@ -25,12 +25,18 @@ namespace ScientificComputing.Tests.GarreRexTests
             Directory.CreateDirectory(Root);
         }
 
-        [Fact]
-        public void StartOptionsReachTheMainWindow()
+        /// <summary>The TCP rover Rover1 (data/GarreRex/Rover1) under the rovers of GarreRex's root.</summary>
+        internal static void Rover1Anlegen()
         {
             string roverDir = Path.Combine(Root, "obmeno-pilot-data", "current", "Maschine", "Rover", "Rover1");
             Directory.CreateDirectory(roverDir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"), Path.Combine(roverDir, "Rover.xml"), true);
+        }
+
+        [Fact]
+        public void StartOptionsReachTheMainWindow()
+        {
+            Rover1Anlegen();
 
             string[] kommandozeile = { "OBMENO-Lokalisierung.exe", "-V:\"/daten/BV-0815\"", "-K:\"/daten/punkte.kxl\"", "-R:Rover1", "-P:COM7;true", "-S:1.8" };
             using (FRM_Lokalisierung f = Program.Hauptfenster(kommandozeile))
@@ -54,9 +60,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         [Fact]
         public void TcpRoverAndPlanOfTheStartAreShownInTheWindow()
         {
-            string roverDir = Path.Combine(Root, "obmeno-pilot-data", "current", "Maschine", "Rover", "Rover1");
-            Directory.CreateDirectory(roverDir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"), Path.Combine(roverDir, "Rover.xml"), true);
+            Rover1Anlegen();
             string plan = Path.Combine(Root, "Plan.dxf");
             File.WriteAllText(plan, "");
             Starten(f =>

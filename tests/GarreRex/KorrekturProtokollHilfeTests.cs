@@ -113,17 +113,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         /// </summary>
         private static string Treiber(string job, string wurzel)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
-            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\" " + job) { UseShellExecute = false, RedirectStandardOutput = true };
-            start.EnvironmentVariables["SystemDrive"] = wurzel;
-            start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
-            using (Process p = Process.Start(start))
-            {
-                string ausgabe = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(120000));
-                Assert.True(p.ExitCode == 0, ausgabe);
-                return ausgabe.Replace("\r\n", "\n");
-            }
+            return ProcessDriver.Run(job, wurzel, 120000);
         }
 
         private static string NeueWurzel()

@@ -37,9 +37,7 @@ namespace ScientificComputing.Tests.GarreRexTests
         /// </summary>
         private static string[] MitRover(string site)
         {
-            string roverDir = Path.Combine(GarreRexStartTests.Root, "obmeno-pilot-data", "current", "Maschine", "Rover", "Rover1");
-            Directory.CreateDirectory(roverDir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "GarreRex", "Rover1", "Rover.xml"), Path.Combine(roverDir, "Rover.xml"), true);
+            GarreRexStartTests.Rover1Anlegen();
             return site == null ? new[] { "-R:Rover1" } : new[] { "-V:\"/daten/" + site + "\"", "-R:Rover1" };
         }
 

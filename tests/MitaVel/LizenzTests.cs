@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -87,20 +86,7 @@ namespace ScientificComputing.Tests.MitaVel
         /// <summary>The test assembly run as a program (ProcessDriver), with SystemDrive at a folder of its own that holds nothing.</summary>
         private static string Driver(string job)
         {
-            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScientificComputing.Tests.exe");
-            var start = new ProcessStartInfo("mono", "\"" + exe + "\" " + job)
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true,
-            };
-            start.EnvironmentVariables["SystemDrive"] = Path.Combine(Path.GetTempPath(), "licence-" + Guid.NewGuid().ToString("N"));
-            start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
-            using (Process driver = Process.Start(start))
-            {
-                string shown = driver.StandardOutput.ReadToEnd().Replace("\r\n", "\n");
-                Assert.True(driver.WaitForExit(60000));
-                return shown;
-            }
+            return ProcessDriver.Run(job, Path.Combine(Path.GetTempPath(), "licence-" + Guid.NewGuid().ToString("N")), 60000);
         }
 
         [Fact]
