@@ -1,5 +1,6 @@
-/* Test stand-in for a serial device: a pseudo-terminal refuses the modem-line ioctls that Mono's
-   SerialPort sends on Open; this preload answers them as a port with its lines up. */
+/* Stand-in for a serial device (rover port), in runs and tests: a pseudo-terminal refuses the
+   modem-line ioctls that Mono's SerialPort sends on Open; this preload (LD_PRELOAD) answers them
+   as a port with its lines up. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
