@@ -145,5 +145,11 @@ namespace ScientificComputing.Tests.GarreRexTests
         {
             return (T)f.Controls.Find(name, true)[0];
         }
+
+        /// <summary>The texts of a window and its controls.</summary>
+        public static string Texte(Control c)
+        {
+            return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
+        }
     }
 }

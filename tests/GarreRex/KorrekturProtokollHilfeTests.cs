@@ -234,12 +234,6 @@ namespace ScientificComputing.Tests.GarreRexTests
             }
         }
 
-        /// <summary>The texts of a window and its controls.</summary>
-        private static string Texte(Control c)
-        {
-            return c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
-        }
-
         [Fact]
         public void CoverageCheckWritesItsPngAndTheProtocolPdfIsMadeForTheSite()
         {
@@ -301,7 +295,7 @@ namespace ScientificComputing.Tests.GarreRexTests
             {
                 var box = Offen<LanraVex.ObmenoMessageBox>();
                 if (box == null) return false;
-                meldungen.Add(Texte(box));
+                meldungen.Add(Fenster.Texte(box));
                 box.DialogResult = DialogResult.OK;
                 return true;
             };

@@ -80,18 +80,9 @@ namespace ScientificComputing.Tests.GarreRexTests
                 }
                 else
                 {
-                    meldungen.Add(string.Join(" ", AlleControls(o).Select(c => c.Text)));
+                    meldungen.Add(Fenster.Texte(o));
                     o.DialogResult = antwort;
                 }
-            }
-        }
-
-        private static IEnumerable<Control> AlleControls(Control c)
-        {
-            foreach (Control k in c.Controls)
-            {
-                yield return k;
-                foreach (Control kk in AlleControls(k)) yield return kk;
             }
         }
 

@@ -110,7 +110,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                     if (offen.Count > 0) offen.Dequeue()(dlg);
                     else
                     {
-                        fehler.Add("unexpected window " + dlg.GetType().Name + ": " + Texte(dlg));
+                        fehler.Add("unexpected window " + dlg.GetType().Name + ": " + Fenster.Texte(dlg));
                         dlg.Close();
                     }
                 };
@@ -122,8 +122,6 @@ namespace ScientificComputing.Tests.GarreRexTests
             Assert.True(fehler.Count == 0, string.Join("\n", fehler));
             Assert.Empty(offen);
         }
-
-        private static string Texte(Control c) => c.Text + " " + string.Join(" ", c.Controls.Cast<Control>().Select(Texte));
 
         private static string[] Liste(Form f) => Fenster.Control<ListBox>(f, "LST_Punkte").Items.Cast<object>().Select(o => o.ToString()).ToArray();
 
@@ -195,7 +193,7 @@ namespace ScientificComputing.Tests.GarreRexTests
                 mp1("513310", "5403110", "252");
                 Assert.Equal(513310, Fenster.Feld<List<Punkte>>(f, "listPunkte").Single().KoGelesen.X, 3);
                 Assert.Equal(513310, Fenster.Feld<Dictionary<string, VectorDraw.Professional.vdFigures.vdInsert>>(f, "SymbolInsertListe")["MP1"].InsertionPoint.x, 3);
-            }, b => { Assert.Contains("Überschreiben", Texte(b)); b.DialogResult = DialogResult.OK; });
+            }, b => { Assert.Contains("Überschreiben", Fenster.Texte(b)); b.DialogResult = DialogResult.OK; });
         }
 
         /// <summary>
