@@ -209,6 +209,25 @@ namespace ScientificComputing.Tests.Aldenor
         }
 
         [Fact]
+        public void EveryZerothPointShowsNoPointNumbersOnALineOrAProfile()
+        {
+            vdDocument doc = new vdDocument();
+            aldenorAchse achse = WerteAchse(eAchsRichtung.Horizontal, 100, 10, 50);
+            achse.JedenNtenPunkt = 0;
+            aldenorPunktLinie linie = new aldenorPunktLinie();
+            linie.Add(new aldenorMessPunkt { m_csPunktnr = "P0", m_dR = 0, m_clKoordinaten = new Point3D(0, 1, 0) });
+            linie.Add(new aldenorMessPunkt { m_csPunktnr = "P1", m_dR = 10, m_clKoordinaten = new Point3D(10, 1, 0) });
+            CL_aldenorProfilePoly spur = new CL_aldenorProfilePoly();
+            spur.Add(new aldenorPointCut3D { m_csPunktnr = "A", m_bOrgPkt = true, m_clPoint = new Point3D(0, 0, 5) });
+            spur.Add(new aldenorPointCut3D { m_csPunktnr = "B", m_bOrgPkt = true, m_clPoint = new Point3D(3, 4, 1) });
+
+            achse.DrawPunktNr(doc, linie, 5.0);
+            achse.DrawPunktNr(doc, spur, 190.0, 4.0, true);
+
+            Assert.Empty(doc.Model.Entities);
+        }
+
+        [Fact]
         public void GridLinesFollowTheLabelledTicks()
         {
             vdDocument doc = new vdDocument();

@@ -1353,6 +1353,7 @@ namespace aldenor.Achse
 		public void DrawPunktNr(vdDocument clVdDocument, aldenorPunktLinie clLine, double dMaxY) {
 			Point3D clOben = new Point3D();
 			Point3D clUnten = new Point3D();
+			if(m_nJedenNtenPunkt == 0) return;									// 0 -> soll überhaupt nichts anzeigen
 			if((m_nGridTyp & ALDENOR_DIAGRAMM_GRID_PKTNR) == ALDENOR_DIAGRAMM_GRID_PKTNR) m_liGrid.Clear();
 			double dTrennStrich = m_dTextHoehe * 2;										// Length of line
 			double dTextAbstand = m_dTextHoehe * 2.5;									// Abstand der Textes vom Strich
@@ -1372,8 +1373,6 @@ namespace aldenor.Achse
 				CL_aldenorXData aldenorXDataLinie1 = GetXData(4);
 				VdHandle = CL_aldenorVDRAW.CreateLine(clVdDocument, clOben, clUnten, 0.0, m_szLayer, (short)m_nFarbe, aldenorXDataLinie1);
 				AddEntityToGroup(clVdDocument, VdHandle);
-				// m_nJedenNtenPunkt must not be zero here because this method has no guard against
-				// that before the modulo.
 				if(nIndex % m_nJedenNtenPunkt == 0) {
 					clUnten.Set(clOben.X, clOben.Y + dTextAbstand, 0.0);
 					CL_aldenorXData aldenorXDataLnPkt1 = GetXData(4);
@@ -1406,6 +1405,7 @@ namespace aldenor.Achse
 			double dAbstand = 0;
 			VdConstVerJust eVerJust = VERJUST_MITTE;
 			VdConstHorJust eHorJust = HORJUST_LINKS;
+			if(m_nJedenNtenPunkt == 0) return;									// 0 -> soll überhaupt nichts anzeigen
 			if((m_nGridTyp & ALDENOR_DIAGRAMM_GRID_PKTNR) == ALDENOR_DIAGRAMM_GRID_PKTNR) m_liGrid.Clear();
 			if(bPunktnrOben) {
 				dTrennStrich = m_dTextHoehe * 2;							// Strichlänge
@@ -1439,7 +1439,6 @@ namespace aldenor.Achse
 				CL_aldenorXData aldenorXDataLinie2 = GetXData(4);
 				VdHandle = CL_aldenorVDRAW.CreateLine(clVdDocument, clOben, clUnten, 0.0, m_szLayer, (short)m_nFarbe, aldenorXDataLinie2);
 				AddEntityToGroup(clVdDocument, VdHandle);
-				// This is another modulo on m_nJedenNtenPunkt with no zero guard in this method.
 				if(nIndex % m_nJedenNtenPunkt == 0) {		// jede n-te Punktennummer
 					clUnten.X = clOben.X - dAbstand;						// Textabstand von der Linie am Anfang
 					clUnten.Y = clOben.Y + dTextAbstand;
