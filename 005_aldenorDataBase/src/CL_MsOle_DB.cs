@@ -94,11 +94,12 @@ namespace aldenor.DataBase
             if (bOpened) Open();
             // Joins a running transaction; a null transaction runs the command on its own.
             clCmd.Transaction = (OleDbTransaction)m_clTransaction;
-            // Runs before the try, so a failing query throws to the caller with no message and the
-            // connection opened here stays open.
-            OleDbDataReader clReader = clCmd.ExecuteReader();
+            // Runs inside the try, so a failing query is reported like any other error and the
+            // connection opened here is closed again.
+            OleDbDataReader clReader = null;
             try
             {
+                clReader = clCmd.ExecuteReader();
                 if (clReader.Read())
                 {
                     // An empty result or a NULL value returns Int32.MinValue.
@@ -118,7 +119,7 @@ namespace aldenor.DataBase
             finally
             {
                 clCmd.Dispose();
-                clReader.Close();
+                if (clReader != null) clReader.Close();
                 if (bOpened) m_clConnection.Close();
             }
             return nData;
@@ -134,9 +135,10 @@ namespace aldenor.DataBase
             OleDbCommand clCmd = new OleDbCommand(strSqlGetIntCmd, (OleDbConnection)m_clConnection);
             if (bOpened) Open();
             clCmd.Transaction = (OleDbTransaction)m_clTransaction;
-            OleDbDataReader clReader = clCmd.ExecuteReader();
+            OleDbDataReader clReader = null;
             try
             {
+                clReader = clCmd.ExecuteReader();
                 if (clReader.Read())
                 {
                     if (!clReader.IsDBNull(0))
@@ -153,7 +155,7 @@ namespace aldenor.DataBase
             finally
             {
                 clCmd.Dispose();
-                clReader.Close();
+                if (clReader != null) clReader.Close();
                 if (bOpened) m_clConnection.Close();
             }
             return strData;
@@ -168,9 +170,10 @@ namespace aldenor.DataBase
             OleDbCommand clCmd = new OleDbCommand(strSqlGetDateCmd, (OleDbConnection)m_clConnection);
             if (bOpened) Open();
             clCmd.Transaction = (OleDbTransaction)m_clTransaction;
-            OleDbDataReader clReader = clCmd.ExecuteReader();
+            OleDbDataReader clReader = null;
             try
             {
+                clReader = clCmd.ExecuteReader();
                 if (clReader.Read())
                 {
                     if (!clReader.IsDBNull(0))
@@ -186,7 +189,7 @@ namespace aldenor.DataBase
             }
             finally
             {
-                clReader.Close();
+                if (clReader != null) clReader.Close();
                 clCmd.Dispose();
                 if (bOpened) m_clConnection.Close();
             }
