@@ -126,11 +126,11 @@ namespace aldenor.DataBase
                     break;
 
                 case aldenorDbType.VarChar:
-                    paramOut = new SqlParameter(strName, System.Data.SqlDbType.VarChar);
+                    paramOut = new SqlParameter(strName, System.Data.SqlDbType.VarChar, -1);
                     break;
 
                 case aldenorDbType.VarBinary:
-                    paramOut = new SqlParameter(strName, System.Data.SqlDbType.VarBinary);
+                    paramOut = new SqlParameter(strName, System.Data.SqlDbType.VarBinary, -1);
                     break;
             }
 
