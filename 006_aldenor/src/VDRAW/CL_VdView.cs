@@ -250,6 +250,7 @@ namespace aldenor.VDRAW
                 {
                     string csInnerError = ex.InnerException.Message;
                 }
+                throw;
             }
             finally
             {
@@ -271,11 +272,12 @@ namespace aldenor.VDRAW
             string csZielOrdner = Path.Combine(csBasis, csSubFolder);
 
             // Dateiname mit Zeitstempel generieren
-            string csDateiName = string.Format("{0}_{1:yyyyMMdd_HHmmss}.xml", m_csViewName, DateTime.Now);
-            // The file name is the view name, an underscore, an 8-digit date, an underscore, a
+            string csDateiName = string.Format("{0}_{1:yyyyMMdd_HHmmss}.xml", string.Join("_", m_csViewName.Split(Path.GetInvalidFileNameChars())), DateTime.Now);
+            // The file name is the view name with characters invalid in file names replaced by
+            // underscores, an underscore, an 8-digit date, an underscore, a
             // 6-digit 24-hour time, then ".xml". Two saves of the same view within one second
-            // produce the same name. The folder must already exist, otherwise Serialize fails
-            // without an exception reaching the caller. A null csSubFolder makes Path.Combine
+            // produce the same name. The folder must already exist, otherwise Serialize throws
+            // to the caller. A null csSubFolder makes Path.Combine
             // throw before Serialize is reached.
             string csDateiPfad = Path.Combine(csZielOrdner, csDateiName);
 
