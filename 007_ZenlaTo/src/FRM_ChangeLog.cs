@@ -371,12 +371,28 @@ namespace ZenlaTo
 							if ( dll.Value.StartsWith( "aldenor" ) || dll.Value.StartsWith( "OBMENO" ) ) {
 								// A DllImport target is added under the current parent, not under
 								// a node of its own.
-								AssemblyEintragInTreeView( dll.Value, Knoten );
+								if ( IstAssembly( dll.Value ) ) {
+									AssemblyEintragInTreeView( dll.Value, Knoten );
+								}
 							}
 						}
 					}
 				}
 				
+			}
+		}
+		
+		private static bool IstAssembly( string Name )
+		{
+			try {
+				Assembly.Load( Name );
+				return true;
+			} catch ( FileNotFoundException ) {
+				return false;
+			} catch ( FileLoadException ) {
+				return false;
+			} catch ( BadImageFormatException ) {
+				return false;
 			}
 		}
 		
