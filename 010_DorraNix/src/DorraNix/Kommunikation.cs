@@ -610,7 +610,7 @@ namespace DorraNix
 
                         if (caller == eCaller.Geo)
                         {
-                            Regex patGGA = new Regex(@"\$GPGGA,(?<Time>\d*.\d*)\,");
+                            Regex patGGA = new Regex(@"\$G[PN]GGA,(?<Time>\d*.\d*)\,");
                             Match MGGA = patGGA.Match(Connector.Daten.GGAvonRover);
 
                             if (MGGA.Success)
@@ -734,17 +734,16 @@ namespace DorraNix
                 KorrekturSocket.Close();
                 KorrekturSocket = null;
                 Connector.Daten.NTRIPStatus = 0;
+            }
 
-                if (caller == eCaller.Navi)
+            if (caller == eCaller.Navi)
+            {
+                if (ggaTimer != null)
                 {
-                    if (ggaTimer != null)
-                    {
-                        ggaTimer.Gga_SendDelegate -= new Gga_Send_delegate(GgaSend);
-                        ggaTimer.RemoveTimer();
-                        ggaTimer = null;
-                    }
+                    ggaTimer.Gga_SendDelegate -= new Gga_Send_delegate(GgaSend);
+                    ggaTimer.RemoveTimer();
+                    ggaTimer = null;
                 }
-
             }
 
         }
@@ -946,6 +945,12 @@ namespace DorraNix
 
             try
             {
+                String Request = "GET / HTTP/1.0\r\n";
+                Request += "User-Agent: DorraNix/1.0\r\n";
+                Request += "Accept: */*\r\nConnection: close\r\n";
+                Request += "\r\n";
+                MountpointSocket.Send(Encoding.ASCII.GetBytes(Request));
+
                 for (int i = 0; i < 300; i++)
                 {
                     Thread.Sleep(100);
