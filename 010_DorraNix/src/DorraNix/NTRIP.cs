@@ -330,13 +330,15 @@ namespace DorraNix
 
         private void DatenInTempParameterUebernehmen()
         {
+            tempParameter = new Daten();
             tempParameter.Aktiv = CHK_Aktiv.Checked;
             tempParameter.Flatrate = CHK_Flatrate.Checked;
             tempParameter.Mountpoint = TXT_Mountpoint.Text;
             tempParameter.Adresse = TXT_Adresse.Text;
-            // This throws FormatException on an empty or non-numeric port and OverflowException
-            // beyond the Int32 range.
-            tempParameter.Port = Convert.ToInt32(TXT_Port.Text);
+            // An empty, non-numeric or out-of-range port keeps the default port of the new entry.
+            int Port;
+            if (int.TryParse(TXT_Port.Text, out Port))
+                tempParameter.Port = Port;
             tempParameter.User = TXT_User.Text;
             // The password is kept encoded. DatenAnzeigen decodes it again with pwdDekodieren.
             tempParameter.Passwort = Util.pwdKodieren(TXT_Passwort.Text);
