@@ -89,10 +89,9 @@ namespace GarreRex
             clToRover.Name = this.Name;
             clToRover.Path = this.Path;
             clToRover.APC = this.APC;
-            // The Connection reference is shared with the source, not duplicated, so changing the
-            // clone's connection also changes the original's. Changed is not carried over and
+            // The clone gets its own copy of the Connection. Changed is not carried over and
             // stays at its default value.
-            clToRover.Connection = this.Connection;
+            clToRover.Connection = this.Connection.Clone();
             clToRover.IsSimulator = this.IsSimulator;
             clToRover.Created = this.Created;
             return clToRover;
@@ -107,9 +106,9 @@ namespace GarreRex
             Name = clFromRover.Name;
             Path = clFromRover.Path;
             APC = clFromRover.APC;
-            // After Copy, both rovers hold the same Connection instance. Changed is left as it was
+            // After Copy, the target holds its own copy of the Connection. Changed is left as it was
             // on the target.
-            Connection = clFromRover.Connection;
+            Connection = clFromRover.Connection.Clone();
             IsSimulator = clFromRover.IsSimulator;
             Created = clFromRover.Created;
         }
@@ -122,8 +121,7 @@ namespace GarreRex
             Name = string.Empty;
             Path = DefaultPath;
             APC = 0.0;
-            // Clear works on the existing Connection instead of replacing it, so any rover that
-            // shares this instance through Clone or Copy is reset as well. A null Connection
+            // Clear works on the existing Connection instead of replacing it. A null Connection
             // throws here.
             Connection.Clear();
             IsSimulator = false;
