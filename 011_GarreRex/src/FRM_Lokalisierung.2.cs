@@ -570,9 +570,9 @@ namespace GarreRex
 				return;
 			}
 
-			// This compares against "Tab_Karte", while the other checks use "TAB_Karte"; the
-			// comparison is case sensitive.
-			if ((e.TabPage.Name != "Tab_Karte") && RoverSetzen)
+			// This compares against "TAB_Karte", like the other checks; the comparison is case
+			// sensitive.
+			if ((e.TabPage.Name != "TAB_Karte") && RoverSetzen)
 			{
                 TAB_Daten.SelectedIndex = 2;
 				return;
