@@ -213,10 +213,12 @@ namespace GarreRex
 				PanelPunktAendernAnAus(false);
 			}
 			PunktMarkieren();
-			// The distance line is rebuilt so it ends at the newly selected point.
+			// The distance line is rebuilt so it ends at the newly selected point. The first call only
+			// creates the line; the second fills in the distances, which the map timer may not do.
 			if (RubberBandAnzeigen)
 			{
 				ClearRubberBand();
+				DrawRubberband();
 				DrawRubberband();
 			}
 
