@@ -246,8 +246,8 @@ namespace GarreRex
             }
             catch (Exception e)
             {
-                // Any exception ends processing of this block. The sentence that failed stays at
-                // the front of the buffer and is logged below.
+                // Any exception ends processing of this block. The sentence that failed is logged
+                // below and dropped from the buffer once its end is known.
                 Logger.writeToLogFile("1.NMEA Parsing interrupted: " + e.Message);
 
                 // The search starts at 1 because the failed sentence begins with '$' at offset 0.
@@ -256,6 +256,8 @@ namespace GarreRex
                 {
                     string str = enc.GetString(m_blockBuffer, 0, index);
                     Logger.writeToLogFile("1.Bad NMEA: message: " + str);
+                    Array.Copy(m_blockBuffer, index, m_blockBuffer, 0, m_blockBuffer.Length - index);
+                    m_actualBuflen -= index;
                 }
                 else
                 {
@@ -725,6 +727,7 @@ namespace GarreRex
         {
             int i = 0;
             ListPoints.Clear();
+            int anzFestpunkte = listPunkte.FindAll((Punkte o) => { return (!o.Bezeichnung.StartsWith("RoverTemp") && o.Gemessen); }).Count;
 
             foreach (Punkte pkt in listPunkte)
             {
@@ -745,7 +748,7 @@ namespace GarreRex
                 // When more than one measured fixed point exists, RoverTemp points are marked as
                 // not measured and left out of the report. Note that this changes the point
                 // itself, not a copy.
-                if (i > 1 && pkt.Bezeichnung.StartsWith("RoverTemp"))
+                if (anzFestpunkte > 1 && pkt.Bezeichnung.StartsWith("RoverTemp"))
                 {
                     pkt.Gemessen = false;
                     continue;
