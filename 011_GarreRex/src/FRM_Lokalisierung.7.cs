@@ -110,18 +110,19 @@ namespace GarreRex {
 				DirectoryUtil.DirectoryCopy(Path.Combine(@"C:\obmeno-pilot-data\imported\Baustelle",fileName), baustellenverzeichnis, true);
 			} else {
 		    	// An existing site is only replaced after confirmation; failures while deleting or
-		    	// copying are swallowed and the success message still follows.
+		    	// copying are reported and the import stops.
 		    	using (var msg = new ObmenoMessageBox(MsgTitle.LOCALIZATION,ButLayout.Binary,Uebersetzung.UebersetzeText("ERR_KatalogExistiert"),new Point(0,0),new Size(0, 0))) {
 			        if (msg.ShowDialog() == DialogResult.OK) {
 						try {
 							Directory.Delete(baustellenverzeichnis, true);
-						} catch (Exception ex) {
-							String dummy = ex.Message;
-						}
-						try {
 							DirectoryUtil.DirectoryCopy(Path.Combine(@"C:\obmeno-pilot-data\imported\Baustelle", fileName), baustellenverzeichnis, true);
 						} catch (Exception ex) {
-							String dummy = ex.Message;
+							using (var err = new ObmenoMessageBox(MsgTitle.ERROR, ButLayout.ONLYOK, $"Import nach \r\n{baustellenverzeichnis}\r\nfehlgeschlagen!\r\nSystemmeldung: {ex.Message}", new Point(0,0), new Size(720, 560), Uebersetzung.aktuellesLand.Code)) {
+								err.ShowDialog();
+							}
+							if (!SplashScreenClient.Stop())
+								Util.Loggen("*** SplashScreenService not available! ***");
+							return;
 						}
 					} else {
 						if (!SplashScreenClient.Stop())
