@@ -63,13 +63,14 @@ namespace GarreRex
                 {
                     try
 			        {	    
-                        // If there is no gap, Find returns the default node with index 0, the loop
-                        // does nothing, and only the selected point is renumbered.
+                        // If there is no gap, Find returns the default node, and every running
+                        // number below maxLfdNr is shifted up by one.
                         Node firstOfNumbersNode = this.Nodes.Find(o => o.nr == -1);
-                        for (int i = endOfHeadNode.plIndex; i < firstOfNumbersNode.index; i++)
+                        int endOfNumbers = firstOfNumbersNode == emptyNode ? this.Nodes.Count : firstOfNumbersNode.index;
+                        for (int i = endOfHeadNode.index; i < endOfNumbers; i++)
                         {
                            
-                                points[i].lfdNr = points[i].lfdNr + 1;
+                                points[this.Nodes[i].plIndex].lfdNr = points[this.Nodes[i].plIndex].lfdNr + 1;
                             
                         }
 

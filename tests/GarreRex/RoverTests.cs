@@ -170,6 +170,15 @@ namespace ScientificComputing.Tests.GarreRexTests
                     Warten(() => !Fenster.Control<Button>(f, "BTN_MessungAbbrechen").Visible, 30000, "end of the second period");
                     Assert.Contains(";True;", File.ReadAllLines(datei).Single(z => z.StartsWith("P1")));
                     Assert.Contains(";True;", File.ReadAllLines(datei).Single(z => z.StartsWith("P2")));
+
+                    // with every running number below the count taken, the last point measured
+                    // still gets a number of its own
+                    punkte.SelectedIndex = 2;
+                    Fenster.Control<Button>(f, "BTN_Punkt_Messen_Oben").PerformClick();
+                    Warten(() => !Fenster.Control<Button>(f, "BTN_MessungAbbrechen").Visible, 30000, "end of the third period");
+                    string[] zeilen = File.ReadAllLines(datei);
+                    string[] nummern = new[] { "P1", "P2", "P3" }.Select(n => zeilen.Single(z => z.StartsWith(n)).Split(';')[10]).ToArray();
+                    Assert.Equal(3, nummern.Distinct().Count());
                 }
                 finally { Schliessen(f); }
             }
