@@ -211,21 +211,21 @@ namespace GarreRex
         }
 
         /// <summary>
-        /// Starts from the count of the first group and subtracts every "No" in all groups; only an
+        /// Counts the points of all groups that are not marked "No"; only an
         /// exact "No" excludes a point.
         /// </summary>
         public static int GetNrOfPointsLageUse()
         {
             ValStruct vs = null;
-            int retVal = m_table.table[0].Points.Count;
+            int retVal = 0;
 
             foreach (LocPoints pts in m_table.table)
             {
                 foreach (LocEntry ep in pts.Points)
                 {
                     vs = Array.Find(ep.PointAttrs, o => o.Name == ePointAttributes.Use_Horizontal.ToString());
-                    if (vs.Value == "No")
-                        retVal--;
+                    if (vs.Value != "No")
+                        retVal++;
                 }
             }
             return retVal;
@@ -233,15 +233,15 @@ namespace GarreRex
         public static int GetNrOfPointsHoeheUse()
         {
             ValStruct vs = null;
-            int retVal = m_table.table[0].Points.Count;
+            int retVal = 0;
 
             foreach (LocPoints pts in m_table.table)
             {
                 foreach (LocEntry ep in pts.Points)
                 {
                     vs = Array.Find(ep.PointAttrs, o => o.Name == ePointAttributes.Use_Vertical.ToString());
-                    if (vs.Value == "No")
-                        retVal--;
+                    if (vs.Value != "No")
+                        retVal++;
                 }
             }
             return retVal;
