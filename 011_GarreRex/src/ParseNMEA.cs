@@ -247,6 +247,7 @@ namespace GarreRex
                 // an undefined value, while an empty field throws.
                 goodGGA.PositionType = (e_GPPPM_POSITION_TYPE)Enum.Parse(typeof(e_GPPPM_POSITION_TYPE), strSplit[6]);
                 goodGGA.SatelliteCount = int.Parse(strSplit[7]);
+                if (!double.TryParse(strSplit[8], NumberStyles.Float | NumberStyles.AllowThousands, cultInfo, out goodGGA.HDOP)) goodGGA.HDOP = double.NaN;
                 goodGGA.Altitude = double.Parse(strSplit[9], cultInfo);
 
                 // Example: "4807.038" with "S" becomes -4807.038. Any other direction text leaves
