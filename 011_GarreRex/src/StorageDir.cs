@@ -57,9 +57,9 @@ namespace GarreRex
                 case eStorageWhat.ConstructionSite:
                     if (Entity == string.Empty)
                     {
-                        // Throws if the day folder does not exist, since only the site folder is
-                        // ever created here.
-                        string[] files = Directory.GetDirectories(LocalityPath);
+                        // The site folders are scanned under rootDir; a missing rootDir means no
+                        // site exists yet.
+                        string[] files = Directory.Exists(rootDir) ? Directory.GetDirectories(rootDir) : new string[0];
                         int NewNummer = 0;
                         int aktuelleNummer = 0;
                         for (int i = 0; i < files.Length; i++)
@@ -78,8 +78,8 @@ namespace GarreRex
                     {
                         ConstructionSite = Entity;
                     }
-                    // The site folder sits directly under rootDir, not under the day folder that
-                    // was scanned for the next number.
+                    // The site folder sits directly under rootDir, the same folder that was
+                    // scanned for the next number.
                     ConstructionSitePath = Path.Combine(rootDir, ConstructionSite, "Lokalisierung");
                     if (!Directory.Exists(ConstructionSitePath))
                     {
