@@ -248,7 +248,7 @@ namespace Transformations
                 for (int j = 1; j <= 6; j++)
                     dKsiα_Ksi += 2 * j * β[j] * Math.Sin(2 * j * Eta) * Math.Sinh(2 * j * Ksi);
 
-                double gamma = ATanh(Math.Tan(Ksia) * Math.Tanh(Etaα));
+                double gamma = Math.Atan(Math.Tan(Ksia) * Math.Tanh(Etaα));
                 double gammaA = Math.Atan2(dKsiα_Ksi, dKsiα_Ksia);
                 double gammaρ = gamma + gammaA;
 
