@@ -113,6 +113,10 @@ namespace GarreRex
             double concaveAll = 0;
             double concaveSelected = 0;
 
+            this.VdAllPoints.Clear();
+            this.AllPoints.Clear();
+            this.VdSelectedPoints.Clear();
+
             foreach (var punkt in lPunkte)
             {
                 // The same gPoint instance goes into both lists; labels are later found by exact
