@@ -251,7 +251,10 @@ namespace JaldaFen
                 else
                     mode = eMode.empty;
 
-                return LocHöhe(file, height);
+                bool loaded = LocHöhe(file, height);
+                if (m_table == null)
+                    mode = eMode.none;
+                return loaded;
             }
 
             else
