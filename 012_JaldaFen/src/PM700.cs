@@ -131,12 +131,13 @@ namespace JaldaFen
                                 if (S[2].Contains("*"))
                                     S[2] = S[2].Substring(0, S[2].LastIndexOf("*"));
 
-                                // FAIL and OK set the same flags, so the caller only learns that
-                                // the modem answered, not whether it succeeded.
+                                // FAIL and OK both end the wait, FAIL also sets m_SchreibenFehler
+                                // so the caller learns that the write did not succeed.
                                 if (S[2] == "FAIL")
                                 {
                                     m_RoverSettings.RoverSetting.m_LesenOK = true;
                                     m_RoverSettings.RoverSetting.m_SchreibenOK = true;
+                                    m_RoverSettings.RoverSetting.m_SchreibenFehler = true;
                                 }
                                 if (S[2] == "OK")
                                 {
