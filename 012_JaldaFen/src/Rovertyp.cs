@@ -89,7 +89,7 @@ namespace JaldaFen
         {
             // Clearing keeps the list at exactly one command, however often this is called.
             m_EnableGGA.Clear();
-            m_EnableGGA.Add("$PASHS,NME,GGA,C,ON,1\r\n");
+            m_EnableGGA.Add("$PASHS,NME,GGA,C,ON," + m_csGGARate + "\r\n");
 			return m_EnableGGA;
         }
 
