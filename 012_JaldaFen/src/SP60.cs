@@ -339,6 +339,7 @@ namespace JaldaFen
                                 {
                                     m_RoverSettings.RoverSetting.m_LesenOK = true;
                                     m_RoverSettings.RoverSetting.m_SchreibenOK = true;
+                                    m_RoverSettings.RoverSetting.m_SchreibenFehler = true;
                                 }
                                 if (S[2] == "OK")
                                 {
