@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 
 namespace JaldaFen
@@ -175,7 +176,7 @@ namespace JaldaFen
                 "\r\n");
             m_SetModemToDienst.Add("$PASHS,INI,5\r\n");
 
-            // This query has no CR LF ending, unlike every other command in the list.
+            // Without CR LF, Befehl_senden knows this query and repeats it until the modem is online.
             m_SetModemToDienst.Add("$PASHQ,MDM");
             // The mount point is set after the reset, then correction data is routed to port P,
             // the modem port.
@@ -233,11 +234,10 @@ namespace JaldaFen
                             m_RoverSettings.RoverSetting.HasEBM = true;
                             double X = 0;
                             double Y = 0;
-                            // The dot is swapped for a comma before parsing, so the value only
-                            // parses under a culture whose decimal separator is a comma; otherwise
-                            // TryParse fails and X stays 0.
-                            double.TryParse(strValues[3].Replace(".", ","), out X);
-                            double.TryParse(strValues[4].Replace(".", ","), out Y);
+                            // The values are parsed with the invariant culture, so the point is
+                            // read as the decimal separator whatever the machine's culture is.
+                            double.TryParse(strValues[3], NumberStyles.Float, CultureInfo.InvariantCulture, out X);
+                            double.TryParse(strValues[4], NumberStyles.Float, CultureInfo.InvariantCulture, out Y);
                             m_RoverSettings.RoverSetting.Bubble_X = X;
                             m_RoverSettings.RoverSetting.Bubble_Y = Y;
                         }
@@ -255,11 +255,11 @@ namespace JaldaFen
                             int source = 2;
                             double levelA = 999;
                             double levelB = 999;
-                            int.TryParse(strValues[2], out source);
+                            if (!int.TryParse(strValues[2], out source)) source = 2;
                             if(!string.IsNullOrEmpty(strValues[5]))
-                                double.TryParse(strValues[5].Replace(".", ","), out levelA);
+                                if (!double.TryParse(strValues[5], NumberStyles.Float, CultureInfo.InvariantCulture, out levelA)) levelA = 999;
                             if (!string.IsNullOrEmpty(strValues[6]))
-                                double.TryParse(strValues[6].Replace(".", ","), out levelB);
+                                if (!double.TryParse(strValues[6], NumberStyles.Float, CultureInfo.InvariantCulture, out levelB)) levelB = 999;
                             m_RoverSettings.RoverSetting.PowerSource = source;
                             m_RoverSettings.RoverSetting.PowerLevel_A = levelA;
                             m_RoverSettings.RoverSetting.PowerLevel_B = levelB;
@@ -380,12 +380,13 @@ namespace JaldaFen
                             {
                                 if (strValues[2].Contains("*")) 
                                     strValues[2] = strValues[2].Substring(0, strValues[2].LastIndexOf("*"));
-                                // FAIL sets the same flags as OK, so the caller only learns that
-                                // the receiver answered, not whether the command succeeded.
+                                // FAIL sets the same flags as OK and also the error flag, so the
+                                // caller learns whether the command succeeded.
                                 if (strValues[2] == "FAIL")
                                 {
                                     m_RoverSettings.RoverSetting.m_LesenOK = true;
                                     m_RoverSettings.RoverSetting.m_SchreibenOK = true;
+                                    m_RoverSettings.RoverSetting.m_SchreibenFehler = true;
                                 }
                                 if (strValues[2] == "OK")
                                 {
@@ -667,7 +668,7 @@ namespace JaldaFen
                 "\r\n");
             m_SetModemToDienst.Add("$PASHS,INI,5\r\n");
 
-            // This query has no CR LF ending, unlike every other command in the list.
+            // Without CR LF, Befehl_senden knows this query and repeats it until the modem is online.
             m_SetModemToDienst.Add("$PASHQ,MDM");
             m_SetModemToDienst.Add("$PASHS,NTR" + ",MTP," + MTP + "\r\n");
             m_SetModemToDienst.Add("$PASHS,1,BLN,ON,P" + "\r\n");
@@ -853,6 +854,7 @@ namespace JaldaFen
                                 {
                                     m_RoverSettings.RoverSetting.m_LesenOK = true;
                                     m_RoverSettings.RoverSetting.m_SchreibenOK = true;
+                                    m_RoverSettings.RoverSetting.m_SchreibenFehler = true;
                                 }
                                 if (strValues[2] == "OK")
                                 {
