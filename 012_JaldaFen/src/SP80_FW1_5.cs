@@ -221,7 +221,7 @@ namespace JaldaFen
             // Order matters here: the modem and NTRIP parameters are set before the
             // initialisation, and the mountpoint and correction port are set after it.
             this.m_SetModemToDienst.Add("$PASHS,INI,5" + "\r\n");                                                        //Initialisiert Modem Parameter
-            // This query has no trailing CR LF, unlike the other commands in the list.
+            // Without CR LF, Befehl_senden knows this query and repeats it until the modem is online.
             this.m_SetModemToDienst.Add("$PASHQ,MDM");
             this.m_SetModemToDienst.Add("$PASHS,NTR" + ",MTP," + MTP + "\r\n");                                           //Aktiviert die Korrekturdatenübertragung über einen Kanal
             this.m_SetModemToDienst.Add("$PASHS,DIF,PRT,P,ALL" + "\r\n");                                               //Korrekturdaten werden auf dem Primärkanal an den Rover ausgegeben
@@ -407,12 +407,13 @@ namespace JaldaFen
                             {
                                 if (m_segments[2].Contains("*")) m_segments[2] = m_segments[2].Substring(0, m_segments[2].LastIndexOf("*"));
 
-                                // FAIL and OK set the same flags, so a failed modem status still
-                                // counts as read and written.
+                                // A failed modem status counts as read and written, with the error
+                                // flag set in addition, as for a NAK.
                                 if (m_segments[2] == "FAIL")
                                 {
                                     m_RoverSettings.RoverSetting.m_LesenOK = true;
                                     m_RoverSettings.RoverSetting.m_SchreibenOK = true;
+                                    m_RoverSettings.RoverSetting.m_SchreibenFehler = true;
                                 }
                                 if (m_segments[2] == "OK")
                                 {
