@@ -202,7 +202,7 @@ namespace Transformations
                 for (int j = 1; j <= 6; j++) gamma2 += 2 * j * β[j] * Math.Sin(2 * j * eta) * Math.Sinh(2 * j * xi);
                 // Convergence is the sum of the spherical part and the series correction from
                 // gamma and gamma2.
-                var gamma2_2a = ATanh(Math.Tan(eta2) * Math.Tanh(xi2));
+                var gamma2_2a = Math.Atan(Math.Tan(eta2) * Math.Tanh(xi2));
                 var gamma2_2b = Math.Atan2(gamma2, gamma);
                 var gamma2_2 = gamma2_2a + gamma2_2b;
 
