@@ -25,9 +25,11 @@ namespace JaldaFen
         {
 
             // Rounds to significant digits, not decimal places: 1234.5 with 2 digits gives order
-            // 1000, round(1.2345, 2) = 1.23, and the result is 1230. Zero or negative input makes
-            // Log10 undefined, and the result is then NaN.
-            double _order = Math.Pow(10.0, (int)Math.Floor(Math.Log10(numToConvert)));
+            // 1000, round(1.2345, 2) = 1.23, and the result is 1230. Zero input returns zero;
+            // negative input takes its order from its magnitude.
+            if (numToConvert == 0.0)
+                return 0.0;
+            double _order = Math.Pow(10.0, (int)Math.Floor(Math.Log10(Math.Abs(numToConvert))));
 
             double tempd = Math.Round(numToConvert / _order, nFractDigits);
             return tempd * _order;
