@@ -80,7 +80,10 @@ namespace JaldaFen
                                     // Creates a group when records appear without a surrounding
                                     // table.
                                     if (lps == null) //für obmeno_pt
+                                    {
                                         lps = new LocPoints();
+                                        ret_obmeno_xml.table.Add(lps);
+                                    }
 
                                     le = new LocEntry(reader.GetAttribute(0));
                                     lps.Points.Add(le);
