@@ -32,6 +32,15 @@ namespace BelmeVik
                throw;
             }
          }
+         try
+         {
+            // Closes the writer of an earlier instance so the shared "log" file can be opened
+            // again; errors while closing are ignored.
+            if (sw != null) sw.Close();
+         }
+         catch
+         {
+         }
          // StreamWriter overwrites any existing "log" file, so each run starts a fresh log.
          sw = new StreamWriter(fullFilename);
          fileNameLogFile = fullFilename;
