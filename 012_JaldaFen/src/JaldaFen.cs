@@ -744,7 +744,7 @@ namespace JaldaFen
           // ends if none of those values arrives.
           while (roverSettings.RoverSetting.Modem_Power != "ONLINE" && roverSettings.RoverSetting.Modem_Power != "ON" && roverSettings.RoverSetting.Modem_Power != "INIT")
           {
-            Abfrage_senden(Befehl);
+            Abfrage_senden(Befehl + "\r\n");
             System.Threading.Thread.Sleep(2000);
           }
         }
