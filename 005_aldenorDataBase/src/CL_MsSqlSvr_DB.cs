@@ -64,10 +64,12 @@ namespace aldenor.DataBase
             SqlCommand clCmd = new SqlCommand(strSqlGetIntCmd, (SqlConnection)m_clConnection);
             if (bOpened) Open();
             clCmd.Transaction = (SqlTransaction)m_clTransaction;
-            // Runs outside the try, so a failing query throws to the caller with no message.
-            SqlDataReader clReader = clCmd.ExecuteReader();
+            // Runs inside the try, so a failing query is reported like any other error and the
+            // connection opened here is closed again.
+            SqlDataReader clReader = null;
             try
             {
+                clReader = clCmd.ExecuteReader();
                 if (clReader.Read())
                 {
                     if (!clReader.IsDBNull(0))
@@ -98,7 +100,7 @@ namespace aldenor.DataBase
             finally
             {
                 clCmd.Dispose();
-                clReader.Close();
+                if (clReader != null) clReader.Close();
                 if (bOpened) m_clConnection.Close();
             }
             return nData;
@@ -113,9 +115,10 @@ namespace aldenor.DataBase
             SqlCommand clCmd = new SqlCommand(strSqlGetIntCmd, (SqlConnection)m_clConnection);
             if (bOpened) Open();
             clCmd.Transaction = (SqlTransaction)m_clTransaction;
-            SqlDataReader clReader = clCmd.ExecuteReader();
+            SqlDataReader clReader = null;
             try
             {
+                clReader = clCmd.ExecuteReader();
                 if (clReader.Read())
                 {
                     if (!clReader.IsDBNull(0))
@@ -132,7 +135,7 @@ namespace aldenor.DataBase
             finally
             {
                 clCmd.Dispose();
-                clReader.Close();
+                if (clReader != null) clReader.Close();
                 if (bOpened) m_clConnection.Close();
             }
             return strData;
@@ -147,9 +150,10 @@ namespace aldenor.DataBase
             SqlCommand clCmd = new SqlCommand(strSqlGetDateCmd, (SqlConnection)m_clConnection);
             if (bOpened) Open();
             clCmd.Transaction = (SqlTransaction)m_clTransaction;
-            SqlDataReader clReader = clCmd.ExecuteReader();
+            SqlDataReader clReader = null;
             try
             {
+                clReader = clCmd.ExecuteReader();
                 if (clReader.Read())
                 {
                     if (!clReader.IsDBNull(0))
@@ -165,7 +169,7 @@ namespace aldenor.DataBase
             }
             finally
             {
-                clReader.Close();
+                if (clReader != null) clReader.Close();
                 clCmd.Dispose();
                 if (bOpened) m_clConnection.Close();
             }

@@ -175,11 +175,12 @@ namespace aldenor.DataBase
             // Enlist the command in the current transaction. A null transaction means the command
             // runs outside any transaction.
             clSqlCmd.Transaction = (MySql.Data.MySqlClient.MySqlTransaction)m_clTransaction;
-            // Errors from Open or ExecuteReader come before the try block, so they are neither
-            // logged nor shown here and go straight to the caller.
-            MySql.Data.MySqlClient.MySqlDataReader dr = clSqlCmd.ExecuteReader();
+            // Errors from Open come before the try block and go straight to the caller; a failing
+            // query is logged or shown like any other error.
+            MySql.Data.MySqlClient.MySqlDataReader dr = null;
 			try 
 			{
+				dr = clSqlCmd.ExecuteReader();
 				if (dr.Read()) 
 				{
                     // Only the first column of the first row is read. Any further rows or columns
@@ -199,7 +200,7 @@ namespace aldenor.DataBase
 			finally 
 			{
                 clSqlCmd.Dispose();
-                dr.Close();
+                if (dr != null) dr.Close();
                 // Close only a connection that this call opened itself. See bOpenByRead above.
                 if (bOpenByRead) m_clConnection.Close();
 			}
@@ -216,9 +217,10 @@ namespace aldenor.DataBase
                                                                                           (MySql.Data.MySqlClient.MySqlConnection)m_clConnection);
             if (bOpenByRead) this.Open();
             clSqlCmd.Transaction = (MySql.Data.MySqlClient.MySqlTransaction)m_clTransaction;
-            MySql.Data.MySqlClient.MySqlDataReader dr = clSqlCmd.ExecuteReader();
+            MySql.Data.MySqlClient.MySqlDataReader dr = null;
             try 
             {
+                dr = clSqlCmd.ExecuteReader();
                 if (dr.Read()) 
                 {
                     if (!dr.IsDBNull(0)) strRetVal = dr.GetString(0);
@@ -234,7 +236,7 @@ namespace aldenor.DataBase
             finally 
             {
                 clSqlCmd.Dispose();
-                dr.Close();
+                if (dr != null) dr.Close();
                 if (bOpenByRead) m_clConnection.Close();
             }
             return strRetVal;
@@ -249,9 +251,10 @@ namespace aldenor.DataBase
                                                                                           (MySql.Data.MySqlClient.MySqlConnection)m_clConnection);
             if (bOpenByRead) this.Open();
             clSqlCmd.Transaction = (MySql.Data.MySqlClient.MySqlTransaction)m_clTransaction;
-            MySql.Data.MySqlClient.MySqlDataReader dr = clSqlCmd.ExecuteReader();
+            MySql.Data.MySqlClient.MySqlDataReader dr = null;
 			try 
 			{
+				dr = clSqlCmd.ExecuteReader();
 				if (dr.Read()) 
 				{
                     if (!dr.IsDBNull(0)) datRetVal = dr.GetDateTime(0);
@@ -266,7 +269,7 @@ namespace aldenor.DataBase
 			}
 			finally 
 			{
-                dr.Close();
+                if (dr != null) dr.Close();
                 clSqlCmd.Dispose();
                 if (bOpenByRead) m_clConnection.Close();
 			}
@@ -560,9 +563,10 @@ namespace aldenor.DataBase
                 (System.Data.Odbc.OdbcConnection)m_clConnection);
             if (bOpenByRead) this.Open();
             clSqlCmd.Transaction = (System.Data.Odbc.OdbcTransaction)m_clTransaction;
-            System.Data.Odbc.OdbcDataReader dr = clSqlCmd.ExecuteReader();
+            System.Data.Odbc.OdbcDataReader dr = null;
 			try 
 			{
+				dr = clSqlCmd.ExecuteReader();
 				if (dr.Read()) 
 				{
 					if (!dr.IsDBNull(0)) nRetVal = System.Convert.ToInt32(dr.GetValue(0));  // COUNT(*) comes as Int64
@@ -578,7 +582,7 @@ namespace aldenor.DataBase
 			finally 
 			{
                 clSqlCmd.Dispose();
-                dr.Close();
+                if (dr != null) dr.Close();
                 if (bOpenByRead) m_clConnection.Close();
 			}
 			return nRetVal;
@@ -596,9 +600,10 @@ namespace aldenor.DataBase
                 (System.Data.Odbc.OdbcConnection)m_clConnection);
             if (bOpenByRead) this.Open();
             clSqlCmd.Transaction = (System.Data.Odbc.OdbcTransaction)m_clTransaction;
-            System.Data.Odbc.OdbcDataReader dr  = clSqlCmd.ExecuteReader();
+            System.Data.Odbc.OdbcDataReader dr  = null;
 			try 
 			{
+				dr = clSqlCmd.ExecuteReader();
 				if (dr.Read()) 
 				{
 					if (!dr.IsDBNull(0)) strRetVal = dr.GetString(0);
@@ -614,7 +619,7 @@ namespace aldenor.DataBase
 			finally 
 			{
                 clSqlCmd.Dispose();
-                dr.Close();
+                if (dr != null) dr.Close();
                 if (bOpenByRead) m_clConnection.Close();
 			}
 			return strRetVal;
@@ -632,9 +637,10 @@ namespace aldenor.DataBase
                 (System.Data.Odbc.OdbcConnection)m_clConnection);
             if (bOpenByRead) this.Open();
             clSqlCmd.Transaction = (System.Data.Odbc.OdbcTransaction)m_clTransaction;
-            System.Data.Odbc.OdbcDataReader dr = clSqlCmd.ExecuteReader();
+            System.Data.Odbc.OdbcDataReader dr = null;
 			try 
 			{
+				dr = clSqlCmd.ExecuteReader();
 				if (dr.Read()) 
 				{
 					if (!dr.IsDBNull(0)) datRetVal = dr.GetDateTime(0);
@@ -649,7 +655,7 @@ namespace aldenor.DataBase
 			}
 			finally 
 			{
-                dr.Close();
+                if (dr != null) dr.Close();
                 clSqlCmd.Dispose();
                 if (bOpenByRead) m_clConnection.Close();
 			}

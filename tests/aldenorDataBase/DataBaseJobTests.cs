@@ -40,6 +40,18 @@ namespace ScientificComputing.Tests.aldenorDataBase
             Assert.Empty(m_log);
         }
 
+        // A failing query is logged like any other error, and the connection that the call opened
+        // is closed again.
+        [Theory, MemberData(nameof(DbServers.Providers), MemberType = typeof(DbServers))]
+        public void FailingQueryIsLoggedAndItsConnectionClosed(aldenorDbProvider eProvider)
+        {
+            CL_aldenorDB clDB = DbServers.FreshTable(eProvider, m_log);
+            Assert.True(clDB.IsClosed);
+            Assert.Equal(0, clDB.GetCount("SELECT COUNT(*) FROM no_such_table"));
+            Assert.NotEmpty(m_log);
+            Assert.True(clDB.IsClosed);
+        }
+
         [Theory, MemberData(nameof(DbServers.Providers), MemberType = typeof(DbServers))]
         public void SaveWritesParametersInATransaction(aldenorDbProvider eProvider)
         {
