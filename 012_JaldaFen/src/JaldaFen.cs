@@ -1140,10 +1140,9 @@ namespace JaldaFen
               if (parts.Length > 7)
               {
                 double iPRN;
-                // The value third from the end is taken as PDOP; the "." to "," swap means
-                // TryParse yields the intended number only under a culture that uses the comma as
-                // decimal separator, otherwise it yields 0 or a wrong value.
-                double.TryParse(parts[parts.Length - 3].Replace(".", ","), out iPRN);
+                // The value third from the end is taken as PDOP, read with the invariant culture
+                // whatever the machine's culture is.
+                double.TryParse(parts[parts.Length - 3], NumberStyles.Float, cultInfo, out iPRN);
                 m_Koordinaten.PDOP = iPRN;
               }
             }
@@ -1161,16 +1160,16 @@ namespace JaldaFen
             if (parts.Length == 9)
             {
               double dblBreiteSD;
-              double.TryParse(parts[6].Replace(".", ","), out dblBreiteSD);
+              double.TryParse(parts[6], NumberStyles.Float, cultInfo, out dblBreiteSD);
               double dblLaengeSD;
-              double.TryParse(parts[7].Replace(".", ","), out dblLaengeSD);
+              double.TryParse(parts[7], NumberStyles.Float, cultInfo, out dblLaengeSD);
               double dblHoeheSD;
               if (parts[8].Contains("*"))
-                double.TryParse(parts[8].Substring(0, parts[8].LastIndexOf("*")).Replace(".", ","), out dblHoeheSD);
+                double.TryParse(parts[8].Substring(0, parts[8].LastIndexOf("*")), NumberStyles.Float, cultInfo, out dblHoeheSD);
               else
                 try
                 {
-                  double.TryParse(parts[8].Replace(".", ","), out dblHoeheSD);
+                  double.TryParse(parts[8], NumberStyles.Float, cultInfo, out dblHoeheSD);
                 }
                 catch
                 {

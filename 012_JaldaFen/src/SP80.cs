@@ -721,10 +721,10 @@ namespace JaldaFen
                             m_RoverSettings.RoverSetting.HasEBM = true;
                             double X = 0;
                             double Y = 0;
-                            // The dot is swapped for a comma, so the value only parses under a
-                            // culture whose decimal separator is a comma.
-                            double.TryParse(strValues[3].Replace(".", ","), out X);
-                            double.TryParse(strValues[4].Replace(".", ","), out Y);
+                            // The values are parsed with the invariant culture, so the point is
+                            // read as the decimal separator whatever the machine's culture is.
+                            double.TryParse(strValues[3], NumberStyles.Float, CultureInfo.InvariantCulture, out X);
+                            double.TryParse(strValues[4], NumberStyles.Float, CultureInfo.InvariantCulture, out Y);
                             m_RoverSettings.RoverSetting.Bubble_X = X;
                             m_RoverSettings.RoverSetting.Bubble_Y = Y;
                         }
@@ -738,11 +738,11 @@ namespace JaldaFen
                             int source = 2;
                             double levelA = 999;
                             double levelB = 999;
-                            int.TryParse(strValues[2], out source);
+                            if (!int.TryParse(strValues[2], out source)) source = 2;
                             if(!string.IsNullOrEmpty(strValues[5]))
-                                double.TryParse(strValues[5].Replace(".", ","), out levelA);
+                                if (!double.TryParse(strValues[5], NumberStyles.Float, CultureInfo.InvariantCulture, out levelA)) levelA = 999;
                             if (!string.IsNullOrEmpty(strValues[6]))
-                                double.TryParse(strValues[6].Replace(".", ","), out levelB);
+                                if (!double.TryParse(strValues[6], NumberStyles.Float, CultureInfo.InvariantCulture, out levelB)) levelB = 999;
                             m_RoverSettings.RoverSetting.PowerSource = source;
                             m_RoverSettings.RoverSetting.PowerLevel_A = levelA;
                             m_RoverSettings.RoverSetting.PowerLevel_B = levelB;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO.Ports;
 
 namespace JaldaFen
@@ -291,10 +292,11 @@ namespace JaldaFen
 
                             double tempbx, tempby;
                             tempbx = 0.0; tempby = 0.0;
-                            // Swaps the decimal point for a comma, which makes the parse depend on
-                            // a comma-decimal current culture; when parsing fails the value is 0.
-                            double.TryParse(m_segments[3].Replace(".", ","), out tempbx);
-                            double.TryParse(m_segments[4].Replace(".", ","), out tempby);
+                            // The values are parsed with the invariant culture, so the point is
+                            // read as the decimal separator whatever the machine's culture is;
+                            // when parsing fails the value is 0.
+                            double.TryParse(m_segments[3], NumberStyles.Float, CultureInfo.InvariantCulture, out tempbx);
+                            double.TryParse(m_segments[4], NumberStyles.Float, CultureInfo.InvariantCulture, out tempby);
                             m_RoverSettings.RoverSetting.Bubble_X = tempbx;
                             m_RoverSettings.RoverSetting.Bubble_Y = tempby;
                         }
@@ -306,13 +308,12 @@ namespace JaldaFen
                         {
 
                             int tempPS; double tempP_A, tempP_B;
-                            // Defaults used when a field is empty: source 2 and levels 999.0. A
-                            // TryParse that fails still resets its out value to 0, which overrides
-                            // these defaults.
+                            // Defaults used when a field is empty or cannot be read: source 2 and
+                            // levels 999.0.
                             tempPS = 2; tempP_A = 999.0; tempP_B = 999.0;
-                            int.TryParse(m_segments[2], out tempPS);
-                            if (!String.IsNullOrEmpty(m_segments[5])) double.TryParse(m_segments[5].Replace(".", ","), out tempP_A);
-                            if (!String.IsNullOrEmpty(m_segments[6])) double.TryParse(m_segments[6].Replace(".", ","), out tempP_B);
+                            if (!int.TryParse(m_segments[2], out tempPS)) tempPS = 2;
+                            if (!String.IsNullOrEmpty(m_segments[5])) if (!double.TryParse(m_segments[5], NumberStyles.Float, CultureInfo.InvariantCulture, out tempP_A)) tempP_A = 999.0;
+                            if (!String.IsNullOrEmpty(m_segments[6])) if (!double.TryParse(m_segments[6], NumberStyles.Float, CultureInfo.InvariantCulture, out tempP_B)) tempP_B = 999.0;
                             m_RoverSettings.RoverSetting.PowerSource = tempPS;
                             m_RoverSettings.RoverSetting.PowerLevel_A = tempP_A;
                             m_RoverSettings.RoverSetting.PowerLevel_B = tempP_B;
