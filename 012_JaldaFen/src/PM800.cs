@@ -309,11 +309,12 @@ namespace JaldaFen
                                 if (rohCmdText[2].Contains("*")) rohCmdText[2] = rohCmdText[2].Substring(0, rohCmdText[2].LastIndexOf("*"));
 
                                 // A short MDM reply is a status. FAIL and OK set the same two
-                                // flags; only NAK below sets m_SchreibenFehler.
+                                // flags; FAIL, like NAK below, also sets m_SchreibenFehler.
                                 if (rohCmdText[2] == "FAIL")
                                 {
                                     m_RoverSettings.RoverSetting.m_LesenOK = true;
                                     m_RoverSettings.RoverSetting.m_SchreibenOK = true;
+                                    m_RoverSettings.RoverSetting.m_SchreibenFehler = true;
                                 }
                                 if (rohCmdText[2] == "OK")
                                 {

@@ -380,13 +380,14 @@ namespace JaldaFen
                         else
                         {
 							// Short MDM replies carry only a status; both FAIL and OK mark reading
-							// and writing as finished, without an error flag.
+							// and writing as finished, FAIL with the error flag.
 							if ( mNEMA_Setting[ 2 ].Contains( "*" ) ) mNEMA_Setting[ 2 ] = mNEMA_Setting[ 2 ].Substring( 0, mNEMA_Setting[ 2 ].LastIndexOf("*")) ;
 
 							if ( mNEMA_Setting[ 2 ] == "FAIL" )
 							{
 								m_RoverSettings.RoverSetting.m_LesenOK = true;
 								m_RoverSettings.RoverSetting.m_SchreibenOK = true;
+								m_RoverSettings.RoverSetting.m_SchreibenFehler = true;
 							}
 							if ( mNEMA_Setting[ 2 ] == "OK" )
 							{
