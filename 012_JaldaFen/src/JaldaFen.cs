@@ -891,6 +891,14 @@ namespace JaldaFen
         }
         try
         {
+          gpggaData.HDOP = double.Parse(parts[8], culture);
+        }
+        catch
+        {
+          gpggaData.HDOP = double.NaN;
+        }
+        try
+        {
           gpggaData.Altitude = double.Parse(parts[9], culture);
         }
         catch
