@@ -30,11 +30,15 @@ namespace GarreRex
 
         /// <summary>
         /// Keeps nFractDigits+1 significant digits: 12345.678 with 2 gives power 10000, 1.23, then
-        /// 12300. The input must be greater than zero for Log10 to be finite.
+        /// 12300. Zero gives zero; a negative number takes its power from its magnitude.
         /// </summary>
         public static Double RoundDouble(Int32 nFractDigits, Double numToConvert)
         {
-            Double power = Math.Pow(10, (int)Math.Floor(Math.Log10(numToConvert)));
+            if (numToConvert == 0.0)
+            {
+                return 0.0;
+            }
+            Double power = Math.Pow(10, (int)Math.Floor(Math.Log10(Math.Abs(numToConvert))));
             Double firstRound = Math.Round(numToConvert / power, nFractDigits);
             return firstRound * power;
         }
