@@ -125,14 +125,14 @@ namespace aldenor.DataBase
             return nData;
         }
 
-        public override string GetString(string strSqlGetIntCmd)
+        public override string GetString(string strSqlGetStringCmd)
         {
             string  strData     = "";
             // Same open and close handling as GetInt; an empty result or a NULL value returns an
             // empty string.
             bool    bOpened     = IsClosed;
 
-            OleDbCommand clCmd = new OleDbCommand(strSqlGetIntCmd, (OleDbConnection)m_clConnection);
+            OleDbCommand clCmd = new OleDbCommand(strSqlGetStringCmd, (OleDbConnection)m_clConnection);
             if (bOpened) Open();
             clCmd.Transaction = (OleDbTransaction)m_clTransaction;
             OleDbDataReader clReader = null;

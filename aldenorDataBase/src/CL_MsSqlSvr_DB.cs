@@ -106,13 +106,13 @@ namespace aldenor.DataBase
             return nData;
         }
 
-        public override string GetString(string strSqlGetIntCmd)
+        public override string GetString(string strSqlGetStringCmd)
         {
             string  strData     = "";
             // An empty result or a NULL value returns an empty string.
             bool    bOpened     = IsClosed;
 
-            SqlCommand clCmd = new SqlCommand(strSqlGetIntCmd, (SqlConnection)m_clConnection);
+            SqlCommand clCmd = new SqlCommand(strSqlGetStringCmd, (SqlConnection)m_clConnection);
             if (bOpened) Open();
             clCmd.Transaction = (SqlTransaction)m_clTransaction;
             SqlDataReader clReader = null;

@@ -1013,7 +1013,7 @@ namespace aldenor.DataBase
             return System.Int32.MinValue;
         }
 
-        public virtual string GetString(string strSqlGetIntCmd)
+        public virtual string GetString(string strSqlGetStringCmd)
         {
             return "";
         }

@@ -207,13 +207,13 @@ namespace aldenor.DataBase
 			return nRetVal;
 		}
 
-        public override string GetString(string strSqlGetIntCmd)
+        public override string GetString(string strSqlGetStringCmd)
         {
             // The empty string is the result for no row, a NULL value or a caught read error, so
             // these cases cannot be told apart from a real empty value.
             string strRetVal = "";
             bool bOpenByRead = IsClosed;
-            MySql.Data.MySqlClient.MySqlCommand clSqlCmd = new MySql.Data.MySqlClient.MySqlCommand(strSqlGetIntCmd, 
+            MySql.Data.MySqlClient.MySqlCommand clSqlCmd = new MySql.Data.MySqlClient.MySqlCommand(strSqlGetStringCmd, 
                                                                                           (MySql.Data.MySqlClient.MySqlConnection)m_clConnection);
             if (bOpenByRead) this.Open();
             clSqlCmd.Transaction = (MySql.Data.MySqlClient.MySqlTransaction)m_clTransaction;
@@ -592,11 +592,11 @@ namespace aldenor.DataBase
 		/// Same contract as the MySQL GetString: an empty string for no row, NULL or a logged
 		/// error.
 		/// </summary>
-		public override string GetString(string strSqlGetIntCmd)
+		public override string GetString(string strSqlGetStringCmd)
 		{
 			string strRetVal = "";
             bool bOpenByRead = IsClosed;
-            System.Data.Odbc.OdbcCommand clSqlCmd = new System.Data.Odbc.OdbcCommand(strSqlGetIntCmd,
+            System.Data.Odbc.OdbcCommand clSqlCmd = new System.Data.Odbc.OdbcCommand(strSqlGetStringCmd,
                 (System.Data.Odbc.OdbcConnection)m_clConnection);
             if (bOpenByRead) this.Open();
             clSqlCmd.Transaction = (System.Data.Odbc.OdbcTransaction)m_clTransaction;
