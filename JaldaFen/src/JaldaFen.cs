@@ -1147,11 +1147,11 @@ namespace JaldaFen
               string[] parts = strDaten.Split(',');
               if (parts.Length > 7)
               {
-                double iPRN;
+                double dblPDOP;
                 // The value third from the end is taken as PDOP, read with the invariant culture
                 // whatever the machine's culture is.
-                double.TryParse(parts[parts.Length - 3], NumberStyles.Float, cultInfo, out iPRN);
-                m_Koordinaten.PDOP = iPRN;
+                double.TryParse(parts[parts.Length - 3], NumberStyles.Float, cultInfo, out dblPDOP);
+                m_Koordinaten.PDOP = dblPDOP;
               }
             }
             catch
