@@ -243,15 +243,6 @@ namespace aldenor.VDRAW
                 XmlSerializer clXmlSerializer = new XmlSerializer(GetType());
                 clXmlSerializer.Serialize(clStreamWriter, this);
             }
-            catch (Exception ex)
-            {
-                string csError = ex.Message;
-                if (ex.InnerException != null)
-                {
-                    string csInnerError = ex.InnerException.Message;
-                }
-                throw;
-            }
             finally
             {
                 if (clStreamWriter != null)
