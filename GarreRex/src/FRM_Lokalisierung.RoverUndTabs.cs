@@ -74,6 +74,7 @@ namespace GarreRex
             // RoverTemp entries and unmeasured points left out.
             int count = 0;
             ListPoints.Clear();
+            int anzFestpunkte = listPunkte.FindAll((Punkte o) => { return (!o.Bezeichnung.StartsWith("RoverTemp") && o.Gemessen); }).Count;
 
             //datei schreiben
             using (StreamWriter sw = new StreamWriter(DateiMitPfad))
@@ -93,10 +94,9 @@ namespace GarreRex
 						}
 					}
 
-					// Once two measured points have come before it, a RoverTemp point is marked
-					// unmeasured, left out of the file and collected for deletion. A RoverTemp
-					// point that comes before the second measured point is still written.
-					if ((count > 1) && x.Bezeichnung.StartsWith("RoverTemp"))
+					// Once two points are measured, a RoverTemp point is marked unmeasured, left out
+					// of the file and collected for deletion, wherever it stands in the list.
+					if ((anzFestpunkte > 1) && x.Bezeichnung.StartsWith("RoverTemp"))
 					{
 						x.Gemessen = false;
 						listTempRover.Add(x.Bezeichnung);
