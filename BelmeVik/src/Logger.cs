@@ -15,35 +15,11 @@ namespace BelmeVik
 
       static string fileNameLogFile = string.Empty;
 
+      // Requires the "temp" environment variable; when it is unset, Path.Combine throws on the
+      // null.
       public Logger()
+         : this(Path.Combine(Environment.GetEnvironmentVariable("temp"), "OBMENO-Log"))
       {
-         // Requires the "temp" environment variable; when it is unset, Path.Combine throws on the
-         // null.
-         string folderFilename = Path.Combine(Environment.GetEnvironmentVariable("temp"), "OBMENO-Log");
-         string fullFilename = Path.Combine(folderFilename, "log");
-         if (!Directory.Exists(folderFilename))
-         {
-            try
-            {
-               Directory.CreateDirectory(folderFilename);
-            }
-            catch (IOException )
-            {
-               throw;
-            }
-         }
-         try
-         {
-            // Closes the writer of an earlier instance so the shared "log" file can be opened
-            // again; errors while closing are ignored.
-            if (sw != null) sw.Close();
-         }
-         catch
-         {
-         }
-         // StreamWriter overwrites any existing "log" file, so each run starts a fresh log.
-         sw = new StreamWriter(fullFilename);
-         fileNameLogFile = fullFilename;
       }
 
       public Logger(string path)
@@ -71,6 +47,7 @@ namespace BelmeVik
          }
 
          fileNameLogFile = Path.Combine(path, "log");
+         // StreamWriter overwrites any existing "log" file, so each run starts a fresh log.
          sw = new StreamWriter(fileNameLogFile);
       }
 
