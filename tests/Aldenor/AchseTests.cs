@@ -172,6 +172,8 @@ namespace ScientificComputing.Tests.Aldenor
             aldenorAchse achse = new aldenorAchse(eAchsTyp.Value, eAchsRichtung.Horizontal);
             Assert.False(achse.GetExtData(line));
             Assert.Equal(100.0, achse.MaxValue);
+            // a figure without extended data
+            Assert.False(achse.GetExtData(new vdLine()));
         }
 
         [Fact]

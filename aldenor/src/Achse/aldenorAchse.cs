@@ -1726,7 +1726,8 @@ namespace aldenor.Achse
 		private Boolean IstAchsElement(vdXProperties xData) {
 			// The record layout written by GetXData always puts the application name at index 0,
 			// the opening brace at 1 and the axis marker (group code 1070) at 2, so index 2 alone
-			// decides whether the entity belongs to an axis.
+			// decides whether the entity belongs to an axis. Fewer entries are no axis record.
+			if(xData.Count < 3) return false;
 			if(xData[2].Name != "1070") return false;							// wurde kein Kennzeichen gefunden, ist es keine Achslinie.
 			int nAppKennung = (int)xData[2].PropValue;
 			if(nAppKennung != ALDENOR_ACHSE_XED) return false;						// ist es eine Achslinie von meiner APL?
