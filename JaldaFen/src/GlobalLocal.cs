@@ -283,8 +283,9 @@ namespace JaldaFen
                         return false;
                     }
                     setTable(m_table);
-                    // The central meridian comes from the current m_Zone and the scale from m_m0.
-                    // The file's Zone and ScaleMiddleMeridian are not applied here.
+                    // The central meridian comes from the file's Zone and the scale from m_m0.
+                    // The file's ScaleMiddleMeridian is not applied here.
+                    SetZone(m_table.Zone);
                     UTM_Projection.InitProjection(m_L0, m_table.SquFirstNumericExcentrity, m_table.SemiMajorAxis, m_m0);
                     Helmert2d_Transformation.Init(m_table.Helmert_X0, m_table.Helmert_Y0, m_table.Helmert_A,
                         m_table.Helmert_O);

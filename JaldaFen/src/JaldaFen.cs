@@ -756,13 +756,15 @@ namespace JaldaFen
 
           this.Transmit(m_Message);
 
-          // Waits for m_SchreibenOK, set by the receiver type or by an "Invalid command!" reply;
-          // there is no timeout.
-          while (!m_RoverSettings.RoverSetting.m_SchreibenOK)
+          // Waits for m_SchreibenOK, set by the receiver type or by an "Invalid command!" reply,
+          // at most 10 s (200 x 50 ms); no reply counts as an error.
+          int iWarten = 0;
+          while (!m_RoverSettings.RoverSetting.m_SchreibenOK && iWarten < 200)
           {
             System.Threading.Thread.Sleep(50);
+            iWarten++;
           }
-          if (m_RoverSettings.RoverSetting.m_SchreibenFehler)
+          if (!m_RoverSettings.RoverSetting.m_SchreibenOK || m_RoverSettings.RoverSetting.m_SchreibenFehler)
           {
             if (Befehl.Contains("$PASHS,NME,EBM,C,ON,"))
               m_RoverSettings.RoverSetting.HasEBM = false;
@@ -865,6 +867,11 @@ namespace JaldaFen
         try
         {
           gpggaData.Latitude = double.Parse(parts[2], culture);
+          // South and west count negative, as in ddmm.mmmm with a sign.
+          if (parts[3] == "S")
+          {
+            gpggaData.Latitude = -gpggaData.Latitude;
+          }
         }
         catch
         {
@@ -873,6 +880,10 @@ namespace JaldaFen
         try
         {
           gpggaData.Longitude = double.Parse(parts[4], culture);
+          if (parts[5] == "W")
+          {
+            gpggaData.Longitude = -gpggaData.Longitude;
+          }
         }
         catch
         {
@@ -946,11 +957,11 @@ namespace JaldaFen
       if (e.Response.Length == 0)
       {
         m_NoNMEADaten++;
-        // More than 20 empty reads in a row close and reopen the port at 115200 baud.
+        // More than 20 empty reads in a row close and reopen the port at its baud rate.
         if (m_NoNMEADaten > 20)
         {
           Close();
-          ComPort(m_ComPort);
+          ComPort(m_ComPort, m_BaudRate);
         }
       }
       else
@@ -1027,9 +1038,10 @@ namespace JaldaFen
 
             m_LastGGA = ParseGGA(strDaten);
 
-            // An altitude of exactly 0 is treated as no data; after more than 10 such GGA
-            // sentences in a row the position, accuracy and satellite list are reset.
-            if (m_LastGGA.Altitude == 0)
+            // An altitude of exactly 0 or an empty one (NaN) is treated as no data; after more
+            // than 10 such GGA sentences in a row the position, accuracy and satellite list are
+            // reset.
+            if (m_LastGGA.Altitude == 0 || double.IsNaN(m_LastGGA.Altitude))
             {
               this.m_NoNMEADaten++;
               if (m_NoNMEADaten > 10)
@@ -1071,8 +1083,8 @@ namespace JaldaFen
               {
                 aldenor.GEO.Point3D p = new aldenor.GEO.Point3D(dblLatitude, dblLongitude, dblAltitude);
                 //Degree-Minute/Decimal DegreeFormat
-                double dblGradeL = Math.Floor(dblLatitude / 100);                                       //Grade
-                double dblGradeB = Math.Floor(dblLongitude / 100);                                      //Grade
+                double dblGradeL = Math.Truncate(dblLatitude / 100);                                    //Grade
+                double dblGradeB = Math.Truncate(dblLongitude / 100);                                   //Grade
                 // NMEA carries ddmm.mmmm, so value/100 gives degrees plus minutes/100; the
                 // fraction times 100/60 (5/3 of the /100 fraction) gives decimal degrees. Example:
                 // 5106.9792 -> 51 + 0.069792*5/3 = 51.11632.
@@ -1590,8 +1602,8 @@ namespace JaldaFen
 
     private PointDouble GlobalInDecimalDegrees(double L, double B)
     {
-      double dGradeL = Math.Floor(L / 100);             //Grade
-      double dGradeB = Math.Floor(B / 100);             //Grade
+      double dGradeL = Math.Truncate(L / 100);          //Grade
+      double dGradeB = Math.Truncate(B / 100);          //Grade
       // Same conversion as in the GGA handler: fraction of value/100 is minutes/100, times 5/3
       // turns it into a fraction of a degree. Example: 11402.3003 -> 114 + 0.023003*5/3 =
       // 114.038338.

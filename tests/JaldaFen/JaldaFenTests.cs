@@ -95,18 +95,22 @@ namespace ScientificComputing.Tests.JaldaFen
             Assert.True(Wait.Until(() => m_Rover.SatelliteforSkyPlot.Where(s => s.SatTyp == eSatelliteTyp.GALILEO).Select(s => s.Name).SequenceEqual(new[] { 3 })));
         }
 
-        [Fact]
-        public void GivesLocalCoordinatesThroughALocFile()
+        // Without automatic zone selection the .loc file's zone is the one projected in.
+        [Theory]
+        [InlineData(33, 240765.798, 5335208.081)]
+        [InlineData(32, 687299.575, 5332401.245)]
+        public void GivesLocalCoordinatesThroughALocFile(int zone, double x, double y)
         {
             string loc = Path.Combine(Path.GetTempPath(), "jaldafen-site-" + System.Guid.NewGuid() + ".loc");
-            File.Copy(RoverReplay.Data("site.loc"), loc);
+            File.WriteAllText(loc, File.ReadAllText(RoverReplay.Data("site.loc")).Replace("Zone=\"32\"", "Zone=\"" + zone + "\""));
+            m_Rover.AutomaticZoneSelection = false;
             Assert.True(m_Rover.LokalisierungsDatei(loc, 0));
             ConnectTcp();
             Assert.True(Wait.Until(() => m_Rover.AnzahlGGA > 1));
-            // UTM zone 32 of 48.1173 N, 11.516667 E; height 545.40 + 46.90 - Vtranslation 100.
+            // UTM zone 32 or 33 of 48.1173 N, 11.516667 E; height 545.40 + 46.90 - Vtranslation 100.
             Koordinaten k = m_Rover.Koordinaten.Koordinaten;
-            Assert.Equal(687299.575, k.X, 0.01);
-            Assert.Equal(5332401.245, k.Y, 0.01);
+            Assert.Equal(x, k.X, 0.01);
+            Assert.Equal(y, k.Y, 0.01);
             Assert.Equal(492.30, k.Z, 6);
             File.Delete(loc);
         }
@@ -117,6 +121,17 @@ namespace ScientificComputing.Tests.JaldaFen
             var replay = ConnectTcp();
             Assert.True(m_Rover.SetRoverChannel(3, eRadioProtocol.SATEL, eRadioBaudRate._9600));
             Assert.True(Wait.Until(() => replay.Sent.Contains("$PASHS,RDP,PAR,D,XDL,3,AUT,3,9600\r\n")), replay.Sent);
+        }
+
+        // A receiver that never acknowledges: the command fails after its 10 s instead of hanging.
+        [Fact]
+        public async Task ASettingCommandWithoutAcknowledgementFails()
+        {
+            ConnectTcp(RoverReplay.Log("PASHR,RID,SP60,1.05,00SN0123,GPS,GLO,GAL",
+                "GPGGA,102030.00,4807.0380,N,01131.0000,E,4,12,0.8,545.40,M,46.90,M,1.0,0000"));
+            var setzen = Task.Run(() => m_Rover.SetRoverChannel(3, eRadioProtocol.SATEL, eRadioBaudRate._9600));
+            Assert.Same(setzen, await Task.WhenAny(setzen, Task.Delay(30000)));
+            Assert.False(await setzen);
         }
 
         // The restart command closes the link; after the receiver's 100 s the rover reconnects by
@@ -148,6 +163,7 @@ namespace ScientificComputing.Tests.JaldaFen
         [Theory]
         [InlineData("GPGGA,102030.00,5106.9792,N,11402.3003,E,2,09,1.0,1048.47,M,-16.27,M,,0000", 51.11632, 114.038338, 1032.20)]
         [InlineData("GPGGA,102030.125,0030.0000,N,00015.0000,E,1,05,2.0,12.50,M,,M,,0000", 0.5, 0.25, 12.50)]
+        [InlineData("GPGGA,102030.00,3352.0000,S,15112.0000,W,4,12,0.8,20.00,M,10.00,M,1.0,0000", -33.866667, -151.2, 30.00)]
         public void GgaGivesDecimalDegreesAndHeight(string gga, double lat, double lon, double height)
         {
             ConnectTcp(RoverReplay.Log(gga));
@@ -155,6 +171,17 @@ namespace ScientificComputing.Tests.JaldaFen
             Assert.Equal(lat, m_Rover.Koordinaten.Koordinaten.WGS84_L, 6);
             Assert.Equal(lon, m_Rover.Koordinaten.Koordinaten.WGS84_B, 6);
             Assert.Equal(height, m_Rover.Koordinaten.Koordinaten.WGS84_H, 6);
+        }
+
+        // A GGA without a fix and without altitude is no data: nothing is taken from it.
+        [Fact]
+        public void GgaWithoutAltitudeIsNoData()
+        {
+            ConnectTcp(RoverReplay.Log("GPGGA,102030.00,,,,,0,00,,,M,,M,,"));
+            Assert.True(Wait.Until(() => m_Rover.NMEA.StartsWith("$GPGGA")));
+            Assert.False(Wait.Until(() => m_Rover.AnzahlGGA > 0, 2000));
+            Assert.Equal(0.0, m_Rover.Koordinaten.Koordinaten.WGS84_L);
+            Assert.Equal(99.9, m_Rover.Koordinaten.AgeOfDifferentialGPSdata);
         }
 
         // GST: horizontal accuracy from the latitude and longitude deviations, vertical from the
