@@ -64,11 +64,11 @@ namespace GarreRex
         /// <returns>Kopie des Stabs.</returns>
         public CL_Stab Clone()
         {
-            // Path is not copied, so the clone keeps the parameterless default path and not the
-            // source's path. Changed is not copied either.
+            // Changed is not copied.
             CL_Stab clToStab = new CL_Stab();
 
             clToStab.Name = this.Name;
+            clToStab.Path = this.Path;
             clToStab.Hoehe = this.Hoehe;
             clToStab.Created = this.Created;
             return clToStab;
@@ -80,9 +80,9 @@ namespace GarreRex
         /// <param name="clFromStab">Zu kopierender Stab.</param>
         public void Copy(CL_Stab clFromStab)
         {
-            // Path and Changed of the target stay unchanged. Only the name, height and creation
-            // time are taken from the source.
+            // Changed of the target stays unchanged.
             Name = clFromStab.Name;
+            Path = clFromStab.Path;
             Hoehe = clFromStab.Hoehe;
             Created = clFromStab.Created;
         }
