@@ -145,11 +145,11 @@ namespace GarreRex{
                             KO = new double[3];
                             double.TryParse(Satz.Substring(20, 16), System.Globalization.NumberStyles.Any, cultInfo, out KO[0]);
                             double.TryParse(Satz.Substring(36, 16), System.Globalization.NumberStyles.Any, cultInfo, out KO[1]);
-                            // A height is read only when the record extends past column 53.
-                            // Otherwise KO[2] stays 0.
+                            // A height is read only when the record extends past column 53, as far
+                            // as it goes. Otherwise KO[2] stays 0.
                             if (Satz.Length > 53)
                             {
-                                double.TryParse(Satz.Substring(52, 16), System.Globalization.NumberStyles.Any, cultInfo, out KO[2]);
+                                double.TryParse(Satz.Substring(52, Math.Min(16, Satz.Length - 52)), System.Globalization.NumberStyles.Any, cultInfo, out KO[2]);
                             }
                             _Points66TP.Add(Satz.Substring(4, 16).Trim(), KO);
 
@@ -237,7 +237,7 @@ namespace GarreRex{
                             }
                             if (Satz.Length > 53)
                             {
-                                double.TryParse(Satz.Substring(52, 16), System.Globalization.NumberStyles.Any, cultInfo, out KO[2]);
+                                double.TryParse(Satz.Substring(52, Math.Min(16, Satz.Length - 52)), System.Globalization.NumberStyles.Any, cultInfo, out KO[2]);
                             }
 
                             // Here too the first 69KI record of a name wins.
@@ -918,14 +918,17 @@ namespace GarreRex{
             if (Satz.IndexOf(".") == 0) // erster punkt
                 return false;
 
-            // When the text contains more than one dot, characters before the last dot are removed
-            // before parsing.
+            // When the text contains more than one dot, the dots before the last one (thousands
+            // dots) are removed before parsing, from the back so no character is skipped.
             if (Satz.IndexOf(".") != Satz.LastIndexOf("."))
             {
                 int ende = Satz.LastIndexOf(".");
-                for (int i = 0; i < ende; i++)
+                for (int i = ende - 1; i >= 0; i--)
                 {
-                    Satz = Satz.Remove(i, 1);
+                    if (Satz[i] == '.')
+                    {
+                        Satz = Satz.Remove(i, 1);
+                    }
                 }
             }
 
@@ -956,6 +959,11 @@ namespace GarreRex{
             int delposS = Satz.IndexOf("\"");
             Sekunde = double.Parse(Satz.Substring(delposM + 1, delposS - delposM - 1), NumberStyles.Any, cultInfo);
 
+            // South and west (a minus sign, also before 0°) take minutes and seconds away.
+            if (Satz.TrimStart().StartsWith("-"))
+            {
+                return Grad - ((Sekunde / 60) + Minute) / 60;
+            }
             return ((Sekunde / 60) + Minute) / 60 + Grad;
         }
         private bool TrennerFinden(string Satz)
