@@ -42,6 +42,11 @@ namespace GarreRex
 
         private void LST_RoverTemp_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            // Clearing the list leaves no selection: nothing to mark then.
+            if (LST_RoverTemp.SelectedItem == null)
+            {
+                return;
+            }
             BTN_RoverTempLoeschen_Loeschen.Enabled = true;
             KreisZeichnen(SymbolInsertListe[LST_RoverTemp.SelectedItem.ToString()].InsertionPoint.x, SymbolInsertListe[LST_RoverTemp.SelectedItem.ToString()].InsertionPoint.y);
         }
@@ -114,6 +119,8 @@ namespace GarreRex
         private void RoverTempListBoxAktualisieren()
         {
             LST_RoverTemp.Items.Clear();
+            // Without a selection there is nothing to delete.
+            BTN_RoverTempLoeschen_Loeschen.Enabled = false;
             foreach (KeyValuePair<string, vdInsert> item in SymbolInsertListe)
             {
                 // Only symbols whose label starts with "RoverTemp" are listed as temporary rover
@@ -158,11 +165,19 @@ namespace GarreRex
         {
             Koordinaten Gelesen = new Koordinaten();
 
-            // Parsing uses cultInfo, so the decimal separator must match that culture; text that
-            // does not parse throws here and nothing is caught.
-            if (!string.IsNullOrEmpty(TXT_Manuell_Rechts.Text)) Gelesen.X = double.Parse(TXT_Manuell_Rechts.Text, cultInfo);
-            if (!string.IsNullOrEmpty(TXT_Manuell_Hoch.Text)) Gelesen.Y = double.Parse(TXT_Manuell_Hoch.Text, cultInfo);
-            if (!string.IsNullOrEmpty(TXT_Manuell_Hoehe.Text)) Gelesen.Z = double.Parse(TXT_Manuell_Hoehe.Text, cultInfo);
+            // Parsing uses cultInfo and no group separator, so the decimal separator must match
+            // that culture; text that does not parse is reported and nothing is saved.
+            try
+            {
+                if (!string.IsNullOrEmpty(TXT_Manuell_Rechts.Text)) Gelesen.X = double.Parse(TXT_Manuell_Rechts.Text, System.Globalization.NumberStyles.Float, cultInfo);
+                if (!string.IsNullOrEmpty(TXT_Manuell_Hoch.Text)) Gelesen.Y = double.Parse(TXT_Manuell_Hoch.Text, System.Globalization.NumberStyles.Float, cultInfo);
+                if (!string.IsNullOrEmpty(TXT_Manuell_Hoehe.Text)) Gelesen.Z = double.Parse(TXT_Manuell_Hoehe.Text, System.Globalization.NumberStyles.Float, cultInfo);
+            }
+            catch (FormatException)
+            {
+                MeldungAnzeigen(Uebersetzung.UebersetzeText("ERR_PunktUnvollstaendig","Daten nicht vollständig.\r\n\r\nPunkt nicht gespeichert!"));
+                return;
+            }
 
 
             // A point is accepted only with a name and either height alone (X and Y zero),

@@ -223,6 +223,9 @@ namespace ScientificComputing.Tests.GarreRexTests
                     tempListe.SelectedIndex = 0;
                     Fenster.Control<Button>(f, "BTN_RoverTempLoeschen_Loeschen").PerformClick();
                     Assert.Equal(9, tempListe.Items.Count);
+                    // no selection left: pressing delete again deletes nothing
+                    Fenster.Control<Button>(f, "BTN_RoverTempLoeschen_Loeschen").PerformClick();
+                    Assert.Equal(9, tempListe.Items.Count);
                     Assert.DoesNotContain(Fenster.Feld<List<Punkte>>(f, "listPunkte"), p => p.Bezeichnung == "RoverTemp1");
                     // only its own map symbol goes, not RoverTemp10's
                     Assert.False(Fenster.Feld<Dictionary<string, VectorDraw.Professional.vdFigures.vdInsert>>(f, "SymbolInsertListe")["RoverTemp10"].Deleted);

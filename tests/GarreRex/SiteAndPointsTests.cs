@@ -189,11 +189,19 @@ namespace ScientificComputing.Tests.GarreRexTests
                 Assert.True(p.KoGeaendert);
                 Assert.False(Fenster.Control<Panel>(f, "PNL_Punkt_Aendern").Visible);
 
+                // a decimal comma is reported, the point stays as it was
+                Druecken(f, "BTN_Punkt_Aendern");
+                Fenster.Control<TextBox>(f, "TXT_Manuell_Hoehe").Text = "251,8";
+                Druecken(f, "BTN_Punkt_OK");
+                Assert.Equal(251.75, p.KoGelesen.Z, 3);
+                Druecken(f, "BTN_Punkt_Abbruch");
+
                 // The same name again: asked first, then the point and its map symbol replaced.
                 mp1("513310", "5403110", "252");
                 Assert.Equal(513310, Fenster.Feld<List<Punkte>>(f, "listPunkte").Single().KoGelesen.X, 3);
                 Assert.Equal(513310, Fenster.Feld<Dictionary<string, VectorDraw.Professional.vdFigures.vdInsert>>(f, "SymbolInsertListe")["MP1"].InsertionPoint.x, 3);
-            }, b => { Assert.Contains("Überschreiben", Fenster.Texte(b)); b.DialogResult = DialogResult.OK; });
+            }, b => { Assert.Contains("nicht gespeichert", Fenster.Texte(b)); b.Close(); },
+               b => { Assert.Contains("Überschreiben", Fenster.Texte(b)); b.DialogResult = DialogResult.OK; });
         }
 
         /// <summary>
@@ -242,6 +250,36 @@ namespace ScientificComputing.Tests.GarreRexTests
                 Druecken(f, "BTN_Carlson");
                 Assert.Equal(5402905.149, Fenster.Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "FP3").KoGelesen.Y, 3);
             }, Datei(leerzeichen), Datei(Daten("import", "punkte.csv")));
+        }
+
+        /// <summary>
+        /// A Leica CSV with a value in thousands dots and south-west degrees, then a Trimble DC whose
+        /// 66TP and 69KI records end within the height field.
+        /// </summary>
+        [Fact]
+        public void ControlPointsWithThousandsDotsSouthWestAndShortHeightsImported()
+        {
+            string csv = Path.Combine(GarreRexStartTests.Root, "suedwest.csv");
+            File.WriteAllText(csv, File.ReadAllText(Daten("import", "punkte.csv")).Replace("513554.397", "513.554.397").Replace(";48°", ";-48°").Replace(";9°", ";-9°"));
+            string dc = Path.Combine(GarreRexStartTests.Root, "kurz.dc");
+            File.WriteAllLines(dc, new[]
+            {
+                "66TP" + "FP5".PadRight(16) + "-33.866666666667" + "-151.20000000000" + "30.5",
+                "69KI" + " FP5".PadRight(16) + "6250000.00000000" + "334000.000000000" + "20.25",
+                "B1CB" + "FP5".PadRight(16) + "FP5".PadRight(16),
+            });
+            Starten(MitRover("import-kurz"), f =>
+            {
+                Druecken(f, "BTN_Carlson");
+                Punkte fp3 = Fenster.Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "FP3");
+                Assert.Equal(513554.397, fp3.KoGelesen.X, 3);
+                Assert.Equal(-48.779, fp3.KoGemessen.X, 6);
+                Assert.Equal(-9.1845, fp3.KoGemessen.Y, 6);
+                Druecken(f, "BTN_Carlson");
+                Punkte fp5 = Fenster.Feld<List<Punkte>>(f, "listPunkte").Single(p => p.Bezeichnung == "FP5");
+                Assert.Equal(30.5, fp5.KoGemessen.Z, 3);
+                Assert.Equal(20.25, fp5.KoGelesen.Z, 3);
+            }, Datei(csv), Datei(dc));
         }
 
         [Fact]
